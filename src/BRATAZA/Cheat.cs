@@ -1,0 +1,14 @@
+using QuickEngine.Extensions;
+using UnityEngine;
+
+namespace BRATAZA
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class Cheat : MonoBehaviour
+    {
+
+    }
+
+}

@@ -1,0 +1,191 @@
+using System;
+
+using System.Net.Json;
+using System.Net.WebSockets;
+using Telsavex.Quatano.Blackjack.Room;
+namespace Telsavex.Quatano.Blackjack.Room {
+public class SelectInsurance_Ans : IDarMsg
+{
+	public int		eResult;
+	public string		strPlayerId;
+	public string		strBetPlayerId;
+	public uint		nBettingSeatId;
+	public int		nSelectedButton;
+	public Int64		llBetMoney;
+	public Int64		llChangedMoney;
+
+	public static UInt32 msgid_ = 822686228;
+	public static string msgname_ = "Blackjack::Room::SelectInsurance_Ans";
+	public SelectInsurance_Ans()
+	{
+		Init();
+	}
+
+	public UInt32 GetMessageId()
+	{
+		return msgid_;
+	}
+	public string GetMessageName()
+	{
+		return msgname_;
+	}
+
+
+	// init all variables
+	public void Init()
+	{
+		eResult		= 0;
+		strPlayerId		= System.String.Empty;
+		strBetPlayerId		= System.String.Empty;
+		nBettingSeatId		= 0;
+		nSelectedButton		= 0;
+		llBetMoney		= 0;
+		llChangedMoney		= 0;
+
+	}
+
+	public void Clear()
+	{
+		eResult		= 0;
+		strPlayerId		= System.String.Empty;
+		strBetPlayerId		= System.String.Empty;
+		nBettingSeatId		= 0;
+		nSelectedButton		= 0;
+		llBetMoney		= 0;
+		llChangedMoney		= 0;
+
+	}
+
+		public IDarMsg NewInstance()
+	{
+		return new SelectInsurance_Ans();
+	}
+
+	public int GetLength() 
+	{
+		int len = 0;
+
+		len += 4;	// int size
+		len += 4;	// int size
+		len += StreamHelper.defaultEncoder_.GetByteCount(strPlayerId);
+		len += 4;	// int size
+		len += StreamHelper.defaultEncoder_.GetByteCount(strBetPlayerId);
+		len += 4;	// int size
+		len += 4;	// int size
+		len += 8;	// long size
+		len += 8;	// long size
+		len += 1;	// optional 를 사용하는 object 검출
+
+		return len;
+	}
+
+	public bool Save(System.IO.BinaryWriter stream) 
+	{
+		StreamHelper.Save(stream, eResult);
+		StreamHelper.Save(stream, strPlayerId);
+		StreamHelper.Save(stream, strBetPlayerId);
+		StreamHelper.Save(stream, nBettingSeatId);
+		StreamHelper.Save(stream, nSelectedButton);
+		StreamHelper.Save(stream, llBetMoney);
+		StreamHelper.Save(stream, llChangedMoney);
+		byte optional_count = 0;	StreamHelper.Save(stream, optional_count);
+		return true;
+	}
+
+	public bool SaveWithoutOptional(System.IO.BinaryWriter stream) 
+	{
+		StreamHelper.Save(stream, eResult);
+		StreamHelper.Save(stream, strPlayerId);
+		StreamHelper.Save(stream, strBetPlayerId);
+		StreamHelper.Save(stream, nBettingSeatId);
+		StreamHelper.Save(stream, nSelectedButton);
+		StreamHelper.Save(stream, llBetMoney);
+		StreamHelper.Save(stream, llChangedMoney);
+		return true;
+	}
+
+	public bool Load(System.IO.BinaryReader stream, bool bRequareByteOrder) 
+	{
+		if(!StreamHelper.Load(stream, out eResult, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out strPlayerId, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out strBetPlayerId, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out nBettingSeatId, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out nSelectedButton, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out llBetMoney, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out llChangedMoney, bRequareByteOrder)) { return false; }
+
+		byte optional_count;	if(!StreamHelper.Load(stream, out optional_count, bRequareByteOrder)) { return false; }
+		for (uint i = 0; i < optional_count; i++)
+		{
+				ushort b;
+				if (!StreamHelper.Load(stream, out b, bRequareByteOrder)) 
+				{ 
+					return false; 
+				}
+				ushort wiretype = (ushort)(b & 7);
+				if (wiretype == 0)
+				{
+					StreamHelper.Skip(stream, 1);
+				}
+				else if (wiretype == 1)
+				{
+					StreamHelper.Skip(stream, 2);
+				}
+				else if (wiretype == 2)
+				{
+					StreamHelper.Skip(stream, 4);
+				}
+				else if (wiretype == 3)
+				{
+					StreamHelper.Skip(stream, 8);
+				}
+				else if (wiretype == 4)
+				{
+					int skipcount = 0;
+					if (!StreamHelper.Load(stream, out skipcount, bRequareByteOrder)) 
+					{ 
+						return false; 
+					}
+					StreamHelper.Skip(stream, skipcount);
+				}
+			}
+		return true;
+	}
+
+	public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder) 
+	{
+		if(!StreamHelper.Load(stream, out eResult, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out strPlayerId, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out strBetPlayerId, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out nBettingSeatId, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out nSelectedButton, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out llBetMoney, bRequareByteOrder)) { return false; }
+		if(!StreamHelper.Load(stream, out llChangedMoney, bRequareByteOrder)) { return false; }
+		return true;
+	}
+
+	public override string ToString()
+	{
+		JsonObjectCollection Json_root = new JsonObjectCollection();
+		if(!SaveJSON(Json_root))
+		{
+			return "{}";
+		}
+		
+		return Json_root.ToString();
+	}
+		public bool SaveJSON(JsonObjectCollection Json_root)
+	{
+		Json_root.Add(new JsonNumericValue("eResult", eResult));
+		Json_root.Add(new JsonStringValue("strPlayerId", strPlayerId));
+		Json_root.Add(new JsonStringValue("strBetPlayerId", strBetPlayerId));
+		Json_root.Add(new JsonNumericValue("nBettingSeatId", nBettingSeatId));
+		Json_root.Add(new JsonNumericValue("nSelectedButton", nSelectedButton));
+		Json_root.Add(new JsonStringValue("llBetMoney", llBetMoney.ToString()));
+		Json_root.Add(new JsonStringValue("llChangedMoney", llChangedMoney.ToString()));
+
+		return true;
+	}
+
+}
+}

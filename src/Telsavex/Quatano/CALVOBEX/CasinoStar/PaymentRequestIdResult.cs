@@ -1,0 +1,128 @@
+using System.Net.Json;
+using System.IO;
+
+namespace Telsavex.Quatano.CALVOBEX.CasinoStar
+{
+	public class PaymentRequestIdResult : IDarMsg
+	{
+		public PaymentRequestIdResult()
+		{
+			Init();
+		}
+
+		public uint GetMessageId() { return msgid_;	}
+		public string GetMessageName() { return msgname_; }
+
+		public void Init()
+		{
+			this.request_id = string.Empty;
+
+		}
+	
+		public void Clear()
+		{
+			this.request_id = string.Empty;
+
+		}
+
+		public IDarMsg NewInstance()
+		{
+			return new CALVOBEX.CasinoStar.PaymentRequestIdResult();
+		}
+
+		public int GetLength()
+		{
+			int length = 0;
+			length += 4;
+			length += StreamHelper.defaultEncoder_.GetByteCount(this.request_id);
+			length += 1;
+
+			return length;
+		}
+
+		public bool Save(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, this.request_id);
+
+			byte opt = 0;
+			StreamHelper.Save(stream, opt);
+
+			return true;
+		}
+
+		public bool SaveWithoutOptional(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, this.request_id);
+
+			return true;
+		}
+
+		public bool Load(BinaryReader stream, bool bRequareByteOrder)
+		{
+			if(!StreamHelper.Load(stream, out this.request_id, bRequareByteOrder)) return false;
+
+			byte flags_opt = 0;
+
+			if(!StreamHelper.Load(stream, out flags_opt, bRequareByteOrder)) return false;
+			for(uint i = 0; i < flags_opt; ++i)
+			{
+				ushort tag_and_flags = 0;
+				if(!StreamHelper.Load(stream, out tag_and_flags, bRequareByteOrder)) return false;
+
+				ushort flags = (ushort)(tag_and_flags & 0x07);
+
+				if(flags == 0)
+				{
+					StreamHelper.Skip(stream, 1);
+				}
+				else if(flags == 1)
+				{
+					StreamHelper.Skip(stream, 2);
+				}
+				else if(flags == 2)
+				{
+					StreamHelper.Skip(stream, 4);
+				}
+				else if(flags == 3)
+				{
+					StreamHelper.Skip(stream, 8);
+				}
+				else if(flags == 4)
+				{
+					int strSize;
+					if(!StreamHelper.Load(stream, out strSize, bRequareByteOrder)) return false;
+					StreamHelper.Skip(stream, strSize);
+				}
+			}
+
+			return true;
+		}
+
+		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+		{
+			if(!StreamHelper.Load(stream, out this.request_id, bRequareByteOrder)) return false;
+
+			return true;
+		}
+
+
+		public override string ToString()
+		{
+			JsonObjectCollection Json_root = new JsonObjectCollection();
+			if(!SaveJSON(Json_root)) return "{}";
+			return Json_root.ToString();
+		}
+
+		public bool SaveJSON(JsonObjectCollection Json_root)
+		{
+			Json_root.Add(new JsonStringValue("request_id", this.request_id));
+
+			return true;
+		}
+
+		public string request_id;
+	
+		public static uint msgid_ = 0xc1269535;
+		public static string msgname_ = @"CALVOBEX::CasinoStar::PaymentRequestIdResult";
+	}	
+}	

@@ -1,0 +1,209 @@
+using System;
+using System.IO;
+using Telsavex.Quatano.Odin.UserManager;
+using System.Net.Json;
+using Telsavex.Quatano.CALVOBEX.CasinoStar;
+
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
+{
+	/// <summary>
+	/// Request to change a theme. The layout is seqKey, userKey, themeInfo, then a zero optional
+	/// count byte.
+	/// </summary>
+	public class ChangeTheme_Req:IDarMsg
+	{
+		public UInt32 seqKey;
+		public UserKey userKey=new UserKey();
+		public ThemeInfo themeInfo=new ThemeInfo();
+
+		public static UInt32 msgid_=281412314;			// hash("ESS::CALVOBEX::CasinoStar::ChangeTheme_Req")
+		public static string msgname_="ESS::CALVOBEX::CasinoStar::ChangeTheme_Req";
+
+		// constructor
+		public ChangeTheme_Req()
+		{
+			Init();
+		}
+
+		// IDarMsg interfaces
+		public UInt32 GetMessageId()
+		{
+			return msgid_;
+		}
+
+		public string GetMessageName()
+		{
+			return msgname_;
+		}
+
+		public void Init()
+		{
+			seqKey=0;
+		}
+
+		/// <summary>
+		/// Clear also resets the nested userKey and themeInfo, which Init does not touch.
+		/// </summary>
+		public void Clear()
+		{
+			seqKey=0;
+			userKey.Clear();
+			themeInfo.Clear();
+		}
+
+		public IDarMsg NewInstance()
+		{
+			return new ChangeTheme_Req();
+		}
+		
+		/// <summary>
+		/// Keep this in step with Save. The last byte accounts for the optional count.
+		/// </summary>
+		public int GetLength()
+		{
+			int length=0;
+			// 4, seqKey
+			length+=sizeof(UInt32);
+			// userKey=userKey;
+			length+=(int)userKey.GetLength();
+			// themeInfo=themeInfo;
+			length+=(int)themeInfo.GetLength();
+			// optional_end 
+			++length;
+
+			return length;
+		}
+
+		public bool Save(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream,seqKey);
+			if(userKey.Save(stream)==false){
+				return false;
+			}
+			if(themeInfo.Save(stream)==false){
+				return false;
+			}
+			// optional_end
+			byte count=0;
+			StreamHelper.Save(stream,count);
+			return true;
+		}
+
+		/// <summary>
+		/// Used by peers that exchange no optional block. It pairs only with LoadWithoutOptional.
+		/// </summary>
+		public bool SaveWithoutOptional(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream,seqKey);
+			if(userKey.Save(stream)==false){
+				return false;
+			}
+			if(themeInfo.Save(stream)==false){
+				return false;
+			}
+
+			return true;
+		}
+
+		public bool Load(BinaryReader stream, bool bRequareByteOrder)
+		{
+			// 4, seqKey
+			if(StreamHelper.Load(stream, out seqKey, bRequareByteOrder)==false){
+				return false;
+			}
+			// userKey
+			if(userKey.Load(stream, bRequareByteOrder)==false){
+				return false;
+			}
+			// themeInfo
+			if(themeInfo.Load(stream, bRequareByteOrder)==false){
+				return false;
+			}
+			// optional_end
+			byte count=0;
+			if(StreamHelper.Load(stream, out count, bRequareByteOrder)==false){
+				return false;
+			}
+			// No optional tags are known for this request, so each entry is skipped using the size
+			// code in the low three bits.
+			for(uint _count=0;_count<count;_count++)
+			{
+				// optional_type
+				ushort itemType=0;
+				if(StreamHelper.Load(stream, out itemType, bRequareByteOrder)==false){
+					return false;
+				}
+				ushort optional_size=(ushort)(itemType & 0x0007);
+				if(optional_size==0){
+					StreamHelper.Skip(stream, sizeof(byte));
+				}
+				else if(optional_size==1){
+					StreamHelper.Skip(stream, sizeof(short));
+				}
+				else if(optional_size==2){
+					StreamHelper.Skip(stream, sizeof(int));
+				}
+				else if(optional_size==3){
+					StreamHelper.Skip(stream, sizeof(long));
+				}
+				else if(optional_size==4){
+					// Size code 4 entries carry their own 32-bit byte length.
+					Int32 count2=0;
+					if(StreamHelper.Load(stream, out count2, bRequareByteOrder)==false){
+						return false;
+					}
+					StreamHelper.Skip(stream, count2);
+				}
+			}
+			return true;
+		}
+
+		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+		{
+			// 4, seqKey
+			if(StreamHelper.Load(stream, out seqKey, bRequareByteOrder)==false){
+				return false;
+			}
+			// userKey
+			if(userKey.Load(stream, bRequareByteOrder)==false){
+				return false;
+			}
+			// themeInfo
+			if(themeInfo.Load(stream, bRequareByteOrder)==false){
+				return false;
+			}
+
+			return true;
+		}
+
+		public override string ToString()
+		{
+			JsonObjectCollection json_root=new JsonObjectCollection();
+			if(SaveJSON(json_root)==false){
+				return "{}";
+			}
+			return json_root.ToString();
+		}
+
+		public bool SaveJSON(JsonObjectCollection Json_root)
+		{
+			// 4, seqKey
+			Json_root.Add(new JsonNumericValue("seqKey",seqKey));
+			// userKey
+			JsonObjectCollection json_userKey=new JsonObjectCollection("userKey");
+			if( userKey.SaveJSON(json_userKey)==false ){
+				return false;
+			}
+			Json_root.Add(json_userKey);
+			// themeInfo
+			JsonObjectCollection json_themeInfo=new JsonObjectCollection("themeInfo");
+			if( themeInfo.SaveJSON(json_themeInfo)==false ){
+				return false;
+			}
+			Json_root.Add(json_themeInfo);
+
+			return true;
+		}
+
+	}
+}

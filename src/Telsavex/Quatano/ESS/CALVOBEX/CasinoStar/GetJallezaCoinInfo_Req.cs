@@ -1,0 +1,189 @@
+using System.IO;
+using System.Net.Json;
+
+
+
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
+{
+/// <summary>
+/// Request for a user's coin info. Wire order is seqKey, userKey, then a one-byte optional-field
+/// count that is always written as zero.
+/// </summary>
+public
+class GetJallezaCoinInfo_Req
+	: IDarMsg
+{
+	public static uint msgid_ = 2619399425;
+	public static string msgname_ = "ESS::CALVOBEX::CasinoStar::GetJallezaCoinInfo_Req";
+	
+	public uint seqKey = new uint(); // post request key
+	public Odin.UserManager.UserKey userKey = new Odin.UserManager.UserKey();
+	
+	public GetJallezaCoinInfo_Req()
+	{
+		Init();
+	}
+
+	public uint GetMessageId()
+	{
+		return msgid_;
+	}
+	
+	public string GetMessageName()
+	{
+		return msgname_;
+	}
+	
+	public void Init()
+	{
+		seqKey = 0;
+	}
+	
+	public void Clear()
+	{
+		seqKey = 0;
+		userKey.Clear();
+	}
+	
+	public IDarMsg NewInstance()
+	{
+		return new ESS.CALVOBEX.CasinoStar.GetJallezaCoinInfo_Req();
+	}
+	
+	/// <summary>
+	/// Byte size of what Save writes: 4 for seqKey, plus userKey, plus 1 for the optional count.
+	/// </summary>
+	public int GetLength()
+	{
+		int length = 0;
+		
+		length += 4;
+		length += userKey.GetLength();
+		length += 1;
+		return length;
+	}
+	
+	public bool Save(BinaryWriter stream)
+	{
+
+		StreamHelper.Save(stream, seqKey);
+
+		if (false == userKey.Save(stream)) {
+			return false;
+		}
+		
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
+		return true;
+	}
+	
+	/// <summary>
+	/// Writes the same fields as Save but without the trailing optional count, so the result is one
+	/// byte shorter than GetLength.
+	/// </summary>
+	public bool SaveWithoutOptional(BinaryWriter stream)
+	{
+
+		StreamHelper.Save(stream, seqKey);
+
+		if (false == userKey.Save(stream)) {
+			return false;
+		}
+		return true;
+	}
+	
+	/// <summary>
+	/// Reads the fields in the same order Save wrote them, then skips any optional fields so a
+	/// newer sender can append them. Returns false as soon as any read fails.
+	/// </summary>
+	public bool Load(BinaryReader stream, bool bRequareByteOrder)
+	{
+
+		if (false == StreamHelper.Load(stream, out seqKey, bRequareByteOrder)) {
+			return false;
+		}
+
+		if (false == userKey.Load(stream, bRequareByteOrder)) {
+			return false;
+		}
+
+		// Optional Skip ///////////////////////////////////////////////////////
+		byte optionalCount = 0;
+		if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) {
+			return false;
+		}
+
+		for (uint i = 0; i < optionalCount; i++) {
+
+			ushort val = 0;
+			if (false == StreamHelper.Load(stream, out val, bRequareByteOrder)) {
+				return false;
+			}
+
+			// The low three bits of each optional header give the field's size class. A type
+			// matching none of the branches skips nothing.
+			ushort var_type = (ushort)(val & 0x0007);
+			if (var_type == (ushort)MsgField_VarType.VAR_1BYTE) {
+				StreamHelper.Skip(stream, 1);
+			} else if (var_type == (ushort)MsgField_VarType.VAR_2BYTE) {
+				StreamHelper.Skip(stream, 2);
+			} else if (var_type == (ushort)MsgField_VarType.VAR_4BYTE) {
+				StreamHelper.Skip(stream, 4);
+			} else if (var_type == (ushort)MsgField_VarType.VAR_8BYTE) {
+				StreamHelper.Skip(stream, 8);
+			} else if (var_type == (ushort)MsgField_VarType.VAR_VARIABLE) {
+				// Variable-size optional fields carry a 4-byte length prefix, then that many
+				// bytes.
+				int strLength = 0;
+				if (false == StreamHelper.Load(stream, out strLength, bRequareByteOrder)) {
+					return false;
+				}
+				StreamHelper.Skip(stream, strLength);
+			}
+		}
+		////////////////////////////////////////////////////////////////////////
+		return true;
+	}
+	
+	/// <summary>
+	/// Must only read data written by SaveWithoutOptional, because it expects no optional count
+	/// byte.
+	/// </summary>
+	public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+	{
+
+		if (false == StreamHelper.Load(stream, out seqKey, bRequareByteOrder)) {
+			return false;
+		}
+
+		if (false == userKey.Load(stream, bRequareByteOrder)) {
+			return false;
+		}
+		return true;
+	}
+	
+	/// <summary>
+	/// If SaveJSON fails, the result is "{}", not a partial object.
+	/// </summary>
+	public override string ToString()
+	{
+		JsonObjectCollection sb = new JsonObjectCollection();
+		if (false == SaveJSON(sb)) {
+			return "{}";
+		}
+		return sb.ToString();
+	}
+	
+	public bool SaveJSON(JsonObjectCollection Json_root)
+	{
+		Json_root.Add(new JsonNumericValue("seqKey", seqKey));
+
+		JsonObjectCollection userKey_ = new JsonObjectCollection("userKey");
+		if (false == userKey.SaveJSON(userKey_)) {
+			return false;
+		}
+		Json_root.Add(userKey_);
+		return true;
+	}
+};
+}

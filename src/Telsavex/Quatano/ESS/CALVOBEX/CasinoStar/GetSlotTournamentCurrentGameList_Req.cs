@@ -1,0 +1,165 @@
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
+{
+	using System.IO;
+	using System.Net.Json;
+	using Telsavex.Quatano.Odin.UserManager;
+	
+	public class GetSlotTournamentCurrentGameList_Req : IDarMsg
+	{
+		public static uint msgid_ = 1350184920;
+		public static string msgname_ = "ESS::CALVOBEX::CasinoStar::GetSlotTournamentCurrentGameList_Req";
+		
+		public uint					seqKey;
+		public string				slotMode;
+		public UserKey				userKey					= new UserKey();
+		
+		public GetSlotTournamentCurrentGameList_Req()
+		{
+			Init();
+		}
+		
+		public uint	GetMessageId()
+		{
+			return	msgid_;
+		}
+		
+		public string	GetMessageName()
+		{
+			return	msgname_;
+		}
+		
+		public void Init()
+		{
+			seqKey							= 0;
+			slotMode						= string.Empty;
+		}
+		
+		public void Clear()
+		{
+			seqKey							= 0;
+			userKey.Clear();
+			
+			slotMode						= string.Empty;
+		}
+		
+		public IDarMsg	NewInstance()
+		{
+			return	new GetSlotTournamentCurrentGameList_Req();
+		}
+		
+		public int GetLength()
+		{
+			int								iLength				= 0;
+			
+			iLength	+= 4;
+			iLength	+= userKey.GetLength();
+			iLength	+= 4;
+			iLength	+= StreamHelper.defaultEncoder_.GetByteCount(slotMode);
+			iLength ++;	// optional field count
+			
+			return	iLength;
+		}
+		
+		public bool Save(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, seqKey);
+			if (!userKey.Save(stream))
+				return	false;
+			StreamHelper.Save(stream, slotMode);
+			
+			byte	bTemp = 0;
+			StreamHelper.Save(stream, (byte)bTemp);	// optional field count
+			
+			return	true;
+		}
+		
+		public bool SaveWithoutOptional(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, seqKey);					
+			if (!userKey.Save(stream))
+				return	false;
+			StreamHelper.Save(stream, slotMode);					
+			return	true;
+		}
+		
+		public bool Load(BinaryReader stream, bool bRequareByteOrder)
+		{
+			if (!StreamHelper.Load(stream, out seqKey, bRequareByteOrder))
+				return	false;
+			if (!userKey.Load(stream, bRequareByteOrder))
+				return	false;
+			if (!StreamHelper.Load(stream, out slotMode, bRequareByteOrder))
+				return	false;
+			
+			// optional load
+			byte					bCount = 0;
+			if (!StreamHelper.Load(stream, out bCount, bRequareByteOrder))
+				return	false;
+			for (uint i = 0; i < bCount; i ++)
+			{
+				ushort	wOpFieldIndex;
+				if (!StreamHelper.Load(stream, out wOpFieldIndex, bRequareByteOrder))
+					return	false;
+				
+				ushort	wOpIndex = (ushort)(wOpFieldIndex & 0x7);
+				if (wOpIndex == 0)		// bool
+				{
+					StreamHelper.Skip(stream, 1);
+				}
+				else if (wOpIndex == 1)
+				{
+					StreamHelper.Skip(stream, 2);
+				}	
+				else if (wOpIndex == 2) // int
+				{
+					StreamHelper.Skip(stream, 4);
+				}
+				else if (wOpIndex == 3) // int64
+				{
+					StreamHelper.Skip(stream, 8);
+				}
+				else if (wOpIndex == 4) // string (using sizeof(int) for string length)
+				{
+					int				iTempLength;
+					if (!StreamHelper.Load(stream, out iTempLength, bRequareByteOrder))
+						return	false;
+					StreamHelper.Skip(stream, iTempLength);
+				}
+			}
+			
+			return	true;
+		}
+		
+		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+		{
+			if (!StreamHelper.Load(stream, out seqKey, bRequareByteOrder))
+				return	false;
+			if (!userKey.Load(stream, bRequareByteOrder))
+				return	false;
+			if (!StreamHelper.Load(stream, out slotMode, bRequareByteOrder))
+				return	false;
+			return	true;
+		}
+		
+		public override string ToString()
+		{
+			JsonObjectCollection		objJson = new JsonObjectCollection();
+			
+			if (!SaveJSON(objJson))
+				return	"{}";
+			return	objJson.ToString();
+		}
+		
+		public bool SaveJSON(JsonObjectCollection Json_root)
+		{
+			Json_root.Add(new JsonNumericValue("seqKey", seqKey));
+			JsonObjectCollection objTemp1 = new JsonObjectCollection("userKey");
+			if (!userKey.SaveJSON(objTemp1))
+				return	false;
+			Json_root.Add(objTemp1);
+			Json_root.Add(new JsonStringValue("slotMode", slotMode));
+			
+			return	true;
+		}
+	}
+}

@@ -1,0 +1,145 @@
+using System.IO;
+using System.Net.Json;
+namespace Telsavex.Quatano.SlotMachine.Room
+{
+public class SelectFreeSpinCount_Req : IDarMsg
+{
+///@Member 프리스핀_스핀횟수_옵션_선택_playerId
+public string strPlayerId;
+///@Member 프리스핀_스핀횟수_옵션_선택_gameId
+public string strGameId;
+///@Member 프리스핀_스핀횟수_옵션_선택_선택_스핀횟수
+public ushort nSpinCount;
+///@Member 프리스핀_스핀횟수_옵션_선택_중첩
+public ushort nMultiplier;
+public SelectFreeSpinCount_Req()
+{
+Init();
+}
+public uint GetMessageId()
+{
+return msgid_;
+}
+public string GetMessageName()
+{
+return msgname_;
+}
+public void Init()
+{
+strPlayerId = string.Empty;
+strGameId = string.Empty;
+nSpinCount = 0;
+nMultiplier = 0;
+}
+public void Clear()
+{
+strPlayerId = string.Empty;
+strGameId = string.Empty;
+nSpinCount = 0;
+nMultiplier = 0;
+}
+public IDarMsg NewInstance()
+{
+return new SelectFreeSpinCount_Req();
+}
+public int GetLength()
+{
+int ___nTotalSize = 0;
+___nTotalSize += sizeof(int);
+___nTotalSize += StreamHelper.defaultEncoder_.GetByteCount(strPlayerId);
+___nTotalSize += sizeof(int);
+___nTotalSize += StreamHelper.defaultEncoder_.GetByteCount(strGameId);
+___nTotalSize += sizeof(ushort);
+___nTotalSize += sizeof(ushort);
+___nTotalSize += sizeof(byte); // 옵셔널 필드
+return ___nTotalSize;
+}
+public bool Save(BinaryWriter stream)
+{
+StreamHelper.Save(stream, strPlayerId);
+StreamHelper.Save(stream, strGameId);
+StreamHelper.Save(stream, nSpinCount);
+StreamHelper.Save(stream, nMultiplier);
+// 옵셔널 필드
+byte optionalCount = 0;
+StreamHelper.Save(stream, optionalCount);
+return true;
+}
+public bool SaveWithoutOptional(BinaryWriter stream)
+{
+StreamHelper.Save(stream, strPlayerId);
+StreamHelper.Save(stream, strGameId);
+StreamHelper.Save(stream, nSpinCount);
+StreamHelper.Save(stream, nMultiplier);
+return true;
+}
+public bool Load(BinaryReader stream, bool bRequareByteOrder)
+{
+if (!StreamHelper.Load(stream, out strPlayerId, bRequareByteOrder))
+return false;
+if (!StreamHelper.Load(stream, out strGameId, bRequareByteOrder))
+return false;
+if (!StreamHelper.Load(stream, out nSpinCount, bRequareByteOrder))
+return false;
+if (!StreamHelper.Load(stream, out nMultiplier, bRequareByteOrder))
+return false;
+// 옵셔널 필드 건너뛰기
+byte optionalCount = 0;
+if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
+return false;
+for (uint i = 0; i < optionalCount; i++)
+{
+ushort ___optional_info = 0;
+if (!StreamHelper.Load(stream, out ___optional_info, bRequareByteOrder))
+return false;
+ushort ___optional_type = (ushort)(___optional_info & 7);
+// 옵셔널 필드 건너뛰기 - 타입에 따라 적절한 크기만큼 스킵
+if (___optional_type == 0) // byte
+StreamHelper.Skip(stream, 1);
+else if (___optional_type == 1) // ushort
+StreamHelper.Skip(stream, 2);
+else if (___optional_type == 2) // uint
+StreamHelper.Skip(stream, 4);
+else if (___optional_type == 3) // ulong
+StreamHelper.Skip(stream, 8);
+else if (___optional_type == 4) // string
+{
+int strLen = 0;
+if (!StreamHelper.Load(stream, out strLen, bRequareByteOrder))
+return false;
+StreamHelper.Skip(stream, strLen);
+}
+}
+return true;
+}
+public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+{
+if ( !StreamHelper.Load(stream, out strPlayerId, bRequareByteOrder) )
+return false;
+if ( !StreamHelper.Load(stream, out strGameId, bRequareByteOrder) )
+return false;
+if ( !StreamHelper.Load(stream, out nSpinCount, bRequareByteOrder) )
+return false;
+if ( !StreamHelper.Load(stream, out nMultiplier, bRequareByteOrder) )
+return false;
+return true;
+}
+public override string ToString()
+{
+JsonObjectCollection json = new JsonObjectCollection();
+if (false == SaveJSON(json))
+return "{}";
+return json.ToString();
+}
+public bool SaveJSON(JsonObjectCollection Json_root)
+{
+Json_root.Add( new JsonStringValue("strPlayerId", strPlayerId ));
+Json_root.Add( new JsonStringValue("strGameId", strGameId ));
+Json_root.Add( new JsonNumericValue("nSpinCount", (int)nSpinCount ));
+Json_root.Add( new JsonNumericValue("nMultiplier", (int)nMultiplier ));
+return true;
+}
+public static uint msgid_ = 836606026u;
+public static string msgname_ = (@"SlotMachine::Room::SelectFreeSpinCount_Req");
+} // End of class SelectFreeSpinCount_Req
+} // End of namespace Telsavex.Quatano.SlotMachine.Room
