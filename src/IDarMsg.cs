@@ -1,6 +1,8 @@
 using System.IO;
 using System.Net.Json;
 
+namespace Telsavex.Quatano;
+
 /// <summary>
 /// Contract for a wire message: binary save/load, optional-field variants, and JSON rendering.
 /// </summary>
@@ -22,4 +24,9 @@ public interface IDarMsg
 	bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder);
 	string ToString();
 	bool SaveJSON(JsonObjectCollection Json_root);
+
+	/// <summary>
+	/// Wire kind in the low 3 bits of an optional field's tag: 1, 2, 4, 8 bytes, or an int32 length and that many bytes.
+	/// </summary>
+	enum OptionalType { Bool, WORD, DWORD, QWORD, Blob }
 }

@@ -13,6 +13,14 @@ namespace BRATAZA
     }
     public class Define
     {
+        /// <summary>
+        /// SelectOpenCard_Ans.eResult; 0 is success.
+        /// </summary>
+        public enum SelectOpenCard_eResult
+        {
+            SelectOpenCard_eResult_Success = 0,
+        }
+
         public const int SERVERQUERY_BALANCED = 0;
         /// <summary>
         /// Matches SERVERCODE-style values; the name marks it as the ESS server code.

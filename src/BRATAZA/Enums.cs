@@ -42,6 +42,7 @@ namespace BRATAZA
 		SYD,
 		MAC,
 		TOK,
+		STAGE_5 = TOK,
 		END = TOK,
 	}
 
@@ -434,5 +435,6 @@ namespace BRATAZA
 		SYDNEY, 
 		MACAU,
 		TOKYO,
+		NONE = -1,
 	}
 }

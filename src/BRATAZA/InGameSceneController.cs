@@ -4839,7 +4839,7 @@ namespace BRATAZA
 				}
 				strMission = MissionManager.Instance.GetMissionTypeString(info2.missionUserInfo.missionKey);
 				strMission += " (" + info.missionUserInfo.roundCount + " / " + info2.missionUserInfo.missionCount + ")";
-				if ((null != gs_oBackUI) && (Define.EGameType.BLACKJACK == Define.GetGameTypeByChannelCode(GlobalInfo.GetInstance().gs_oMyInfo.gs_uiChannelCode)))
+				if ((null != gs_oBackUI) && (Define.EGameType.FREEBET == Define.GetGameTypeByChannelCode(GlobalInfo.GetInstance().gs_oMyInfo.gs_uiChannelCode)))
 				{
 					gs_oBackUI.SetMission(nAniIndex, strMission, MissionProcess);
 				}

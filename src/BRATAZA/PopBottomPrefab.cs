@@ -41,13 +41,13 @@ namespace BRATAZA
         /// <summary>
         /// The two effects are mutually exclusive: turning one on turns the other off.
         /// </summary>
-        public void ShowMissionCompleteEffect(bool bShow)
+        public void ShowMissionCompleteEffect(bool bShow = true)
         {
             _aniMissionComplete.gameObject.SetActive(bShow);
             _aniMissionInprogress.gameObject.SetActive(!bShow);
         }
 
-        public void ShowMissionInprogressEffect(bool bShow)
+        public void ShowMissionInprogressEffect(bool bShow = true)
         {
             _aniMissionInprogress.gameObject.SetActive(bShow);
             _aniMissionComplete.gameObject.SetActive(!bShow);

@@ -22,7 +22,7 @@ namespace BRATAZA
         private float _startTime;
         private float _elapsedTime;
 
-        private List<SInsuranceInfo> m_vInsuranceInfo;
+        private List<Data.SInsuranceInfo> m_vInsuranceInfo;
 
         private void Start()
         {

@@ -22,7 +22,7 @@ namespace BRATAZA
         float _startTime;
         float _elapsedTime;
 
-        List<SInsuranceInfo> m_vInsuranceInfo;
+        List<Data.SInsuranceInfo> m_vInsuranceInfo;
         uint m_uiBetType;
 
         void Start()

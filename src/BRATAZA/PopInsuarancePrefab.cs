@@ -23,7 +23,7 @@ namespace BRATAZA
         public Image m_oCard1Img;
         public Image m_oCard2Img;
 
-        List<SInsuranceInfo> m_vInsuranceInfo;
+        List<Data.SInsuranceInfo> m_vInsuranceInfo;
         uint m_uiBetType;
 
         void Start()
@@ -50,7 +50,7 @@ namespace BRATAZA
             // matching seat's cards stay shown.
             for (int i = 0; i < m_vInsuranceInfo.Count; i++)
             {
-                SInsuranceInfo stempinfo = m_vInsuranceInfo[i];
+                Data.SInsuranceInfo stempinfo = m_vInsuranceInfo[i];
                 List<int> vTempInfo = stempinfo.gs_vEnableButtons;
                 for (int j = 0; j < vTempInfo.Count; j++)
                 {

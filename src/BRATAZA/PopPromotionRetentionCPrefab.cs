@@ -121,7 +121,7 @@ namespace BRATAZA
             GameManager.Instance.GetTimeAttackBonusInfo_Res = null;
 
             NetworkManager.Instance.ESSClient.Send(
-                new GetTimeAttackBonusInfo_Req 
+                new Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.GetTimeAttackBonusInfo_Req 
                 {
                     userKey = new UserKey
                     {
@@ -153,7 +153,7 @@ namespace BRATAZA
             GameManager.Instance.GetTimeAttackBonusPrizeInfo_Res = null;
 
             NetworkManager.Instance.ESSClient.Send(
-                new GetTimeAttackBonusPrizeInfo_Req 
+                new Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.GetTimeAttackBonusPrizeInfo_Req 
                 {
                     userKey = new UserKey
                     {

@@ -90,7 +90,7 @@ namespace BRATAZA
         /// <summary>
         /// 01. Chip Initial
         /// </summary>
-        public void Init(Vector2 vecChipAnchor, InGameSceneController BLACKJACK_VIEW, bool _bUseObjectPool)
+        public void Init(Vector2 vecChipAnchor, InGameSceneController BLACKJACK_VIEW, bool _bUseObjectPool = true)
         {
             // Must be stored before anything else, because Destroy decides whether to return the
             // node to the pool from this flag.
@@ -304,7 +304,7 @@ namespace BRATAZA
         /// <param name="_fDelayTime">chip effect postion next chip goto</param>
         /// <param name="_nStartAlpha">alpha value start ex:(0, 1)</param>
         /// <param name="_nEndAlpha">alpha value end ex:(0, 1)</param>
-        public void PileChipsToMove(Transform _poTarget, float _fMoveTime, float _fDelayTime, float _nStartAlpha, float _nEndAlpha, OneObjParamDelegate _fCallback, object _oCallbackData, OneObjParamDelegate _fUpdateCallback = null, object _fUpdateCallbackData = null)
+        public void PileChipsToMove(Transform _poTarget, float _fMoveTime = 0.2f, float _fDelayTime = 0f, float _nStartAlpha = 1f, float _nEndAlpha = 1f, OneObjParamDelegate _fCallback = null, object _oCallbackData = null, OneObjParamDelegate _fUpdateCallback = null, object _fUpdateCallbackData = null)
         {
             if (null != m_oMainChips)
             {
@@ -351,7 +351,7 @@ namespace BRATAZA
         /// <param name="_fDelayTime">chip effect postion next chip goto</param>
         /// <param name="_nStartAlpha">alpha value start ex:(0, 1)</param>
         /// <param name="_nEndAlpha">alpha value end ex:(0, 1)</param>
-        public void PileChipsToMove(Transform _poTarget, Vector3 targetPos, float _fMoveTime, float _fDelayTime, float _nStartAlpha, float _nEndAlpha, OneObjParamDelegate _fCallback, object _oCallbackData, OneObjParamDelegate _fUpdateCallback = null, object _fUpdateCallbackData = null)
+        public void PileChipsToMove(Transform _poTarget, Vector3 targetPos, float _fMoveTime, float _fDelayTime = 0f, float _nStartAlpha = 1f, float _nEndAlpha = 1f, OneObjParamDelegate _fCallback = null, object _oCallbackData = null, OneObjParamDelegate _fUpdateCallback = null, object _fUpdateCallbackData = null)
         {
             if (null != m_oMainChips)
             {

@@ -52,22 +52,49 @@ namespace Model
 		{
 		}
 
+		/// <summary>
+		/// 큐에 쌓인 명령. 실행된 명령은 CallQueue가 올 때까지(또는 IgnoreTime이 지날 때까지) 다음 명령을 막는다.
+		/// </summary>
+		protected class QueueCommand
+		{
+			public string strName;
+			public ModelCallbackDelegate fFunc;
+			public object oData;
+			public float fIgnoreTime;
+		}
+
+		private List<QueueCommand> m_vQueue = new List<QueueCommand>();
+		private bool m_bQueueWait = false;
+		private bool m_bQueueLock = false;
+		private bool m_bQueuePause = false;
+		private bool m_bQueueDispatching = false;
+		private long m_llQueueIgnoreTick = 0;
+
 		public void LockQueue()
 		{
+			m_bQueueLock = true;
 		}
 
 		public void UnLockQueue()
 		{
+			m_bQueueLock = false;
+			m_bQueuePause = false;
+			DispatchQueue();
 		}
 
 		public void ClearQueue()
 		{
 			m_iIgnoreTimerCallCnt = 0;
+			m_bQueueWait = false;
 		}
 
 		public void CallQueue( string strMsg, bool _bOneQueue = false )
 		{
 			m_iIgnoreTimerCallCnt++;
+			CustomDebug.Log( "Queue", strMsg );
+			m_bQueueWait = false;
+			m_bQueueLock = false;
+			DispatchQueue();
 		}
 
 		public void CallMutiQueue()
@@ -75,15 +102,75 @@ namespace Model
 			// Forces the counter to a large value at once instead of counting up one call at a
 			// time.
 			m_iIgnoreTimerCallCnt = 999;	
+			m_bQueueWait = false;
+			DispatchQueue();
 		}
 
 		public void PauseQueue()
 		{
+			m_bQueuePause = true;
 		}
 
 		public string GetNextQueueCommand()
 		{
+			if( m_vQueue.Count > 0 )
+				return m_vQueue[0].strName;
 			return string.Empty;
+		}
+
+		/// <summary>
+		/// 명령을 큐에 넣는다. fIgnoreTime이 0이면 실행 후 바로 다음 명령으로 넘어가고, 0보다 크면
+		/// CallQueue를 기다리되 그 시간(초)이 지나면(잠기지 않았을 때) 다음으로 넘어간다.
+		/// </summary>
+		public void AddQueue( string strName, ModelCallbackDelegate fFunc, object oData, float fIgnoreTime )
+		{
+			QueueCommand oCommand = new QueueCommand();
+			oCommand.strName = strName;
+			oCommand.fFunc = fFunc;
+			oCommand.oData = oData;
+			oCommand.fIgnoreTime = fIgnoreTime;
+			m_vQueue.Add( oCommand );
+			DispatchQueue();
+		}
+
+		/// <summary>
+		/// 프레임마다 불러서 기다리는 명령의 IgnoreTime을 확인한다.
+		/// </summary>
+		public void UpdateQueue()
+		{
+			if( m_bQueueWait && !m_bQueueLock && DateTime.UtcNow.Ticks >= m_llQueueIgnoreTick )
+			{
+				CustomDebug.Log( "Queue", "IgnoreTime passed" );
+				m_bQueueWait = false;
+			}
+			DispatchQueue();
+		}
+
+		private void DispatchQueue()
+		{
+			if( m_bQueueDispatching )
+				return;
+			m_bQueueDispatching = true;
+			try
+			{
+				while( !m_bQueueWait && !m_bQueuePause && m_vQueue.Count > 0 )
+				{
+					QueueCommand oCommand = m_vQueue[0];
+					m_vQueue.RemoveAt( 0 );
+					m_iIgnoreTimerCallCnt = 0;
+					if( oCommand.fIgnoreTime > 0 )
+					{
+						m_bQueueWait = true;
+						m_llQueueIgnoreTick = DateTime.UtcNow.Ticks + (long)( oCommand.fIgnoreTime * TimeSpan.TicksPerSecond );
+					}
+					if( oCommand.fFunc != null )
+						oCommand.fFunc( oCommand.oData );
+				}
+			}
+			finally
+			{
+				m_bQueueDispatching = false;
+			}
 		}
 
 		/// <summary>

@@ -1,5 +1,4 @@
 using System.IO;
-using Nettention.Proud;
 using System.Net.Json;
 using Telsavex.Quatano.Odin.HostManager;
 

@@ -1,6 +1,4 @@
 using System.Net.Json;
-using UnityEngine;
-using Telsavex.Quatano.Net.NetTool;
 using System.IO;
 
 namespace Telsavex

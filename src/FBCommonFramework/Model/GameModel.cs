@@ -218,8 +218,9 @@ namespace FBCommonFramework.Model
             Telsavex.Quatano.FBCommon.Room._GameResult kGameResult = null;
             FBCommonFramework.Data.GameResult tGameResult = null;
             FBCommonFramework.Data.PlayerInfo tPlayerInfo = null;
-            // Each result entry becomes a new GameResult appended to gs_aGameResult. The list is
-            // not cleared here, so clearing it between rounds is up to the caller.
+            // Each result entry becomes a new GameResult in gs_aGameResult, which holds only this
+            // notification's entries.
+            gs_aGameResult.Clear();
             for (int i = 0; i < oMsgRes.lstFBGameResult.Count; ++i)
             {
                 kGameResult = oMsgRes.lstFBGameResult[i];

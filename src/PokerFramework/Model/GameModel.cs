@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using FrameWork.DB;
 using Model;
 using ServiceFramework;
 using BRATAZA;
@@ -9,9 +8,12 @@ using PokerFramework.Data;
 using Telsavex.Quatano.Poker.Room;
 using Telsavex.Quatano;
 using Telsavex.Quatano.Blackjack.Room;
-using Telsavex.Quatano.Poker.Room.BingoUpdate;
-using Telsavex.Quatano.Lobby.Server;
-using Crosstales.FB;
+using RoomInfo_Noti = Telsavex.Quatano.Blackjack.Room.RoomInfo_Noti;
+using EndGame_Noti = Telsavex.Quatano.Blackjack.Room.EndGame_Noti;
+using BettingInfo_Ans = Telsavex.Quatano.Poker.Room.BettingInfo_Ans;
+using BettingInfo_Noti = Telsavex.Quatano.Poker.Room.BettingInfo_Noti;
+using BettingInfo_Req = Telsavex.Quatano.Poker.Room.BettingInfo_Req;
+using DealCard_Noti = Telsavex.Quatano.Poker.Room.DealCard_Noti;
 
 namespace PokerFramework.Model
 {
@@ -191,10 +193,8 @@ namespace PokerFramework.Model
 
 			long llTotalBet = 0;
 			//datas from GamePlayerInfo
-			for (int i = 0; i < oMsgRes.lstGamePlayerInfo.Count; ++i)
+			for (int i = 0; i < oMsgRes.lstPokerGamePlayerInfo.Count; ++i)
 			{
-				// The loop bound comes from lstGamePlayerInfo but items are read from
-				// lstPokerGamePlayerInfo; the index assumes both lists are the same length.
 				_GamePlayerInfo oPlayerInfo_Packet = oMsgRes.lstPokerGamePlayerInfo[i];
 
 				//SetPlayerAttribute

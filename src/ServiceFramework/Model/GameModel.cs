@@ -13,6 +13,11 @@ using Telsavex.Quatano.FBCommon.Room;
 using Telsavex.Quatano.FBCommon.Channel;
 using Telsavex.Quatano.Blackjack.Room;
 using Telsavex.Quatano.Blackjack.Lobby;
+using RoomInfo_Noti = Telsavex.Quatano.Blackjack.Room.RoomInfo_Noti;
+using EndGame_Noti = Telsavex.Quatano.Blackjack.Room.EndGame_Noti;
+using StartGame_Noti = Telsavex.Quatano.Blackjack.Room.StartGame_Noti;
+using _GamePlayerInfo = Telsavex.Quatano.Service.Room._GamePlayerInfo;
+using GameResult_Noti = Telsavex.Quatano.Service.Room.GameResult_Noti;
 
 namespace ServiceFramework.Model
 {

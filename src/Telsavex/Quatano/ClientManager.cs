@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using WebSocketSharp;
-using UnityEngine;
 
 namespace Telsavex.Quatano
 {
@@ -728,10 +727,10 @@ namespace Telsavex.Quatano
                 // Reports whether the socket was open before closing, so the result is true only
                 // for a live connection.
                 var wasConnected = m_session.ReadyState == WebSocketState.Open;
-                m_session.Close();
                 // The reason is read and cleared by the Closed callback, then passed on to Closed
-                // handlers.
+                // handlers. Close raises that callback before it returns, so the reason is set first.
                 m_disconnectReason = _reason;
+                m_session.Close();
                 m_session = null;
                 
                 return wasConnected;

@@ -408,6 +408,39 @@ namespace Telsavex.Quatano
         {
             defaultEncoder_ = encoder;
         }
+
+        #region Optional-field wire kinds
+        // The low 3 bits of an optional field's ushort tag give how its value is stored:
+        // 0..3 = 1, 2, 4 or 8 bytes, 4 = an int32 length followed by that many bytes.
+        public const ushort safeuint8 = 0;
+        public const ushort safeuint16 = 1;
+        public const ushort safeuint32 = 2;
+        public const ushort safeuint64 = 3;
+        public const ushort safebinary = 4;
+        public const int s_MaxRangeUnsignedInt3 = 0x07;
+
+        public enum WireFormat { Int8, Int16, Int32, Int64, VarInt }
+        public enum OptionalType { Int8, Int16, Int32, Int64, Custom }
+        public enum Store { S_1, S_2, S_4, S_8, STR }
+        public enum Optional_Header_Field { LENGTH_FIELD_UINT8, LENGTH_FIELD_UINT16, LENGTH_FIELD_UINT32, LENGTH_FIELD_UINT64, LENGTH_FIELD_BIN, LENGTH_FIELD_MASK = 0x07 }
+        public enum DarType { EDT_INT8, EDT_INT16, EDT_INT32, EDT_INT64, EDT_STRING }
+        public enum SaveType { BYTE1, BYTE2, BYTE4, BYTE8, BYTES }
+        public enum Types { INT8, INT16, INT32, INT64, LENGTH_INT32 }
+        public enum OptionalDataType { LEN_8, LEN_16, LEN_32, LEN_64, DYN_LEN }
+        #endregion
+
+        #region Sizes on the wire
+        public const int BYTE_SIZE_ = 1;
+        public const int USHORT_SIZE_ = 2;
+        public const int UINT_SIZE_ = 4;
+        public const int ULONG_SIZE_ = 8;
+        public const int s_sizeof_INT8 = 1;
+        public const int s_sizeof_INT16 = 2;
+        public const int s_sizeof_INT32 = 4;
+        public const int s_sizeof_INT64 = 8;
+        // The one count byte ahead of a message's optional fields.
+        public const int optional_count = 1;
+        #endregion
     }
 
 }

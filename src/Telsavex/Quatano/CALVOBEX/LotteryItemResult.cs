@@ -3,8 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Net.Json;
 
-using Telsavex.Net.Msg;
-using Telsavex.Quatano.Utility;
 using Telsavex.Quatano.Odin.UserManager;
 
 using ItemId = System.UInt32;

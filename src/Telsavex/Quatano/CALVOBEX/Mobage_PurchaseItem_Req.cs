@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Net.Json;
 
-using Telsavex.Net.Msg;
-using Telsavex.Quatano.Utility;
 using Telsavex.Quatano.Odin.UserManager;
 
 using ItemId = System.UInt32;

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net.Json;
 using Telsavex.Quatano.GLSServer;
-using Telsavex.Dar;
 using Telsavex.Quatano;
 namespace Telsavex.Quatano.GLSServer {
 /// <summary>

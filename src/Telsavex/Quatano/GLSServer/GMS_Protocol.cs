@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Net.Json;
 using Telsavex.Quatano;
-using UnityEngine;
 
 namespace Telsavex.Quatano.GLSServer
 {

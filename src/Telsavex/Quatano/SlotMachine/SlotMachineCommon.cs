@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Telsavex.Ser;
 using System.Net.Json;
 using Telsavex.Quatano.SlotMachine; using Telsavex.Quatano.SlotMachine.Jackpot;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using UnityEngine;
 using System.IO;
 using System.Net.Json;
 using System;

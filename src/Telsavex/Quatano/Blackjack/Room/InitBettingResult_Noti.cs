@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Net.Json;
 using System.IO;
-using NWB;
 
 namespace Telsavex.Quatano.Blackjack.Room
 {

@@ -12,6 +12,9 @@ namespace Telsavex.Quatano.Blackjack.Room
     /// </summary>
     public class BettingInfo_Noti : IDarMsg
     {
+        // Wire kind in the low 3 bits of an optional field's tag (1, 2, 4, 8 bytes, length-prefixed); nested so it is not System.Type.
+        enum Type { kInt8, kInt16, kInt32, kInt64, kBlob }
+
         /// <summary>
         /// Identifies this message type on the wire, so it must not change on one side only.
         /// </summary>
@@ -302,6 +305,9 @@ namespace Telsavex.Quatano.Blackjack.Room
     /// </summary>
     public class DealCard_Noti : IDarMsg
     {
+        // Wire kind in the low 3 bits of an optional field's tag (1, 2, 4, 8 bytes, length-prefixed); nested so it is not System.Type.
+        enum Type { kInt8, kInt16, kInt32, kInt64, kBlob }
+
         public static uint msgid_ = 1299932722;
         public static string msgname_ = "Blackjack::Room::DealCard_Noti";
         public List<_CardsInfo> lstCardsInfo = new List<_CardsInfo>();
@@ -628,6 +634,9 @@ namespace Telsavex.Quatano.Blackjack.Room
     /// </summary>
     public class DealCardToDealer_Noti : IDarMsg
     {
+        // Wire kind in the low 3 bits of an optional field's tag (1, 2, 4, 8 bytes, length-prefixed); nested so it is not System.Type.
+        enum Type { kInt8, kInt16, kInt32, kInt64, kBlob }
+
         public static uint msgid_ = 3516592683;
         public static string msgname_ = "Blackjack::Room::DealCardToDealer_Noti";
         public List<int> lstHandRanking = new List<int>();

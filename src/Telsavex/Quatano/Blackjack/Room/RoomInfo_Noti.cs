@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Json;
-using Nettention.Proud;
 using Telsavex.Quatano.Blackjack.Room;
 
 namespace Telsavex.Quatano.Blackjack.Room

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Json;
-using Telsavex.Quatano.Lachesis.Primitive;
 
 
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar

@@ -3,7 +3,6 @@ using System.IO;
 
 
 using System.Net.Json;
-using SBPacket;
 
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
     #region DeleteFriendsResult 

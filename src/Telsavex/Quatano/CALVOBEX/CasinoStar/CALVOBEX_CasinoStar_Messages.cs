@@ -1,4 +1,3 @@
-using Telsavex.Quatano.Odin.TypeDefine;
 using Telsavex.Quatano.Odin.UserManager;
 using Telsavex.Quatano.Odin.HostManager;
 

@@ -1,10 +1,4 @@
 using Telsavex.Quatano;
-using Telsavex.Quatano.DarStreamHelper;
-using Telsavex.Quatano.CALVOBEX.Core;
-using Telsavex.Quatano.Odin.GameDM;
-using Telsavex.Quatano.Odin.MessageProxy;
-using Telsavex.Quatano.Odin.ParlorManager;
-using Telsavex.Quatano.Odin.ProjectKind;
 using Telsavex.Quatano.Odin.UserManager;
 using System.Collections.Generic;
 using System.IO;

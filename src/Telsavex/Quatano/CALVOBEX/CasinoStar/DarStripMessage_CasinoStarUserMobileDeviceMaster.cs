@@ -1,4 +1,3 @@
-using gudi.proto;
 
 // AUTO GENERATED CODE - DO NOT EDIT
 

@@ -1,4 +1,3 @@
-using UnityEngine;
 using System.Net.Json;
 using System.IO;
 using System;

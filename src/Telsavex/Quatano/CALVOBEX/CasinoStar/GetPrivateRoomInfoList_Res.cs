@@ -1,4 +1,3 @@
-using Telsavex.Quatano.ClientLib;
 using System.Net.Json;
 using Telsavex.Quatano.Odin;
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar
@@ -32,7 +31,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		/// <summary>
 		/// 取得対象者のユーザキーリスト
 		/// </summary>
-		public UserManager.UserKeyList targetUserKeyList = new UserManager.UserKeyList();
+		public Odin.UserManager.UserKeyList targetUserKeyList = new Odin.UserManager.UserKeyList();
 
 		/// <summary>
 		/// プライベートルーム情報リスト

@@ -1,4 +1,3 @@
-using Telsavex.Quatano.ClientLib;
 using System.Net.Json;
 using Telsavex.Quatano.Odin;
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar
@@ -32,7 +31,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		/// <summary>
 		/// 取得対象者のユーザキー
 		/// </summary>
-		public UserManager.UserKey userKey = new UserManager.UserKey();
+		public Odin.UserManager.UserKey userKey = new Odin.UserManager.UserKey();
 
 		/// <summary>
 		/// プライベートルーム情報

@@ -1,4 +1,3 @@
-using Telsavex.Quatano.ClientLib;
 using System.Net.Json;
 
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar

@@ -2,7 +2,6 @@
 // 스페셜 보너스 최근 당첨 현황 요청 응답
 //
 
-using Telsavex.Binary;
 using System.IO;
 using System;
 

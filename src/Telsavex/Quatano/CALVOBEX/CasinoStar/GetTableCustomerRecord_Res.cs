@@ -2,7 +2,6 @@
 // 테이블 접속자 리스트 응답
 //
 
-using Telsavex.Binary;
 using System.IO;
 using System;
 

@@ -2,7 +2,6 @@
 // 친구 목록 테이블 요청
 //
 
-using Telsavex.Binary;
 using System.IO;
 using System;
 

@@ -1,7 +1,6 @@
 using System.IO;
 using System.IO.Compression;
 using System.Net.Json;
-using Telsavex.SelsaVo;
 using Telsavex.Quatano;
 using Telsavex.Quatano.Odin.UserManager;
  

@@ -1,4 +1,3 @@
-using Telsavex.Core;
 using System.IO;
 using System.Net.Json;
 

@@ -1,20 +1,9 @@
-using Telsavex.Quatano.CALVOBEX.High;
-using Telsavex.Quatano.CALVOBEX.Low;
-using Telsavex.Quatano.Odin.ProductManager;
-using Telsavex.Quatano.Odin.SubscriptionManager;
 using Telsavex.Quatano.Odin.UserManager;
 using System.Collections.Generic;
-using Telsavex.Quatano.Odin.Whee;
 using System;
-using Telsavex.Quatano.Odin.PublisherManager;
-using KrFrm;
-using UnityEngine;
 using System.IO;
 using System.Security.Cryptography;
-using Telsavex.Quatano.Odin.Whee.SlotTournament;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
-using Telsavex.Quatano.Odin.CasinoManager;
-using Telsavex.Quatano.Odin.Pingu;
 
     namespace Telsavex.Quatano.CALVOBEX.CasinoStar
     {

@@ -4,7 +4,6 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
     using System.IO;
     using System.Net.Json;
     using Telsavex.Quatano.Odin.HostManager;
-    using Telsavex.Quatano.Odin.Security;
     using Telsavex.Quatano.Odin.UserManager;
 
     /// <summary>

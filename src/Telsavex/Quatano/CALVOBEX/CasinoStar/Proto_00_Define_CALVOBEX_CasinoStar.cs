@@ -3,10 +3,6 @@ using System.IO;
 using System.Net.Json;
 using Telsavex.Quatano.Odin.UserManager;
 using Telsavex.Quatano.Odin.HostManager;
-using Telsavex.Quatano.Hades.WebManager;
-using Telsavex.Quatano.Hades.CardManager;
-using Telsavex.Quatano.Competitions.Common.Ticket;
-using Telsavex.Quatano.Competitions.Common.Missions;
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net.Json;
 using System.Collections.Generic;
-using Telsavex.Quatano.Odin.Service;
 
 // 1470293237
 

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net.Json;
 using Telsavex.Quatano;
-using Telsavex.Quatano.Util;
 
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 {

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Net.Json;
 
-using Telsavex.Quatano.Odin.Service;
 using Telsavex.Quatano.Odin.UserManager;
 
 // 3936110517

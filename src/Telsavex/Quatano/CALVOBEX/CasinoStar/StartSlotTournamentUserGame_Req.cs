@@ -1,9 +1,5 @@
-using UnityEngine;
 using System.IO;
 using System.Net.Json;
-using Telsavex.Quatano.Odin.IDar;
-using Telsavex.Quatano.Odin.LoadManager;
-using Telsavex.Quatano.Odin.PacketManager;
 using Telsavex.Quatano.Odin.UserManager;
 
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Collections.Generic;
-using UnityEngine;
 using Telsavex.Quatano.Odin.UserManager;
 using Telsavex.Quatano.CALVOBEX;
 

@@ -221,8 +221,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		}
 		//!< [property] from client
 		public uint seqKey;
-		public UserManager.UserKey sourceUserKey = new UserManager.UserKey();
-		public UserManager.UserKey targetUserKey = new UserManager.UserKey();
+		public Odin.UserManager.UserKey sourceUserKey = new Odin.UserManager.UserKey();
+		public Odin.UserManager.UserKey targetUserKey = new Odin.UserManager.UserKey();
 		public string name;
 		public long code;
 		static public uint msgid_ = 1061747439;

@@ -253,8 +253,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		//!< [property] from CALVOBEX
 		public uint seqKey;
 		public uint errorcode;
-		public UserManager.UserKey sourceUserKey = new UserManager.UserKey();
-		public UserManager.UserKey targetUserKey = new UserManager.UserKey();
+		public Odin.UserManager.UserKey sourceUserKey = new Odin.UserManager.UserKey();
+		public Odin.UserManager.UserKey targetUserKey = new Odin.UserManager.UserKey();
 		public UserInfoMigrationResult result = new UserInfoMigrationResult();
 		public string name;
 		public long code;

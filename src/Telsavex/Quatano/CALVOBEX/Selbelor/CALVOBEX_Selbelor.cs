@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using UnityEngine;
 using System.Net.Json;
 
 namespace Telsavex.Quatano.CALVOBEX.Selbelor

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net.Json;
 
-using Stream;
 using Telsavex.Quatano.CALVOBEX.Selbelor;
 namespace Telsavex.Quatano.CALVOBEX.Selbelor
 {

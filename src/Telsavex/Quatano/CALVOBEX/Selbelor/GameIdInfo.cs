@@ -1,7 +1,6 @@
 using System;
 using System.Net.Json;
 using System.IO;
-using talvador.UdpMessage;
 namespace Telsavex.Quatano.CALVOBEX.Selbelor
 {
 	public class GameIdInfo : IDarMsg

@@ -37,7 +37,7 @@ namespace Telsavex.Quatano.CALVOBEX.Selbelor
 		/// <summary>
 		/// ゲームマスター
 		/// </summary>
-		public GameUserMaster gameUserMaster = new GameUserMaster();
+		public Odin.UserManager.GameUserMaster gameUserMaster = new Odin.UserManager.GameUserMaster();
 
 		public GetGameUserMaster_Res()
 		{

@@ -1,6 +1,4 @@
 using System.Net.Json;
-using Telsavex.Quatano.ICS2;
-using Telsavex.Quatano.ServerClient;
 using System.IO;
 
 namespace Telsavex.Quatano.CALVOBEX.Selbelor

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net.Json;
 
-using UnityEngine;
 
 namespace Telsavex.Quatano.CALVOBEX.Selbelor
 {

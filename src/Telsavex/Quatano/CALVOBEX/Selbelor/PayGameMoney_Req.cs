@@ -3,7 +3,6 @@ using System.IO;
 using System.Net.Json;
 using System.Collections.Generic;
 
-using UnityEngine;
 
 namespace Telsavex.Quatano.CALVOBEX.Selbelor
 {

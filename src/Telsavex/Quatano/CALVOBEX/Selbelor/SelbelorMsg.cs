@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Net.Json;
-using UnityEngine;
 
 namespace Telsavex.Quatano.CALVOBEX.Selbelor
 {

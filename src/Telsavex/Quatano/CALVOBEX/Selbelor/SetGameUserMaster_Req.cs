@@ -11,7 +11,7 @@ namespace Telsavex.Quatano.CALVOBEX.Selbelor {
     public static string msgname_ = "CALVOBEX::Selbelor::SetGameUserMaster_Req";
     public uint seqKey;
     public UserKey userKey = new UserKey();
-    public GameUserMaster gameUserMaster = new GameUserMaster();
+    public Odin.UserManager.GameUserMaster gameUserMaster = new Odin.UserManager.GameUserMaster();
 
     public SetGameUserMaster_Req() {
       Init();

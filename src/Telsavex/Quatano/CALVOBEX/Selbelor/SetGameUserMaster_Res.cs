@@ -12,7 +12,7 @@ namespace Telsavex.Quatano.CALVOBEX.Selbelor {
     public uint seqKey;
     public uint errorcode;
     public UserKey userKey = new UserKey();
-    public GameUserMaster gameUserMaster = new GameUserMaster();
+    public Odin.UserManager.GameUserMaster gameUserMaster = new Odin.UserManager.GameUserMaster();
 
     public SetGameUserMaster_Res() {
       Init();

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net.Json;
 using Telsavex.Quatano.ESS.Common;
-using Telsavex.Quatano.ESS.CALVOBEX;
 namespace Telsavex.Quatano.ESS.Common
 {
     /// <summary>

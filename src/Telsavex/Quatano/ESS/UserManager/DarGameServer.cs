@@ -1,9 +1,7 @@
 using System;
-using UnityEngine;
 using System.IO;
 using Telsavex.Quatano.ESS.UserManager;
 using Telsavex.Quatano.Odin.UserManager;
-using Telsavex.Quatano.ESS.Odin;
 using System.Net.Json;
 
 namespace Telsavex.Quatano.ESS.UserManager

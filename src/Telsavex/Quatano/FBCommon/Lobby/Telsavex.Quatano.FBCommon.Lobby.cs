@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net.Json;
-using Telsavex.Common;
 
 namespace Telsavex.Quatano.FBCommon.Lobby{
 	public class GetRoomInfoList_Req : IDarMsg{

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Json;
-using Telsavex.Quatano.Lib;
 using Telsavex.Quatano.Service.Common;
 using Telsavex.Quatano;
 

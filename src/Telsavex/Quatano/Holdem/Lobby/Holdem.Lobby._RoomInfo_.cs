@@ -1,4 +1,3 @@
-using UnityEngine;
 using System.Net.Json;
 
 namespace Telsavex.Quatano.Holdem.Lobby

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Net.Sockets;
 using System.Net.Json;
-using Dar;
 
 namespace Telsavex.Quatano.Holdem.Room
 {

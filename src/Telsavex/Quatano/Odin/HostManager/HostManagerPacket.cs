@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.Json;
 
-using Odin.Net;
 
 namespace Telsavex.Quatano.Odin.HostManager {
     /// <summary>

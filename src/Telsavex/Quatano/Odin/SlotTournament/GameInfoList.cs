@@ -1,8 +1,6 @@
 using System;
 using System.Net.Json;
 using System.IO;
-using S3C.Message;
-using S3CExtensions;
 
 namespace Telsavex.Quatano.Odin.SlotTournament
 {

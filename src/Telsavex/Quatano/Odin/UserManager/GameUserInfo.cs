@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using mdbnamespace;
-using businesslogic.common;
 using System.Net.Json;
 
 namespace Telsavex.Quatano.Odin.UserManager

@@ -1,5 +1,4 @@
 // This code is automatically generated, do not edit manually.
-using Dar.Backend.MsgSys;
 using System.IO;
 using System.Collections.Generic;
 using System.Net.Json;

@@ -2,12 +2,10 @@
 // Generated from iteminfo.msg
 #region Header
 
-using UnityEngine;
 using System.Security.Permissions;
 using System.Net.Json;
 using System.Collections.Generic;
 using System.IO;
-using FullSerializer;
 
 namespace Telsavex.Quatano.Odin.UserManager
 {

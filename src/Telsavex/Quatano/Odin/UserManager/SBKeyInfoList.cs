@@ -1,7 +1,6 @@
 using System.IO;
 using System.Collections.Generic;
 using System.Net.Json;
-using Telsavex.Quatano.Star;
 
 namespace Telsavex.Quatano.Odin.UserManager
 {

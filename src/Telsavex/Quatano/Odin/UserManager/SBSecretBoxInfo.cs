@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Json;
-using Telsavex.Quatano.Star;
 
 namespace Telsavex.Quatano.Odin.UserManager
 {

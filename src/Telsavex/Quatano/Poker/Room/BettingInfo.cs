@@ -1,8 +1,5 @@
 using System;
 using System.IO;
-using Telsavex.DarMessage;
-using Telsavex.DarMessageGeneratedCode;
-using LanJsonHelper = System.Net.Json.JsonHelper;
 using System.Net.Json;
 
 namespace Telsavex.Quatano.Poker.Room

@@ -2,7 +2,6 @@ using System;
 using System.Net.Json;
 using System.IO;
 using Debug = System.Diagnostics.Debug;
-using Telsavex.Quatano.Util;
 
 namespace Telsavex.Quatano.Poker.Room
 {

@@ -6,8 +6,6 @@
 using System.IO;
 using System.Collections.Generic;
 using System.Net.Json;
-using UnityEngine;
-using Telsavex.Quatano.Service.Log;
 using Telsavex.Quatano.Service.Room;
 
 namespace Telsavex.Quatano.Poker.Room

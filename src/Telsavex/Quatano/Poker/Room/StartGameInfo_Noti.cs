@@ -1,4 +1,3 @@
-using UnityEngine;
 using System.IO;
 using System.Collections.Generic;
 using System.Net.Json;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net.Json;
-using Global;
 
 namespace Telsavex.Quatano.Service.Room
 {

@@ -1,4 +1,3 @@
-using DarUtility;
 using System.IO;
 using System.Net.Json;
 

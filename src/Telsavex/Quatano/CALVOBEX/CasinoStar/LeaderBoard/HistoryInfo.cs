@@ -1,7 +1,6 @@
 using System.Net.Json;
 using System.Net.Sockets;
 using System.IO;
-using Telsavex.Net.Tcp;
 
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar.LeaderBoard
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Net.Json;
 using System.IO;
-using Telsavex.Quatano.CALVOBEX.CasinoStar.Common;
 
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar.LeaderBoard
 {

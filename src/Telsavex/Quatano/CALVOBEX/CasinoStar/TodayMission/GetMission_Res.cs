@@ -1,5 +1,4 @@
 using System.IO;
-using UnityEngine;
 using Telsavex.Quatano.Odin.UserManager;
 using Telsavex.Quatano.CALVOBEX;
 

@@ -2,9 +2,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar.itemExtraInfo
 {
     using System;
     using System.IO;
-    using BufferPool;
     using Telsavex;
-    using Telsavex.Debugger;
     using System.Net.Json;
 
     // message class

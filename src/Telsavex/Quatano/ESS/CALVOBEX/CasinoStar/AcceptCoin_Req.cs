@@ -8,7 +8,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// sendCoinRequestKey, then a one-byte optional count; the peer reads by position, so this
 	/// order must not change.
 	/// </summary>
-	public class AcceptCoin_Req : Telsavex.Quatano.Odin.UserManager.IDarMsg
+	public class AcceptCoin_Req : Telsavex.Quatano.IDarMsg
 	{
 		public uint seqKey;
 		public long sendCoinRequestKey;
@@ -53,7 +53,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		    sendCoinRequestKey = 0;
 		}
 
-		public Telsavex.Quatano.Odin.UserManager.IDarMsg NewInstance()
+		public Telsavex.Quatano.IDarMsg NewInstance()
 		{
 			return new Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.AcceptCoin_Req();
 		}

@@ -7,7 +7,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// Response to AcceptCoin_Req. Wire order is seqKey, errorCode, userKey, sendCoinRequestKey,
 	/// result, then a one-byte optional count; the reader depends on this order.
 	/// </summary>
-	public class AcceptCoin_Res : Telsavex.Quatano.Odin.UserManager.IDarMsg
+	public class AcceptCoin_Res : Telsavex.Quatano.IDarMsg
 	{
 		public uint seqKey;
 		public uint errorCode;
@@ -56,7 +56,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		    result.Clear();
 		}
 
-		public Telsavex.Quatano.Odin.UserManager.IDarMsg NewInstance()
+		public Telsavex.Quatano.IDarMsg NewInstance()
 		{
 			return new Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.AcceptCoin_Res();
 		}

@@ -8,7 +8,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// clientResultSecreatBox, histInfo, then a one-byte optional count. The field order and the
 	/// order on the wire differ; the wire order is what counts.
 	/// </summary>
-	public class AcceptDailyBonusPrize_Req : Telsavex.Quatano.Odin.UserManager.IDarMsg
+	public class AcceptDailyBonusPrize_Req : Telsavex.Quatano.IDarMsg
 	{
 		public uint seqKey;
 		public long pinballResultPoint;
@@ -57,7 +57,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		    histInfo.Clear();
 		}
 
-		public Telsavex.Quatano.Odin.UserManager.IDarMsg NewInstance()
+		public Telsavex.Quatano.IDarMsg NewInstance()
 		{
 			return new Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.AcceptDailyBonusPrize_Req();
 		}

@@ -7,7 +7,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// Response to AcceptDailyBonusPrize_Req. Wire order is seqKey, errorCode, userKey,
 	/// pinballResultPoint, clientResultSecreatBox, result, then a one-byte optional count.
 	/// </summary>
-	public class AcceptDailyBonusPrize_Res : Telsavex.Quatano.Odin.UserManager.IDarMsg
+	public class AcceptDailyBonusPrize_Res : Telsavex.Quatano.IDarMsg
 	{
 		public uint seqKey;
 		public uint errorCode;
@@ -59,7 +59,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		    result.Clear();
 		}
 
-		public Telsavex.Quatano.Odin.UserManager.IDarMsg NewInstance()
+		public Telsavex.Quatano.IDarMsg NewInstance()
 		{
 			return new Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.AcceptDailyBonusPrize_Res();
 		}

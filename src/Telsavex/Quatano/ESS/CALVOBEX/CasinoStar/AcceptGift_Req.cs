@@ -7,7 +7,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// Request to accept a gift. Wire order is seqKey, userId, fullRequestKey, then a one-byte
 	/// optional count.
 	/// </summary>
-	public class AcceptGift_Req : Telsavex.Quatano.Odin.UserManager.IDarMsg
+	public class AcceptGift_Req : Telsavex.Quatano.IDarMsg
 	{
 		public uint seqKey;
 		public string fullRequestKey;
@@ -52,7 +52,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		    fullRequestKey = string.Empty;
 		}
 
-		public Telsavex.Quatano.Odin.UserManager.IDarMsg NewInstance()
+		public Telsavex.Quatano.IDarMsg NewInstance()
 		{
 			return new Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.AcceptGift_Req();
 		}

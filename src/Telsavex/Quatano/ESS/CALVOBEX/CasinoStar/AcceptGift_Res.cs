@@ -7,7 +7,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// Response to AcceptGift_Req. Wire order is seqKey, errorCode, userId, fullRequestKey, result,
 	/// then a one-byte optional count.
 	/// </summary>
-	public class AcceptGift_Res : Telsavex.Quatano.Odin.UserManager.IDarMsg
+	public class AcceptGift_Res : Telsavex.Quatano.IDarMsg
 	{
 		public uint seqKey;
 		public uint errorCode;
@@ -57,7 +57,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		    result.Clear();
 		}
 
-		public Telsavex.Quatano.Odin.UserManager.IDarMsg NewInstance()
+		public Telsavex.Quatano.IDarMsg NewInstance()
 		{
 			return new Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.AcceptGift_Res();
 		}

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Json;
-using Telsavex.Quatano.Odin.Attr;
-using Telsavex.Quatano.Odin.Packet;
 using Telsavex.Quatano.Odin.UserManager;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar

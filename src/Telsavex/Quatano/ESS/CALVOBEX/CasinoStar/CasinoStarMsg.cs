@@ -1,4 +1,3 @@
-using UnityEngine;
 using System.IO;
 using System.Net.Json;
 using Telsavex.Quatano;

@@ -3,11 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net.Json;
 using Telsavex.Quatano.Odin.UserManager;
-using Telsavex.Quatano.Odin.ClanManager;
-using Telsavex.Quatano.Odin.Helper;
-using Telsavex.Quatano.Rose.PokerTools;
-using Telsavex.Quatano.Rose.BaccaratTools;
-using Telsavex.Quatano.Rose.BlackJackTools;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 {

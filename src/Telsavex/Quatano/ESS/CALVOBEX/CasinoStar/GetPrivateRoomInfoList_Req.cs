@@ -4,9 +4,6 @@ using System.Net.Json;
 
 using Telsavex.Quatano.Odin.UserManager;
 
-using Telsavex.Quatano.ESS.DBC;
-using Telsavex.Quatano.Odin.Admin;
-using Telsavex.Quatano.AccessLog.Calvobex.Param;
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 {
 	/// <summary>

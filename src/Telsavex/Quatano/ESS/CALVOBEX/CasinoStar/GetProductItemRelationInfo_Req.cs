@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Json;
-using Telsavex.Quatano.Utility;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 {

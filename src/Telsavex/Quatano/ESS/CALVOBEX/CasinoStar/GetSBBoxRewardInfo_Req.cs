@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net.Json;
-using Telsavex.Net;
 using Telsavex.Quatano.Odin;
 using Telsavex.Quatano.Odin.UserManager;
 

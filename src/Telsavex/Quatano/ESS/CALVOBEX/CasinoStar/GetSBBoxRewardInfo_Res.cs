@@ -13,7 +13,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		public uint					seqKey;
 		public uint					errorCode;
 		public UserKey				userKey					= new UserKey();
-		public SBBoxRewardInfo		sbBoxRewardInfo			= new SBBoxRewardInfo();
+		public Telsavex.Quatano.CALVOBEX.CasinoStar.SBBoxRewardInfo		sbBoxRewardInfo			= new Telsavex.Quatano.CALVOBEX.CasinoStar.SBBoxRewardInfo();
 		
 		public GetSBBoxRewardInfo_Res()
 		{

@@ -13,7 +13,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		public uint					seqKey;
 		public uint					errorCode;
 		public UserKey				userKey					= new UserKey();
-		public SBSecretBoxInfo		result					= new SBSecretBoxInfo();
+		public Telsavex.Quatano.CALVOBEX.CasinoStar.SBSecretBoxInfo		result					= new Telsavex.Quatano.CALVOBEX.CasinoStar.SBSecretBoxInfo();
 		
 		public GetSBSecretBoxInfo_Res()
 		{

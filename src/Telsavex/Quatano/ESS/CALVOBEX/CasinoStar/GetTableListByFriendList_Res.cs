@@ -23,7 +23,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		public int getCnt; /* GetCnt */
 		public UserKeyList targetUserKeyList = new UserKeyList(); /* TargetUserKeyList */
 		public int totTableCnt; /* TotTableCnt */
-		public TableList tableList = new TableList(); /* TableList */
+		public Odin.HostManager.TableList tableList = new Odin.HostManager.TableList(); /* TableList */
 
 		public GetTableListByFriendList_Res()
 		{

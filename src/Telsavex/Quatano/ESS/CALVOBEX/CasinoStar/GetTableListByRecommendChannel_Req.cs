@@ -1,7 +1,6 @@
 using System.Net.Json;
 using System.IO;
 using System.Security.Cryptography;
-using Telsavex.Quatano.Odin.Basetypes;
 using Telsavex.Quatano.Odin.UserManager;
 
 

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Json;
-using Odin.Utils;
 using Telsavex.Quatano.Odin.UserManager;
 
 
@@ -11,7 +10,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// Request for a user's tagged list. Field order in Save, Load, GetLength and SaveJSON must
 	/// stay the same, since the binary form carries no field names.
 	/// </summary>
-	public class GetTaggedList_Req : Odin.IDarMsg
+	public class GetTaggedList_Req : IDarMsg
 	{
 
 
@@ -60,7 +59,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		}
 
 
-		public Odin.IDarMsg NewInstance()
+		public IDarMsg NewInstance()
 		{
 			var res = new GetTaggedList_Req();
 

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Json;
-using Odin.Utils;
 using Telsavex.Quatano.Odin.UserManager;
 
 
@@ -11,7 +10,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// Reply to GetTaggedList_Req, carrying the request's seqKey and an errorCode with the tagged
 	/// user list. Field order is the wire order and must match in every method.
 	/// </summary>
-	public class GetTaggedList_Res : Odin.IDarMsg
+	public class GetTaggedList_Res : IDarMsg
 	{
 
 
@@ -69,7 +68,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		}
 
 
-		public Odin.IDarMsg NewInstance()
+		public IDarMsg NewInstance()
 		{
 			var res = new GetTaggedList_Res();
 

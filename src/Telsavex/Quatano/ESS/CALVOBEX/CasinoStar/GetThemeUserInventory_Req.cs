@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Json;
-using Odin.Utils;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
 using Telsavex.Quatano.Odin.UserManager;
 
@@ -12,7 +11,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// Request for a user's theme inventory. Binary layout: seqKey, then userKey, then the
 	/// optional-field count.
 	/// </summary>
-	public class GetThemeUserInventory_Req : Odin.IDarMsg
+	public class GetThemeUserInventory_Req : IDarMsg
 	{
 
 
@@ -58,7 +57,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		}
 
 
-		public Odin.IDarMsg NewInstance()
+		public IDarMsg NewInstance()
 		{
 			var res = new GetThemeUserInventory_Req();
 

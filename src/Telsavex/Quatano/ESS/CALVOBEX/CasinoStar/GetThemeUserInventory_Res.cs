@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Json;
-using Odin.Utils;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
 using Telsavex.Quatano.Odin.UserManager;
 
@@ -12,7 +11,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// Reply to GetThemeUserInventory_Req with errorCode and the inventory. Field order is the wire
 	/// order and is shared by every method.
 	/// </summary>
-	public class GetThemeUserInventory_Res : Odin.IDarMsg
+	public class GetThemeUserInventory_Res : IDarMsg
 	{
 
 
@@ -67,7 +66,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		}
 
 
-		public Odin.IDarMsg NewInstance()
+		public IDarMsg NewInstance()
 		{
 			var res = new GetThemeUserInventory_Res();
 

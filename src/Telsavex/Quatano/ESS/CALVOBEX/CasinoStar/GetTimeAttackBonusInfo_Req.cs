@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Json;
-using Odin.Utils;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
 using Telsavex.Quatano.Odin.UserManager;
 
@@ -12,7 +11,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// Request for time-limited bonus details. Wire order: seqKey, promotionKey as a
 	/// length-prefixed string, userKey, then the optional-field count.
 	/// </summary>
-	public class GetTimeAttackBonusInfo_Req : Odin.IDarMsg
+	public class GetTimeAttackBonusInfo_Req : IDarMsg
 	{
 
 
@@ -65,7 +64,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		}
 
 
-		public Odin.IDarMsg NewInstance()
+		public IDarMsg NewInstance()
 		{
 			var res = new GetTimeAttackBonusInfo_Req();
 

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Json;
-using Odin.Utils;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
 using Telsavex.Quatano.Odin.UserManager;
 
@@ -12,7 +11,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	/// Reply to GetTimeAttackBonusInfo_Req carrying errorCode and the bonus info collection. All
 	/// methods share one field order, which is the wire layout.
 	/// </summary>
-	public class GetTimeAttackBonusInfo_Res : Odin.IDarMsg
+	public class GetTimeAttackBonusInfo_Res : IDarMsg
 	{
 
 
@@ -67,7 +66,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		}
 
 
-		public Odin.IDarMsg NewInstance()
+		public IDarMsg NewInstance()
 		{
 			var res = new GetTimeAttackBonusInfo_Res();
 

@@ -4,7 +4,6 @@ using System.IO;
 using Telsavex.Quatano.Odin;
 using Telsavex.Quatano;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
-using Telsavex.Quatano.GD;
 using Telsavex.Quatano.Odin.UserManager;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
@@ -18,7 +17,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		/// </summary>
 		public UInt32 seqKey;
 		// 유저 키
-		public UserManager.UserKey userKey = new UserManager.UserKey();
+		public Odin.UserManager.UserKey userKey = new Odin.UserManager.UserKey();
 		
 		
 		public static uint msgid_ = 2365053205U;

@@ -4,7 +4,6 @@ using System.IO;
 using Telsavex.Quatano.Odin;
 using Telsavex.Quatano;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
-using Telsavex.Quatano.GD;
 using Telsavex.Quatano.Odin.UserManager;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
@@ -14,7 +13,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 	{
 		public UInt32 seqKey;
 		// 유저 키
-		public UserManager.UserKey userKey = new UserManager.UserKey();
+		public Odin.UserManager.UserKey userKey = new Odin.UserManager.UserKey();
 		// 튜토리얼정보
 		public Telsavex.Quatano.CALVOBEX.CasinoStar.UserTutorialInfo userTutorialInfo = new Telsavex.Quatano.CALVOBEX.CasinoStar.UserTutorialInfo();
 		// 게임명

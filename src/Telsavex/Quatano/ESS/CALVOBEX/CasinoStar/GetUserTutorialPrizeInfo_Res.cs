@@ -4,7 +4,6 @@ using System.IO;
 using Telsavex.Quatano.Odin;
 using Telsavex.Quatano;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
-using Telsavex.Quatano.GD;
 using Telsavex.Quatano.Odin.UserManager;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
@@ -15,7 +14,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		public UInt32 seqKey;
 		public UInt32 errorCode;
 		// 유저 키
-		public UserManager.UserKey userKey = new UserManager.UserKey();
+		public Odin.UserManager.UserKey userKey = new Odin.UserManager.UserKey();
 		// 유저의 튜토리얼 정보
 		public Telsavex.Quatano.CALVOBEX.CasinoStar.UserTutorialInfo userTutorialInfo = new Telsavex.Quatano.CALVOBEX.CasinoStar.UserTutorialInfo();
 		// 튜토리얼 보상

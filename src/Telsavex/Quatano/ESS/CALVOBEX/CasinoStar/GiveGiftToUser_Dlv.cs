@@ -4,7 +4,6 @@ using System.IO;
 using Telsavex.Quatano.Odin;
 using Telsavex.Quatano;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
-using Telsavex.Quatano.GD;
 using Telsavex.Quatano.Odin.UserManager;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Telsavex.Quatano;
-using Telsavex.Quatano.Utils;
 using System.Net.Json;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Telsavex.Quatano;
-using Telsavex.Quatano.Utils;
 using System.Net.Json;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar 

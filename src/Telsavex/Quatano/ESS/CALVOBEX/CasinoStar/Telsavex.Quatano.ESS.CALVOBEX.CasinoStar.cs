@@ -1,4 +1,3 @@
-using AppFlow;
 using System;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
-using UnityEngine;
 using System.Net.NetworkInformation;
 using System.Net.Json;
 using Telsavex.Quatano.Odin.UserManager;

@@ -25,7 +25,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.Selbelor
         /// Result code from the server; zero after Init.
         /// </summary>
         public uint errorCode = new uint();
-        public GameUserMaster gameUserMaster = new GameUserMaster();
+        public Odin.UserManager.GameUserMaster gameUserMaster = new Odin.UserManager.GameUserMaster();
 
         public GetGameUserMaster_Res()
         {

@@ -1,0 +1,9 @@
+namespace BRATAZA
+{
+	public enum EErrorType : int
+	{
+		JOIN_ERROR,
+		CHECKVERSION_ERROR,
+		VERSION_ERROR,
+	}
+}

@@ -1,0 +1,4 @@
+namespace BRATAZA
+{
+	public delegate bool NoParamReturnBoolDelegate();
+}

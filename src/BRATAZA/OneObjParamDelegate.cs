@@ -1,0 +1,4 @@
+namespace BRATAZA
+{
+	public delegate void OneObjParamDelegate(object _oValue);
+}

@@ -1,0 +1,13 @@
+namespace QuickEngine.Network
+{
+	/// <summary>
+	/// What a loading overlay is shown for (LoadingManager.ShowLoading).
+	/// </summary>
+	public class LoadingInfo
+	{
+		public enum EType
+		{
+			COLLECT,
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Telsavex.Quatano.Blackjack.Room
+{
+	/// <summary>
+	/// Wire kind in the low 3 bits of an optional field's tag: 1, 2, 4, 8 bytes, then an int32 length and that many bytes.
+	/// </summary>
+	public enum DAR_PARAM_HEADER
+	{
+		BYTE, BIT16, BIT32, BIT64, VARIABLE,
+	}
+}

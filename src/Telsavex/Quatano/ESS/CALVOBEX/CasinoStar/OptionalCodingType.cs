@@ -1,0 +1,10 @@
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
+{
+	/// <summary>
+	/// Wire kind in the low 3 bits of an optional field's tag: 1, 2, 4, 8 bytes, then an int32 length and that many bytes.
+	/// </summary>
+	public enum OptionalCodingType
+	{
+		OCT_1BYTE, OCT_2BYTE, OCT_4BYTE, OCT_8BYTE, OCT_CHUNK,
+	}
+}

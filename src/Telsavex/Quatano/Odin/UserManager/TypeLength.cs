@@ -1,0 +1,13 @@
+namespace Telsavex.Quatano.Odin.UserManager
+{
+	/// <summary>
+	/// Byte sizes of the fixed-size optional fields.
+	/// </summary>
+	public static class TypeLength
+	{
+		public const int BYTE_LEN = 1;
+		public const int SHORT_LEN = 2;
+		public const int INT_LEN = 4;
+		public const int LONG_LEN = 8;
+	}
+}

@@ -1,0 +1,344 @@
+// The start: the host program standing in for the Unity player. It creates each scene's objects, runs the frame loop and reads typed commands on standard input.
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using BRATAZA;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+namespace Start
+{
+    static class Program
+    {
+        const int FRAME_MS = 33;
+        const int ARRAY_SIZE = 5;
+        const BindingFlags ALL = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        static readonly ConcurrentQueue<string> commands = new ConcurrentQueue<string>();
+        // Scene roots and popups, searched when a click names a component type.
+        static readonly List<GameObject> roots = new List<GameObject>();
+        static string pendingScene;
+        static bool playerObjectsMade;
+
+        // Notifications whose component is not named after them.
+        static readonly Dictionary<string, string> popAliases = new Dictionary<string, string>
+        {
+            { "Pop_In_Change", "PopSpecialChange" },
+            { "Pop_In_LvUp", "PopLevelUpPrefab" },
+            { "PopFriends", "PopFriendPrefab" },
+            { "PopLeague_Promoted", "PopLeagueChangedPrefab" },
+            { "PopLeague_Demoted", "PopLeagueChangedPrefab" },
+        };
+
+        static int Main()
+        {
+            Console.WriteLine("[Start] server " + BRATAZAEnvironment.Instance.TargetServer);
+            DoozyUI.UIManager.NotificationFactory = CreateNotification;
+            EngineLoop.SceneLoadRequested += name => pendingScene = name;
+            SceneManager.LoadScene("Title");
+            new Thread(ReadInput) { IsBackground = true }.Start();
+
+            DateTime waitUntil = DateTime.MinValue;
+            while (!EngineLoop.QuitRequested)
+            {
+                DateTime frameStart = DateTime.Now;
+                if (null != pendingScene)
+                {
+                    string scene = pendingScene;
+                    pendingScene = null;
+                    CreateScene(scene);
+                }
+
+                string line;
+                if (DateTime.Now >= waitUntil && commands.TryDequeue(out line) && !Run(line, ref waitUntil))
+                {
+                    break;
+                }
+
+                try { EngineLoop.Step(); }
+                catch (Exception e) { Console.WriteLine("[Exception] " + e); }
+
+                int left = FRAME_MS - (int)(DateTime.Now - frameStart).TotalMilliseconds;
+                if (left > 0) Thread.Sleep(left);
+            }
+            return 0;
+        }
+
+        static void ReadInput()
+        {
+            string line;
+            while (null != (line = Console.ReadLine())) commands.Enqueue(line);
+            commands.Enqueue("quit");
+        }
+
+        /// <summary>
+        /// One typed command: click Object.Method [args], wait SECONDS, quit. False ends the program.
+        /// </summary>
+        static bool Run(string line, ref DateTime waitUntil)
+        {
+            string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (0 == words.Length || words[0].StartsWith("#")) return true;
+            Console.WriteLine("> " + line.Trim());
+            switch (words[0])
+            {
+                case "quit":
+                    return false;
+                case "wait":
+                    waitUntil = DateTime.Now.AddSeconds(double.Parse(words[1], CultureInfo.InvariantCulture));
+                    return true;
+                case "click":
+                    if (words.Length < 2 || words[1].IndexOf('.') < 1) break;
+                    Click(words[1], words.Skip(2).ToArray());
+                    return true;
+            }
+            Console.WriteLine("[Start] commands: click Object.Method [args] | click Object.toggleOrInputField [value] | wait SECONDS | quit");
+            return true;
+        }
+
+        #region Scenes
+
+        /// <summary>
+        /// The objects each scene held: its controller and the widgets the code finds by name.
+        /// GameManager and InAppPurchase stay across scenes.
+        /// </summary>
+        static void CreateScene(string scene)
+        {
+            Console.WriteLine("[Scene] " + scene);
+            roots.RemoveAll(r => null == r);
+            List<GameObject> made = new List<GameObject>();
+            switch (scene)
+            {
+                case "Title":
+                    if (!playerObjectsMade)
+                    {
+                        playerObjectsMade = true;
+                        UnityEngine.Object.DontDestroyOnLoad(Make(made, "GameManager", typeof(GameManager)));
+                        UnityEngine.Object.DontDestroyOnLoad(Make(made, "InAppPurchase", typeof(InAppPurchase)));
+                    }
+                    Make(made, "TitleSceneController", typeof(TitleSceneController));
+                    break;
+                case "Home":
+                    Make(made, "HomeSceneController", typeof(HomeSceneController));
+                    LobbyRound round = Make(made, "LobbyRound", typeof(LobbyRound)).GetComponent<LobbyRound>();
+                    foreach (Button button in new[] { round._round1Button, round._round1ForRound2Button, round._round2ForRound2Button })
+                    {
+                        Child(button.gameObject, "JoinEffect", typeof(Animator));
+                    }
+                    Make(made, "LobbyPing", typeof(LobbyPing));
+                    Make(made, "LobbyPendant", typeof(LobbyPendant));
+                    Make(made, "LobbyInformation", typeof(LobbyInformation));
+                    Make(made, "DailyAd", typeof(DailyAd));
+                    break;
+                case "InGame":
+                    GameObject view = Make(made, "InGameSceneController", typeof(InGameSceneController));
+                    Child(view, "TouchAction", typeof(TouchAction));
+                    InGameSceneController controller = view.GetComponent<InGameSceneController>();
+                    foreach (GameObject player in new[] { controller.Player1, controller.Player2, controller.Player3 })
+                    {
+                        player.transform.SetParent(view.transform);
+                        FillArrays(player.AddComponent(typeof(UIE_Player)));
+                    }
+                    break;
+                default:
+                    Console.WriteLine("[Scene] no objects for " + scene);
+                    break;
+            }
+            // Awake runs once every object of the scene is there, as when Unity loads a scene.
+            foreach (GameObject go in made) go.SetActive(true);
+        }
+
+        static GameObject Make(List<GameObject> made, string name, Type component)
+        {
+            GameObject go = new GameObject(name);
+            go.SetActive(false);
+            FillArrays(go.AddComponent(component));
+            made.Add(go);
+            roots.Add(go);
+            return go;
+        }
+
+        static GameObject Child(GameObject parent, string name, Type component)
+        {
+            GameObject go = new GameObject(name);
+            go.transform.SetParent(parent.transform);
+            FillArrays(go.AddComponent(component));
+            return go;
+        }
+
+        /// <summary>
+        /// A scene fills a component's serialized lists of objects; the stand-in fills single fields,
+        /// and here each empty array or List of GameObjects/Components gets blank children.
+        /// </summary>
+        static void FillArrays(Component component)
+        {
+            if (!(component is MonoBehaviour)) return;
+            for (Type t = component.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
+                    Type ft = f.FieldType;
+                    Type et = ft.IsArray ? ft.GetElementType()
+                        : (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) ? ft.GetGenericArguments()[0] : null;
+                    if (null == et || et.IsAbstract || !(et == typeof(GameObject) || typeof(Component).IsAssignableFrom(et))) continue;
+                    ICollection current = f.GetValue(component) as ICollection;
+                    if (null != current && 0 < current.Count) continue;
+
+                    Array items = Array.CreateInstance(et, ARRAY_SIZE);
+                    for (int i = 0; i < ARRAY_SIZE; ++i)
+                    {
+                        GameObject go = new GameObject(f.Name + i);
+                        go.transform.SetParent(component.transform);
+                        items.SetValue(et == typeof(GameObject) ? (object)go : typeof(Transform).IsAssignableFrom(et) ? go.transform : go.AddComponent(et), i);
+                    }
+                    f.SetValue(component, ft.IsArray ? items : Activator.CreateInstance(ft, items));
+                }
+            }
+        }
+
+        #endregion
+
+        #region Notifications
+
+        /// <summary>
+        /// The notification's prefab: the Pop* component named like the notification
+        /// ("PopError_Title_OneBtn" → PopErrorPrefab, "Pop_In_Tie" → PopTiePrefab), else blank.
+        /// </summary>
+        static GameObject CreateNotification(string name)
+        {
+            // Returned inactive: the stand-in activates it (Awake) under the notification, its data set.
+            GameObject go = new GameObject(name);
+            go.SetActive(false);
+            Type type = PopType(name);
+            if (null != type) FillArrays(go.AddComponent(type));
+            roots.Add(go);
+            return go;
+        }
+
+        static Type PopType(string name)
+        {
+            string alias;
+            if (popAliases.TryGetValue(name, out alias)) return BratazaType(alias);
+
+            string n = name.Replace("Pop_In_", "Pop");
+            string[] bases = { n, n.Replace("_", ""), name.Replace("_", ""), name.Contains("Error") ? "PopError" : n.Split('_')[0] };
+            foreach (string b in bases)
+            {
+                foreach (string suffix in new[] { "Prefab", "Prefeb", "" })
+                {
+                    Type t = BratazaType(b + suffix);
+                    if (null != t && typeof(MonoBehaviour).IsAssignableFrom(t)) return t;
+                }
+            }
+            return null;
+        }
+
+        static Type BratazaType(string name)
+        {
+            return typeof(GameManager).Assembly.GetType("BRATAZA." + name);
+        }
+
+        #endregion
+
+        #region Click
+
+        /// <summary>
+        /// Calls a handler as an inspector-wired button does: on the named object's components, on
+        /// a live component of that type, on a singleton manager, or a static method of that type.
+        /// </summary>
+        static void Click(string target, string[] args)
+        {
+            int dot = target.LastIndexOf('.');
+            string objectName = target.Substring(0, dot);
+            string methodName = target.Substring(dot + 1);
+
+            foreach (object receiver in Receivers(objectName))
+            {
+                Type type = receiver as Type ?? receiver.GetType();
+                MethodInfo method = type.GetMethods(ALL).FirstOrDefault(m => m.Name == methodName && (m.IsStatic || !(receiver is Type))
+                    && args.Length <= m.GetParameters().Length && m.GetParameters().Skip(args.Length).All(p => p.IsOptional));
+                if (null == method)
+                {
+                    if (SetWidget(receiver, type, methodName, args)) return;
+                    continue;
+                }
+                try
+                {
+                    ParameterInfo[] ps = method.GetParameters();
+                    object[] values = ps.Select((p, i) => i < args.Length ? Arg(args[i], p.ParameterType) : p.DefaultValue).ToArray();
+                    method.Invoke(method.IsStatic ? null : receiver, values);
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("[Exception] " + ((e as TargetInvocationException)?.InnerException ?? e));
+                }
+                return;
+            }
+            Console.WriteLine("[Start] nothing to click: " + target);
+        }
+
+        /// <summary>
+        /// A click on a Toggle field flips it (or sets it to the given value); on an InputField it
+        /// types the given text.
+        /// </summary>
+        static bool SetWidget(object receiver, Type type, string memberName, string[] args)
+        {
+            FieldInfo field = receiver is Type ? null : type.GetField(memberName, ALL);
+            object widget = null == field ? null : field.GetValue(receiver);
+            Toggle toggle = widget as Toggle;
+            InputField input = widget as InputField;
+            if (null != toggle)
+            {
+                toggle.isOn = 0 < args.Length ? bool.Parse(args[0]) : !toggle.isOn;
+                Console.WriteLine("[Toggle " + memberName + "] " + toggle.isOn);
+                return true;
+            }
+            if (null != input)
+            {
+                input.text = string.Join(" ", args);
+                Console.WriteLine("[InputField " + memberName + "] " + input.text);
+                return true;
+            }
+            return false;
+        }
+
+        static IEnumerable<object> Receivers(string name)
+        {
+            GameObject found = GameObject.Find(name);
+            if (null != found)
+            {
+                foreach (MonoBehaviour b in found.GetComponentsInChildren<MonoBehaviour>(true)) yield return b;
+            }
+            roots.RemoveAll(r => null == r);
+            foreach (GameObject root in roots.ToArray())
+            {
+                foreach (MonoBehaviour b in root.GetComponentsInChildren<MonoBehaviour>(true))
+                {
+                    if (b.GetType().Name == name) yield return b;
+                }
+            }
+            Type type = AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch { return new Type[0]; } })
+                .FirstOrDefault(t => t.Name == name);
+            if (null == type) yield break;
+            PropertyInfo instance = type.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy);
+            if (null != instance && type.IsAssignableFrom(instance.PropertyType)) yield return instance.GetValue(null, null);
+            yield return type;
+        }
+
+        static object Arg(string text, Type type)
+        {
+            if (type == typeof(string)) return text;
+            if (type.IsEnum) return Enum.Parse(type, text, true);
+            if (type == typeof(GameObject)) return GameObject.Find(text);
+            return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+
+        #endregion
+    }
+}

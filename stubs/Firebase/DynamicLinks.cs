@@ -1,0 +1,24 @@
+// Stand-in for Firebase Dynamic Links (Firebase.DynamicLinks): a handler can be attached; no link ever arrives.
+using System;
+
+namespace Firebase.DynamicLinks
+{
+	public sealed class ReceivedDynamicLink
+	{
+		public Uri Url { get; internal set; }
+	}
+
+	public sealed class ReceivedDynamicLinkEventArgs : EventArgs
+	{
+		public ReceivedDynamicLink ReceivedDynamicLink { get; internal set; }
+	}
+
+	public static class DynamicLinks
+	{
+		public static event EventHandler<ReceivedDynamicLinkEventArgs> DynamicLinkReceived
+		{
+			add { }
+			remove { }
+		}
+	}
+}

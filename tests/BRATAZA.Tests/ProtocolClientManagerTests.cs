@@ -1,0 +1,127 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Telsavex.Quatano;
+using Telsavex.Quatano.GLSServer;
+using WebSocketSharp;
+using WebSocketSharp.Server;
+using Xunit;
+
+public class ProtocolClientManagerTests
+{
+	// The gateway's relay end: answers a server-list request with two frames, the first split over two
+	// WebSocket messages; a request for kind 0 gets a frame of a type the client has no handler for.
+	class GlsRelay : WebSocketBehavior
+	{
+		protected override void OnMessage(MessageEventArgs e)
+		{
+			var header = new PacketHeader();
+			header.InitHeader(e.RawData.Take(PacketHeader.PACKET_HEADER_LEN).ToArray());
+			Assert.Equal(GMS_ServerListEx_Req.msgid_, header.GetPacketMsgId());
+			var req = new GMS_ServerListEx_Req();
+			req.Load(new BinaryReader(new MemoryStream(e.RawData, PacketHeader.PACKET_HEADER_LEN, header.GetPacketBodyLength())), false);
+			if (req.nKind == 0)
+			{
+				Send(ProtocolCodecTests.Frame(new GMS_HeartBeat()));
+				return;
+			}
+			byte[] frames = Answer(req, 0).Concat(Answer(req, 1)).ToArray();
+			Send(frames.Take(5).ToArray());
+			Send(frames.Skip(5).ToArray());
+		}
+
+		static byte[] Answer(GMS_ServerListEx_Req req, uint n)
+		{
+			var ans = new GMS_ServerListEx_Ans { seqKey = req.seqKey + n };
+			ans.sv_list.Add(new ServerStatusEx { strIP = "127.0.0.1", nPort = 14300, nKind = req.nKind });
+			return ProtocolCodecTests.Frame(ans);
+		}
+	}
+
+	class Handler
+	{
+		public int thread = -1;
+		public GMS_ServerListEx_Ans last;
+		public int count;
+
+		void OnPacket(IDar2Client session, GMS_ServerListEx_Ans ans)
+		{
+			thread = Thread.CurrentThread.ManagedThreadId;
+			last = ans;
+			++count;
+		}
+	}
+
+	[Fact]
+	public void ConnectSendReceiveAndDisconnect()
+	{
+		Run(1501, (client, handler, closedReason) =>
+		{
+			Assert.True(Pump(() => handler.count == 2));
+			Assert.Equal(Thread.CurrentThread.ManagedThreadId, handler.thread);
+			Assert.Equal(42u + 1, handler.last.seqKey);
+			Assert.Equal(1501, handler.last.sv_list.Single().nKind);
+
+			Assert.True(client.Disconnect("bye"));
+			Assert.True(Pump(() => closedReason() != null));
+			Assert.Equal("bye", closedReason());
+			Assert.False(client.IsConnected);
+		});
+	}
+
+	[Fact]
+	public void FrameWithoutHandlerDropsTheConnection()
+	{
+		Run(0, (client, handler, closedReason) =>
+		{
+			Assert.True(Pump(() => closedReason() != null));
+			Assert.Equal("failed tryDeserialize. packetID[" + GMS_HeartBeat.msgid_ + "]", closedReason());
+			Assert.Equal(0, handler.count);
+		});
+	}
+
+	static void Run(int kind, Action<IDar2Client, Handler, Func<string>> body)
+	{
+		var free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		int port = ((IPEndPoint)free.LocalEndpoint).Port;
+		free.Stop();
+
+		var server = new WebSocketServer(IPAddress.Loopback, port, true);
+		server.SslConfiguration.ServerCertificate = ProtocolSelfSignedCertificate.Create("127.0.0.1");
+		server.AddWebSocketService<GlsRelay>("/WSGateway/127.0.0.1/14200");
+		server.Start();
+		var client = ClientManager.AddClient();
+		try
+		{
+			var handler = new Handler();
+			string reason = null;
+			client.SetOnPacketHandler(handler);
+			client.Connected += (s, e) => client.Send(new GMS_ServerListEx_Req { seqKey = 42, nMaxServer = 1, nKind = kind });
+			client.Closed += (s, e, r) => reason = r;
+			Assert.True(client.Connect("127.0.0.1", port, "127.0.0.1", 14200));
+			body(client, handler, () => reason);
+		}
+		finally
+		{
+			ClientManager.RemoveClient(client.ID);
+			ClientManager.Update();
+			server.Stop();
+		}
+	}
+
+	static bool Pump(Func<bool> done)
+	{
+		var clock = Stopwatch.StartNew();
+		while (!done() && clock.Elapsed < TimeSpan.FromSeconds(15))
+		{
+			ClientManager.Update();
+			Thread.Sleep(10);
+		}
+		return done();
+	}
+}
