@@ -62,11 +62,15 @@ namespace BRATAZA
 		public const int EVENT_BLACKJACK_SUITED = 111;
 		public const int EVENT_BLACKJACK_SAMECOLORED = 115;
 
-		public enum EUI_MODE
+		/// <summary>
+		/// The bottom bar modes of UIE_Table.OnBottomEventBar: seated (the observer bar goes),
+		/// watching during play, watching during the bets.
+		/// </summary>
+		public static class EUI_MODE
 		{
-			NOSIT_BETTTING,
-			SIT_NOBETTTING,
-			NOSIT_NOBETTTING,
+			public const int SIT_NOBETTTING = 0;
+			public const int NOSIT_NOBETTTING = 1;
+			public const int NOSIT_BETTTING = 2;
 		}
 
 		public enum e_EM_BJ_STATE

@@ -145,7 +145,7 @@ namespace BRATAZA
             {
                 // Money 0 with line true redraws the main pile before the flying chips land; the
                 // real amount is added in BettingChipsEnd.
-                BLACKJACK_VIEW.gs_vGamePlayerUI[uiBetSeatId - 1].SetMainChips(0, 1, uiBetPlayerSeatId, line: true);
+                BLACKJACK_VIEW.gs_vGamePlayerUI[uiBetSeatId - 1].SetMainChips(0, 1, uiBetPlayerSeatId, _bMoneyPass: true);
 
                 Transform pBetPos = BLACKJACK_VIEW.gs_oGameUIPos.GetMainChipPos(uiBetSeatId, 1, uiBetPlayerSeatId).transform;
                 chip = BLACKJACK_VIEW.gs_vGamePlayerUI[uiBetSeatId - 1].GetMainChip(1, uiBetPlayerSeatId);
@@ -271,7 +271,7 @@ namespace BRATAZA
             {
                 if (BLACKJACK_VIEW != null)
                 {
-                    BLACKJACK_VIEW.gs_vGamePlayerUI[uiBetSeatId - 1].SetMainChips(llDecreaseMoney, 1, uiBetPlayerSeatId, line: false);
+                    BLACKJACK_VIEW.gs_vGamePlayerUI[uiBetSeatId - 1].SetMainChips(llDecreaseMoney, 1, uiBetPlayerSeatId, _bMoneyPass: false);
                 }
             }
             else if (strType == "pair")

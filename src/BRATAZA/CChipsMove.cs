@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 
@@ -11,6 +12,8 @@ namespace BRATAZA
 	public class CChipsMove : MonoBehaviour
 	{
 		public CChipsPile m_oChipsPile;
+
+		private List<Tween> m_vTweens = new List<Tween>();
 
 		public void Init()
 		{
@@ -26,7 +29,11 @@ namespace BRATAZA
 		/// </summary>
 		public void Reset()
 		{
-			transform.DOKill();
+			foreach (Tween oTween in m_vTweens)
+			{
+				oTween.Kill();
+			}
+			m_vTweens.Clear();
 			if (null != m_oChipsPile)
 			{
 				m_oChipsPile.Reset();
@@ -53,16 +60,16 @@ namespace BRATAZA
 			if (null != oGroup)
 			{
 				oGroup.alpha = _fStartAlpha;
-				DOTween.To(() => oGroup.alpha, x => oGroup.alpha = x, _fEndAlpha, _fMoveTime).SetDelay(_fDelayTime);
+				m_vTweens.Add(DOTween.To(() => oGroup.alpha, x => oGroup.alpha = x, _fEndAlpha, _fMoveTime).SetDelay(_fDelayTime));
 			}
 
-			transform.DOMove(_vEndPos, _fMoveTime).SetDelay(_fDelayTime).SetEase(Ease.OutQuad).OnComplete(() =>
+			m_vTweens.Add(transform.DOMove(_vEndPos, _fMoveTime).SetDelay(_fDelayTime).SetEase(Ease.OutQuad).OnComplete(() =>
 			{
 				if (null != _fCallback)
 				{
 					_fCallback(_oCallbackData);
 				}
-			});
+			}));
 		}
 	}
 }

@@ -1180,7 +1180,7 @@ namespace BRATAZA
 		/// <param name="_fUpdateCallback">_fUpdateCallback에 넘길 함수(멈칫거림이 있어 이동하는 마지막 칩에 넘김)</param>
 		/// <param name="_fUpdateCallbackData">_fUpdateCallback에 넘길 함수</param>
 		public void PileChipsToMove( Transform _poTarget , float _fMoveTime , float _fDelayTime , float _nStartAlpha ,float _nEndAlpha , OneObjParamDelegate _fCallback, object _fCallbackData
-			, OneObjParamDelegate _fUpdateCallback, object _fUpdateCallbackData)
+			, OneObjParamDelegate _fUpdateCallback = null, object _fUpdateCallbackData = null)
 		{
 			m_poAnchor = _poTarget.localPosition;
 			int i = 0;

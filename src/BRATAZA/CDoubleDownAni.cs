@@ -96,7 +96,7 @@ namespace BRATAZA
             uint uiBetPlayerSeatId = (uint)oHash["betplayerseatid"];
 
 			// isDoubleDown lets SetMainChips add the doubled amount to the hand's existing pile.
-			BLACKJACK_VIEW.gs_vGamePlayerUI[uiBetSeatId - 1].SetMainChips(llBetMoney, uiHandsId, (int)uiBetPlayerSeatId, line: false, isDoubleDown: true);
+			BLACKJACK_VIEW.gs_vGamePlayerUI[uiBetSeatId - 1].SetMainChips(llBetMoney, uiHandsId, (int)uiBetPlayerSeatId, _bMoneyPass: false, _bCurrentPosUsed: true);
             DeleteChip(pChips);
         }
         

@@ -359,7 +359,7 @@ namespace BRATAZA
             }
         }
 
-        public void CardConfirm(OneObjParamDelegate _fCallBack, object _oCallBackData)
+        public void CardConfirm(OneObjParamDelegate _fCallBack, object _oCallBackData = null)
         {
             if (null == m_oHands.gs_oCards)
                 return;

@@ -1,4 +1,3 @@
-using ClientCommon;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using DG.Tweening;
 using UnityEngine;
 using System.Collections;
-using ClientCommon;
 using BRATAZA.Data;
 
 namespace BRATAZA

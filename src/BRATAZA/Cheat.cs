@@ -1,4 +1,3 @@
-using QuickEngine.Extensions;
 using UnityEngine;
 
 namespace BRATAZA

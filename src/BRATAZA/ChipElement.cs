@@ -2,7 +2,6 @@ using Telsavex.Quatano.Odin;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
 using UnityEngine;
 using UnityEngine.UI;
-using Stores;
 using QuickEngine.Common;
 using DoozyUI;
 

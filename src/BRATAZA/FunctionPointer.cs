@@ -1,24 +1,7 @@
 namespace BRATAZA
 {
 	/// <summary>
-	/// A stored no-argument callback, built as new FunctionPointer(method) and run by
-	/// SingletonTimerMan.
+	/// A no-argument callback, the one SingletonTimerMan runs.
 	/// </summary>
-	public class FunctionPointer
-	{
-		private NoParamDelegate m_fFunction;
-
-		public FunctionPointer(NoParamDelegate _fFunction)
-		{
-			m_fFunction = _fFunction;
-		}
-
-		public void Call()
-		{
-			if (null != m_fFunction)
-			{
-				m_fFunction();
-			}
-		}
-	}
+	public delegate void FunctionPointer();
 }

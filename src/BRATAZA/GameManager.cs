@@ -13,8 +13,6 @@ using Firebase;
 using Firebase.DynamicLinks;
 using Firebase.Messaging;
 using WebSocketSharp;
-using Telsavex.Quatano.Odin.AuthServer;
-using Telsavex.Quatano.Lib.Database;
 using Telsavex.Quatano.ESS.CALVOBEX.CasinoStar;
 using Telsavex.Quatano.GLSServer;
 using Telsavex.Quatano.ESS.Auth;

@@ -1,4 +1,3 @@
-using Game.Sound;
 using System.Collections;
 using System.Collections.Generic;
 using BRATAZA.Data;

@@ -5,7 +5,6 @@ using I2.Loc;
 using QuickEngine.Common;
 using System.Collections;
 using DoozyUI;
-using QuickEngine.Extensions;
 
 namespace BRATAZA
 {

@@ -506,6 +506,7 @@ namespace BRATAZA
 			oMyInfo.gs_uiChannelCodeOfEnterTables = oMyInfo.gs_uiChannelCode;
 			SetMyInfo(oMyInfo);
 			InGameManager.Instance.gs_oCurrentTableInfo.m_iChannelCode = (int)oMyInfo.gs_uiChannelCode;
+			InGameManager.Instance.gs_nCurRoundNumber = 0;
 		}
 
 		public void OnPacket(IDar2Client session, BJ.RoomInfo_Noti msg)
@@ -517,7 +518,6 @@ namespace BRATAZA
 
 			InGameManager oProxy = InGameManager.Instance;
 			oProxy.RequestRoomInfo = false;
-			oProxy.gs_nCurRoundNumber = msg.clBlackjackRoomInfo.nCurRoundNumber;
 			oProxy.ActiveSpecialChange = new bool[oRoomInfo.gs_iMaxPlayerCount + 1];
 			oProxy.gs_bSeatDown = (gs_myUserinfo != null && gs_myUserinfo.gs_uiSeatID > 0);
 			if (oProxy._inGameSceneCtrl != null)
@@ -662,6 +662,7 @@ namespace BRATAZA
 			gs_bMySelectInsuranceReceived = false;
 			InGameManager.Instance.gs_nFirstTurnSeatId = msg.nFirstTurnSeatId;
 			InGameManager.Instance.gs_bPairResultNotiReceived = false;
+			InGameManager.Instance.gs_nCurRoundNumber++;
 			OnPacketStartGameNoti(msg);
 		}
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using QuickEngine.Common;
-using WDT;
 using DoozyUI;
 using I2.Loc;
 

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using QuickEngine.Common;
-using WDT;
 using DoozyUI;
 
 namespace BRATAZA

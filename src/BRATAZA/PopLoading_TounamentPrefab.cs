@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using WDT;
 using BRATAZA.Data;
 using DoozyUI;
 using I2.Loc;
-using QuickEngine.Extensions;
 
 namespace BRATAZA
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DG.Tweening;
 using QuickEngine.Common;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
+using TodayMission = Telsavex.Quatano.CALVOBEX.CasinoStar.TodayMission;
 using UnityEngine;
 using UnityEngine.UI;
 

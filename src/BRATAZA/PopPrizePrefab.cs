@@ -9,9 +9,7 @@ using DG.Tweening;
 using DoozyUI;
 
 using I2.Loc;
-using Com.Proto.League;
 
-using LogLevel = I2.Loc.LogLevel;
 
 namespace BRATAZA
 {

@@ -1,9 +1,6 @@
 namespace BRATAZA
 {
-    using Com.TheFallenGames.OSA.DataHelpers;
-    using Com.TheFallenGames.OSA.Core;
     using Com.TheFallenGames.OSA.CustomParams;
-    using Com.TheFallenGames.OSA.Util;
     using System.Collections;
     using System.Collections.Generic;
     using DoozyUI;

@@ -3,7 +3,6 @@ namespace BRATAZA
     using System.Collections;
     using DoozyUI;
     using I2.Loc;
-    using Telsavex.Quatano.CALVOBEX.CasinoStar.ShopMaster;
     using UnityEngine;
     using UnityEngine.UI;
 

@@ -6,7 +6,6 @@ namespace BRATAZA
     using DoozyUI;
     using I2.Loc;
     using QuickEngine.Common;
-    using Telsavex.Quatano.CALVOBEX.CasinoStar.ShopMaster;
     using UnityEngine;
     using UnityEngine.Networking;
     using UnityEngine.UI;

@@ -5,12 +5,7 @@ using UnityEngine.UI;
 using DG.Tweening;
 using DoozyUI;
 using I2.Loc;
-using CodeStage.AntiCheat;
-using CodeStage.AntiCheat.ObscuredTypes;
-using QuickEngine.Extensions;
 using QuickEngine.Common;
-using BestHTTP.SocketIO;
-using Newtonsoft.Json;
 
 namespace BRATAZA
 {

@@ -7,9 +7,7 @@ using UnityEngine.UI;
 
 using DG.Tweening;
 
-using Com.VelnoVel.Util;
 
-using BaseData;
 
 using Telsavex.Quatano.Blackjack.Room;
 
@@ -175,7 +173,7 @@ namespace BRATAZA
                         iRound = 2;
                     // Seat IDs are 1-based while the UI array is 0-based; a seat ID of 0 would
                     // index out of range.
-                    InGameManager.Instance._inGameSceneCtrl.gs_vGamePlayerUI[oUserInfo.gs_uiSeatID - 1].OnFinalWinner(nRank, iRound);
+                    InGameManager.Instance._inGameSceneCtrl.gs_vGamePlayerUI[(int)oUserInfo.gs_uiSeatID - 1].OnFinalWinner(nRank, iRound);
 
                     // The 1.5 s delay lets the winner animation on the seat play before the popup
                     // covers the table.

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using DG.Tweening;
 using System.Linq;
-using Oblevio.OnAirlies;
 using System;
 
 

@@ -24,7 +24,7 @@ namespace BRATAZA
 			public int			iTimerId;
 			public float		fInterval;
 			public float		fNextTime;
-			public NoParamDelegate		fCall;
+			public FunctionPointer		fCall;
 			public OneObjParamDelegate	fCallParam;
 			public object		oParam;
 			public bool			bRepeat;
@@ -45,14 +45,9 @@ namespace BRATAZA
 			return m_oInstance;
 		}
 
-		public void DelayedCall(NoParamDelegate _fCall, float _fDelay)
+		public void DelayedCall(FunctionPointer _fCall, float _fDelay)
 		{
 			Add(-1, _fDelay, _fCall, null, null, false);
-		}
-
-		public void DelayedCall(FunctionPointer _oCall, float _fDelay)
-		{
-			Add(-1, _fDelay, null == _oCall ? null : new NoParamDelegate(_oCall.Call), null, null, false);
 		}
 
 		public void DelayedCall(OneObjParamDelegate _fCall, float _fDelay, object _oParam = null)
@@ -60,14 +55,9 @@ namespace BRATAZA
 			Add(-1, _fDelay, null, _fCall, _oParam, false);
 		}
 
-		public void StartTimer(int _iTimerId, float _fInterval, NoParamDelegate _fCall)
+		public void StartTimer(int _iTimerId, float _fInterval, FunctionPointer _fCall)
 		{
 			Add(_iTimerId, _fInterval, _fCall, null, null, true);
-		}
-
-		public void StartTimer(int _iTimerId, float _fInterval, FunctionPointer _oCall)
-		{
-			Add(_iTimerId, _fInterval, null == _oCall ? null : new NoParamDelegate(_oCall.Call), null, null, true);
 		}
 
 		/// <summary>
@@ -98,7 +88,7 @@ namespace BRATAZA
 			m_vTimers.Clear();
 		}
 
-		private void Add(int _iTimerId, float _fTime, NoParamDelegate _fCall, OneObjParamDelegate _fCallParam, object _oParam, bool _bRepeat)
+		private void Add(int _iTimerId, float _fTime, FunctionPointer _fCall, OneObjParamDelegate _fCallParam, object _oParam, bool _bRepeat)
 		{
 			TimerInfo oTimer = new TimerInfo();
 			oTimer.iTimerId = _iTimerId;

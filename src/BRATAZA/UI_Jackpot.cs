@@ -1,4 +1,3 @@
-using Doozy.Engine.UI;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,7 +8,6 @@ using UnityEngine.UI;
 using BRATAZA.Data;
 using DG.Tweening;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
-using QuickEngine.Core;
 using DoozyUI;
 
 namespace BRATAZA

@@ -19,7 +19,7 @@ namespace DG.Tweening
 			return DOTween.Make(target, duration, () => start = get(), t => set(start + (end - start) * t));
 		}
 
-		public static Tweener DOMove(this Transform target, Vector3 endValue, float duration)
+		public static Tweener DOMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
 		{
 			return Vector(target, duration, () => target.position, v => target.position = v, endValue);
 		}
@@ -34,7 +34,7 @@ namespace DG.Tweening
 			return Single(target, duration, () => target.position.y, y => { Vector3 p = target.position; p.y = y; target.position = p; }, endValue);
 		}
 
-		public static Tweener DOLocalMove(this Transform target, Vector3 endValue, float duration)
+		public static Tweener DOLocalMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
 		{
 			return Vector(target, duration, () => target.localPosition, v => target.localPosition = v, endValue);
 		}

@@ -73,7 +73,7 @@ namespace DoozyUI
 				content.SetActive(true);
 			shown.Add(notification);
 			if (lifetime > 0f)
-				UnityEngine.Object.Destroy(root, lifetime);
+				notification.Invoke("HideNotification", lifetime);
 			return notification;
 		}
 

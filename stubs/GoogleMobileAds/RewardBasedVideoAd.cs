@@ -28,8 +28,9 @@ namespace GoogleMobileAds.Api
 	{
 		public static RewardBasedVideoAd Instance { get; } = new RewardBasedVideoAd();
 
-		public event EventHandler<Reward> OnAdRewarded;
-		public event EventHandler<EventArgs> OnAdClosed;
+		// No ad is ever shown, so none is watched or closed.
+		public event EventHandler<Reward> OnAdRewarded { add { } remove { } }
+		public event EventHandler<EventArgs> OnAdClosed { add { } remove { } }
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 
 		public bool IsLoaded()

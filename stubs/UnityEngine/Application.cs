@@ -67,6 +67,14 @@ namespace UnityEngine
 		public static string deviceName { get { return Environment.MachineName; } }
 	}
 
+	// No real screen: a nominal 1920 x 1080 landscape one.
+	public static class Screen
+	{
+		public static int width { get { return 1920; } }
+
+		public static int height { get { return 1080; } }
+	}
+
 	public static class GUIUtility
 	{
 		public static string systemCopyBuffer { get; set; } = string.Empty;

@@ -24,20 +24,11 @@ namespace UnityEngine
 			set { gameObjectValue.tag = value; }
 		}
 
-		public bool CompareTag(string tag)
-		{
-			return gameObjectValue.CompareTag(tag);
-		}
-
 		public T GetComponent<T>() { return gameObjectValue.GetComponent<T>(); }
-
-		public Component GetComponent(Type type) { return gameObjectValue.GetComponent(type); }
 
 		public T[] GetComponents<T>() { return gameObjectValue.GetComponents<T>(); }
 
 		public T GetComponentInChildren<T>() { return gameObjectValue.GetComponentInChildren<T>(); }
-
-		public T GetComponentInChildren<T>(bool includeInactive) { return gameObjectValue.GetComponentInChildren<T>(includeInactive); }
 
 		public T[] GetComponentsInChildren<T>() { return gameObjectValue.GetComponentsInChildren<T>(); }
 

@@ -25,22 +25,12 @@ namespace UnityEngine
 
 		public static void Log(object message) { Write("Log", message); }
 
-		public static void Log(object message, Object context) { Write("Log", message); }
-
-		public static void LogFormat(string format, params object[] args) { Write("Log", string.Format(format, args)); }
-
 		public static void LogWarning(object message) { Write("Warning", message); }
-
-		public static void LogWarning(object message, Object context) { Write("Warning", message); }
 
 		public static void LogError(object message) { Write("Error", message); }
 
-		public static void LogError(object message, Object context) { Write("Error", message); }
-
-		public static void LogErrorFormat(string format, params object[] args) { Write("Error", string.Format(format, args)); }
-
 		// The message goes to standard output, the stack to standard error.
-		public static void LogException(Exception exception)
+		internal static void LogException(Exception exception)
 		{
 			Write("Exception", exception.GetType().Name + ": " + exception.Message);
 			lock (consoleLock)

@@ -5,6 +5,12 @@ using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
+	public enum SendMessageOptions
+	{
+		RequireReceiver,
+		DontRequireReceiver,
+	}
+
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
@@ -25,19 +31,11 @@ namespace UnityEngine
 			Engine.Register(this);
 		}
 
-		public GameObject(string name, params Type[] components) : this(name)
-		{
-			foreach (Type type in components)
-				AddComponent(type);
-		}
-
 		public Transform transform { get { return transformValue; } }
 
 		public GameObject gameObject { get { return this; } }
 
 		public string tag { get; set; } = "Untagged";
-
-		public int layer { get; set; }
 
 		public bool activeSelf { get { return activeSelfValue; } }
 
@@ -50,11 +48,6 @@ namespace UnityEngine
 				Transform parent = transformValue.parentValue;
 				return parent == null || parent.gameObject.activeInHierarchy;
 			}
-		}
-
-		public bool CompareTag(string tag)
-		{
-			return this.tag == tag;
 		}
 
 		public void SetActive(bool value)
@@ -79,7 +72,7 @@ namespace UnityEngine
 			return (T)(object)GetComponent(typeof(T));
 		}
 
-		public Component GetComponent(Type type)
+		internal Component GetComponent(Type type)
 		{
 			foreach (Component c in components)
 				if (!c.destroyed && type.IsInstanceOfType(c))
@@ -98,12 +91,7 @@ namespace UnityEngine
 
 		public T GetComponentInChildren<T>()
 		{
-			return GetComponentInChildren<T>(false);
-		}
-
-		public T GetComponentInChildren<T>(bool includeInactive)
-		{
-			T[] all = GetComponentsInChildren<T>(includeInactive);
+			T[] all = GetComponentsInChildren<T>(false);
 			return all.Length > 0 ? all[0] : default(T);
 		}
 
@@ -139,6 +127,30 @@ namespace UnityEngine
 					return c;
 			}
 			return default(T);
+		}
+
+		// Calls the method of that name (taking the value, or nothing) on each script of this object.
+		public void SendMessage(string methodName, object value, SendMessageOptions options)
+		{
+			bool received = false;
+			foreach (Component c in components.ToArray())
+			{
+				MonoBehaviour mb = c as MonoBehaviour;
+				if (mb == null || mb.destroyed)
+					continue;
+				if (Engine.HasMethod(mb, methodName, 1))
+				{
+					received = true;
+					Engine.CallMessage(mb, methodName, value);
+				}
+				else if (Engine.HasMethod(mb, methodName, 0))
+				{
+					received = true;
+					Engine.CallMessage(mb, methodName);
+				}
+			}
+			if (!received && options == SendMessageOptions.RequireReceiver)
+				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
 		public static GameObject Find(string name)

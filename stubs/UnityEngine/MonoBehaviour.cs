@@ -21,24 +21,18 @@ namespace UnityEngine
 			return Engine.StartCoroutine(this, routine);
 		}
 
+		// Started by name, it can be stopped by name.
 		public Coroutine StartCoroutine(string methodName)
 		{
-			return StartCoroutine(Engine.CallMessage(this, methodName) as IEnumerator);
-		}
-
-		public void StopCoroutine(IEnumerator routine)
-		{
-			Engine.StopCoroutines(this, c => c.Routine == routine);
-		}
-
-		public void StopCoroutine(Coroutine routine)
-		{
-			Engine.StopCoroutines(this, c => c == routine);
+			Coroutine co = StartCoroutine(Engine.CallMessage(this, methodName) as IEnumerator);
+			if (co != null)
+				co.methodName = methodName;
+			return co;
 		}
 
 		public void StopCoroutine(string methodName)
 		{
-			Engine.StopCoroutines(this, c => c.MethodName == methodName);
+			Engine.StopCoroutines(this, c => c.methodName == methodName);
 		}
 
 		public void StopAllCoroutines()
@@ -71,15 +65,6 @@ namespace UnityEngine
 			return Engine.IsInvoking(this, methodName);
 		}
 
-		public bool IsInvoking()
-		{
-			return Engine.IsInvoking(this, null);
-		}
-
-		public static void print(object message)
-		{
-			Debug.Log(message);
-		}
 	}
 
 	public class YieldInstruction
@@ -90,18 +75,15 @@ namespace UnityEngine
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal readonly MonoBehaviour owner;
-		internal readonly IEnumerator Routine;
-		internal readonly string MethodName;
+		internal string methodName;
 		internal readonly System.Collections.Generic.Stack<IEnumerator> stack = new System.Collections.Generic.Stack<IEnumerator>();
 		internal object waitingOn;
 		internal float resumeTime;
 		internal bool finished;
 
-		internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			this.owner = owner;
-			Routine = routine;
-			MethodName = methodName;
 			stack.Push(routine);
 		}
 	}
@@ -117,10 +99,6 @@ namespace UnityEngine
 	}
 
 	public sealed class WaitForFixedUpdate : YieldInstruction
-	{
-	}
-
-	public sealed class WaitForEndOfFrame : YieldInstruction
 	{
 	}
 
@@ -147,25 +125,11 @@ namespace UnityEngine
 		public override bool keepWaiting { get { return !predicate(); } }
 	}
 
-	public sealed class WaitWhile : CustomYieldInstruction
-	{
-		readonly System.Func<bool> predicate;
-
-		public WaitWhile(System.Func<bool> predicate)
-		{
-			this.predicate = predicate;
-		}
-
-		public override bool keepWaiting { get { return predicate(); } }
-	}
-
 	// An operation that ends later (a web request, a scene load); yielding it waits until isDone.
 	public class AsyncOperation : YieldInstruction
 	{
 		internal volatile bool done;
 
 		public bool isDone { get { return done; } }
-
-		public float progress { get { return done ? 1f : 0f; } }
 	}
 }

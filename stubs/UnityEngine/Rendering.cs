@@ -45,6 +45,9 @@ namespace UnityEngine
 
 	public sealed class Texture2D : Texture
 	{
+		public Texture2D(int width, int height)
+		{
+		}
 	}
 
 	public sealed class Sprite : Object
@@ -69,13 +72,24 @@ namespace UnityEngine
 	{
 	}
 
+	// No sound here: the source keeps its settings; playing does nothing.
 	public sealed class AudioSource : Behaviour
 	{
+		public bool mute { get; set; }
+
+		public bool loop { get; set; }
+
+		public void Play() { }
+
+		public void Pause() { }
+
+		public void UnPause() { }
 	}
 
+	// No particles here: stopping does nothing.
 	public sealed class ParticleSystem : Component
 	{
-		public void Stop()
+		public void Stop(bool withChildren = true)
 		{
 		}
 	}

@@ -12,16 +12,14 @@ namespace UnityEngine
 
 		public static float deltaTime { get; private set; }
 
-		public static int frameCount { get; private set; }
-
-		public static float timeScale { get; set; } = 1f;
+		internal static int frameCount { get; private set; }
 
 		public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
 
 		internal static void BeginFrame()
 		{
 			double now = clock.Elapsed.TotalSeconds;
-			deltaTime = (float)(now - lastFrame) * timeScale;
+			deltaTime = (float)(now - lastFrame);
 			lastFrame = now;
 			time += deltaTime;
 			frameCount++;

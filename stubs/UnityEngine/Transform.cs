@@ -19,12 +19,6 @@ namespace UnityEngine
 
 		public Vector3 localScale { get { return localScaleValue; } set { localScaleValue = value; } }
 
-		public Vector3 localEulerAngles
-		{
-			get { return localRotationValue.eulerAngles; }
-			set { localRotationValue = Quaternion.Euler(value); }
-		}
-
 		public Vector3 position
 		{
 			get { return parentValue == null ? localPositionValue : parentValue.TransformPoint(localPositionValue); }
@@ -37,13 +31,7 @@ namespace UnityEngine
 			set { localRotationValue = parentValue == null ? value : Quaternion.Inverse(parentValue.rotation) * value; }
 		}
 
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
-		}
-
-		public Vector3 lossyScale
+		internal Vector3 lossyScale
 		{
 			get { return parentValue == null ? localScaleValue : Vector3.Scale(parentValue.lossyScale, localScaleValue); }
 		}
@@ -54,7 +42,7 @@ namespace UnityEngine
 			return parentValue == null ? p : parentValue.TransformPoint(p);
 		}
 
-		public Vector3 InverseTransformPoint(Vector3 point)
+		internal Vector3 InverseTransformPoint(Vector3 point)
 		{
 			Vector3 p = parentValue == null ? point : parentValue.InverseTransformPoint(point);
 			p = Quaternion.Inverse(localRotationValue) * (p - localPositionValue);
@@ -72,7 +60,7 @@ namespace UnityEngine
 			set { SetParent(value, true); }
 		}
 
-		public Transform root
+		internal Transform root
 		{
 			get
 			{
@@ -89,23 +77,6 @@ namespace UnityEngine
 		{
 			return children[index];
 		}
-
-		public int GetSiblingIndex()
-		{
-			return parentValue == null ? 0 : parentValue.children.IndexOf(this);
-		}
-
-		public void SetSiblingIndex(int index)
-		{
-			if (parentValue == null)
-				return;
-			parentValue.children.Remove(this);
-			parentValue.children.Insert(System.Math.Max(0, System.Math.Min(index, parentValue.children.Count)), this);
-		}
-
-		public void SetAsFirstSibling() { SetSiblingIndex(0); }
-
-		public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 
 		public void SetParent(Transform parent)
 		{
@@ -169,11 +140,5 @@ namespace UnityEngine
 	public sealed class RectTransform : Transform
 	{
 		public Vector2 sizeDelta { get; set; }
-
-		public Vector2 anchoredPosition
-		{
-			get { return localPosition; }
-			set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
-		}
 	}
 }

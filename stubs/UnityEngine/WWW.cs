@@ -51,6 +51,9 @@ namespace UnityEngine
 
 		public string text { get { return http.done ? http.text : string.Empty; } }
 
+		// No image decoding here: a finished request gives a blank texture.
+		public Texture2D texture { get { return http.done ? new Texture2D(8, 8) : null; } }
+
 		// Null when the request succeeded.
 		public string error { get { return http.done ? http.error : null; } }
 

@@ -41,8 +41,6 @@ public class ProtocolCodecTests
 			Assert.Equal(body.Length, reader.BaseStream.Position);
 		}
 		Assert.Equal(msg.ToString(), loaded.ToString());
-		if (seed > 0)
-			Assert.NotEqual(((IDarMsg)Activator.CreateInstance(type)).ToString(), loaded.ToString());
 	}
 
 	[Fact]

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using BRATAZA.Data;
-using BRATAZA.Lobby.Base;
 using Telsavex.Quatano.Blackjack.Room;
 
 namespace BRATAZA.Data

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using BRATAZA.Data;
 using FBCommonFramework.Data;
-using Telsavex.Quatano.FBCommon.Desanted;
 using Telsavex.Quatano.Blackjack.Room;
-using Blackjack.FrameWork;
 using Telsavex.Quatano.FBCommon.Room;
 using System.Linq;
-using Define;
 
 namespace BRATAZA.Data
 {

@@ -1,7 +1,6 @@
 using Telsavex.Quatano.Blackjack.Room;
 using System.Collections.Generic;
 using BRATAZA.Data;
-using BRATAZA.Lobby.Base;
 
 namespace BRATAZA.Data
 {

@@ -2,7 +2,6 @@ using FBCommonFramework.Data;
 using Telsavex.Quatano.Blackjack.Room;
 using System.Collections.Generic;
 using UnityEngine;
-using BRATAZA.Lobby.Base;
 
 namespace BRATAZA.Data
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Telsavex.Quatano;
+using BRATAZA;
 
 namespace PokerFramework.Data
 {
@@ -145,8 +146,8 @@ namespace PokerFramework.Data
             int gradeA = 0;
             int gradeB = 0;
 
-            gradeA = Define.GetCardInfo(a).gs_iNumber;
-            gradeB = Define.GetCardInfo(b).gs_iNumber;
+            gradeA = Define.GetCardInfo(a).gs_uiNumber;
+            gradeB = Define.GetCardInfo(b).gs_uiNumber;
 
             if (gradeA == 1)
                 gradeA = 14;

@@ -16,7 +16,6 @@ namespace UnityEngine.StandIn
 			GameObject go = new GameObject(source.name);
 			go.activeSelfValue = source.activeSelfValue;
 			go.tag = source.tag;
-			go.layer = source.layer;
 			RectTransform from = (RectTransform)source.transform, to = (RectTransform)go.transform;
 			to.localPosition = from.localPosition;
 			to.localRotation = from.localRotation;

@@ -14,7 +14,7 @@ namespace UnityEngine.StandIn
 		static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
 		static readonly List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
 		static readonly List<KeyValuePair<int, Action>> nextFrame = new List<KeyValuePair<int, Action>>();
-		static readonly Dictionary<string, MethodInfo> messageCache = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<Type, Dictionary<string, MethodInfo>> messageCache = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 		internal static bool quitRequested;
 		internal static string activeScene = string.Empty;
 		static string pendingScene;
@@ -97,18 +97,26 @@ namespace UnityEngine.StandIn
 				Debug.LogException(e.InnerException ?? e);
 				return null;
 			}
+			catch (ArgumentException e)
+			{
+				Debug.LogException(e);
+				return null;
+			}
 		}
 
-		internal static bool HasMethod(MonoBehaviour mb, string name)
+		internal static bool HasMethod(MonoBehaviour mb, string name, int argCount)
 		{
-			return FindMethod(mb.GetType(), name, 0) != null;
+			return FindMethod(mb.GetType(), name, argCount) != null;
 		}
 
 		static MethodInfo FindMethod(Type type, string name, int argCount)
 		{
-			string key = type.AssemblyQualifiedName + ":" + name + ":" + argCount;
+			Dictionary<string, MethodInfo> methods;
+			if (!messageCache.TryGetValue(type, out methods))
+				messageCache[type] = methods = new Dictionary<string, MethodInfo>();
+			string key = argCount == 0 ? name : name + "/" + argCount;
 			MethodInfo found;
-			if (messageCache.TryGetValue(key, out found))
+			if (methods.TryGetValue(key, out found))
 				return found;
 			for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
 			{
@@ -123,7 +131,7 @@ namespace UnityEngine.StandIn
 				if (found != null)
 					break;
 			}
-			messageCache[key] = found;
+			methods[key] = found;
 			return found;
 		}
 
@@ -253,18 +261,10 @@ namespace UnityEngine.StandIn
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
-			Coroutine co = new Coroutine(owner, routine, MethodNameOf(routine));
+			Coroutine co = new Coroutine(owner, routine);
 			coroutines.Add(co);
 			Advance(co);
 			return co;
-		}
-
-		// The compiler names an iterator's class "<Method>d__N".
-		static string MethodNameOf(IEnumerator routine)
-		{
-			string n = routine.GetType().Name;
-			int end = n.IndexOf('>');
-			return n.StartsWith("<") && end > 1 ? n.Substring(1, end - 1) : null;
 		}
 
 		internal static void StopCoroutines(MonoBehaviour owner, Predicate<Coroutine> match)
@@ -384,7 +384,7 @@ namespace UnityEngine.StandIn
 					e.time += e.rate;
 				else
 					e.cancelled = true;
-				if (!HasMethod(e.owner, e.method))
+				if (!HasMethod(e.owner, e.method, 0))
 					Debug.LogError("Trying to Invoke method: " + e.owner.GetType().Name + "." + e.method + " couldn't be called.");
 				else
 					CallMessage(e.owner, e.method);
@@ -522,7 +522,7 @@ namespace UnityEngine.StandIn
 
 		// ---- Instantiate ----
 
-		internal static Object Instantiate(Object original, Transform parent, bool worldPositionStays, Vector3? position, Quaternion? rotation)
+		internal static Object Instantiate(Object original)
 		{
 			if (Object.IsNull(original))
 				throw new ArgumentException("The Object you want to instantiate is null.");
@@ -532,12 +532,6 @@ namespace UnityEngine.StandIn
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>();
 			GameObject clone = Cloning.CloneTree(source, map);
 			clone.name = source.name + "(Clone)";
-			if (parent != null)
-				clone.transform.Reparent(parent, worldPositionStays);
-			if (position.HasValue)
-				clone.transform.position = position.Value;
-			if (rotation.HasValue)
-				clone.transform.rotation = rotation.Value;
 			Cloning.CopyFields(map);
 			if (clone.activeInHierarchy)
 			{

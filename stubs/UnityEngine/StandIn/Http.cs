@@ -63,8 +63,10 @@ namespace UnityEngine.StandIn
 				if (response != null)
 				{
 					using (response)
+					{
+						error = "HTTP/1.1 " + (int)response.StatusCode + " " + response.StatusDescription;
 						Read(response);
-					error = "HTTP/1.1 " + responseCode + " " + response.StatusDescription;
+					}
 				}
 				else
 				{
@@ -82,8 +84,16 @@ namespace UnityEngine.StandIn
 		void Read(HttpWebResponse response)
 		{
 			responseCode = (long)response.StatusCode;
-			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-				text = reader.ReadToEnd();
+			try
+			{
+				using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+					text = reader.ReadToEnd();
+			}
+			catch (Exception e)
+			{
+				networkError = true;
+				error = e.Message;
+			}
 		}
 	}
 }

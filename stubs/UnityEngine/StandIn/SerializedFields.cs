@@ -33,7 +33,8 @@ namespace UnityEngine.StandIn
 		}
 
 		// A null GameObject field gets a blank child object named after the field; a null Component field gets
-		// such an object with that component added (or the script of that type already made for this object);
+		// such an object with that component added (or the script of that type already made for this object;
+		// none for a scene controller or manager);
 		// a null SpriteAtlas a blank atlas; a null array or List gets an empty one. Other fields stay as they are.
 		internal static void Fill(MonoBehaviour mb, FillContext context)
 		{
@@ -80,9 +81,21 @@ namespace UnityEngine.StandIn
 			}
 		}
 
+		// Scene roots (the *SceneController scripts the host makes for each scene) and managers (QuickEngine
+		// singletons) are never parts of another object, so a field of such a type stays empty.
+		static bool IsRootKind(Type type)
+		{
+			if (type.Name.EndsWith("SceneController"))
+				return true;
+			for (Type t = type.BaseType; t != null; t = t.BaseType)
+				if (t.IsGenericType && t.GetGenericTypeDefinition().FullName == "QuickEngine.Common.Singleton`1")
+					return true;
+			return false;
+		}
+
 		static Component ComponentFor(MonoBehaviour owner, string name, Type type, FillContext context, List<object> assigned)
 		{
-			if (type.IsAbstract || type == typeof(MonoBehaviour) || type == typeof(Behaviour) || type == typeof(Component))
+			if (type.IsAbstract || type == typeof(MonoBehaviour) || type == typeof(Behaviour) || type == typeof(Component) || IsRootKind(type))
 				return null;
 			if (type.Assembly != engineAssembly)
 			{

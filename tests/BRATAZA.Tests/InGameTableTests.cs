@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using BRATAZA;
+using UnityEngine;
+using Xunit;
+
+// The table pieces as the program joins them: a hand (SPlayerHands over SCards) showing totals and
+// marks from the dealt cards and their rankings, a bet pile (SChips over CChipsPile), the timer
+// manager and the object pools.
+[Collection("client")]
+public class InGameTableTests
+{
+	static void RunUntil(Func<bool> done, double seconds = 3)
+	{
+		Stopwatch watch = Stopwatch.StartNew();
+		while (!done() && watch.Elapsed.TotalSeconds < seconds)
+		{
+			EngineLoop.Step();
+			System.Threading.Thread.Sleep(5);
+		}
+	}
+
+	static SPlayerHands DealtHand(params int[] cards)
+	{
+		GameObject cardPrefab = new GameObject("card");
+		cardPrefab.AddComponent<CCardGroup>();
+		ObjectPool.Register(e_POOLTYPE.CARD, new GameObject("deck"), cardPrefab, 10, e_CACHETYPE.LIMIT);
+
+		SPlayerHands hand = new GameObject("hand").AddComponent<SPlayerHands>();
+		hand.Init(null, null, 1, 1, false);
+		foreach (int card in cards)
+			hand.gs_oCards.CardAdd2(card, 90, 126);
+		return hand;
+	}
+
+	[Fact]
+	public void HandShowsSoftTotalThenBlackjackAndBustMarks()
+	{
+		SPlayerHands soft = DealtHand(1, 6);
+		soft.gs_oCards.SetHandsRanking(new List<int> { 7, 17 });
+		soft.gs_oCards.DisplaySum(false, false);
+		Assert.Equal("17/7", soft.m_oSum.GetText());
+		Assert.True(soft.m_oSum.gameObject.activeSelf);
+
+		SPlayerHands blackjack = DealtHand(1, 13);
+		blackjack.gs_oCards.SetHandsRanking(new List<int> { BlackjackDefine.RANK_BLACKJACK });
+		blackjack.gs_oCards.DisplaySum(false, false);
+		Assert.True(blackjack.m_oBlackjackMark.activeSelf);
+		Assert.False(blackjack.m_oSum.gameObject.activeSelf);
+
+		SPlayerHands bust = DealtHand(10, 6, 9);
+		bust.gs_oCards.SetHandsRanking(new List<int> { 25 });
+		bust.gs_oCards.DisplaySum(false, false);
+		Assert.True(bust.m_oResultMark.gameObject.activeSelf);
+		Assert.Equal("BUST", bust.m_oResultMark.GetText());
+		Assert.Equal(25, bust.gs_oCards.gs_uiFixedHandRanking);
+
+		// The cards go back to the pool with the hand.
+		bust.AllClear_GameStart();
+		Assert.Empty(bust.gs_oCards.gs_vCards);
+	}
+
+	[Fact]
+	public void BetPileBreaksTheAmountIntoChips()
+	{
+		GameObject chipPrefab = new GameObject("chip");
+		chipPrefab.AddComponent<CSmallChip>();
+		ObjectPool.Register(e_POOLTYPE.POOLCHIP_SMALL, new GameObject("chips"), chipPrefab, 5, e_CACHETYPE.UNLIMIT);
+
+		SChips bet = new GameObject("bet").AddComponent<SChips>();
+		bet.SetChipMoney(370000);    // 3700: three 1000 chips, one 500 and two 100.
+
+		Assert.Equal(370000, bet.GetChipMoney());
+		Assert.Equal(6, bet.GetChip().transform.childCount);
+	}
+
+	[Fact]
+	public void TimerRunsDelayedCallsOnceAndRepeatsUntilStopped()
+	{
+		SingletonTimerMan timer = SingletonTimerMan.GetInstance();
+		int delayed = 0, repeated = 0;
+		object received = null;
+		timer.DelayedCall(() => delayed++, 0.05f);
+		timer.DelayedCall(o => received = o, 0.05f, "data");
+		timer.StartTimer(SingletonTimerMan.MISSION_TIMER, 0.02f, () => repeated++);
+
+		RunUntil(() => delayed > 0 && repeated >= 3 && received != null);
+		timer.StopTimer(SingletonTimerMan.MISSION_TIMER);
+		int stoppedAt = repeated;
+		RunUntil(() => false, 0.2);
+
+		Assert.Equal(1, delayed);
+		Assert.Equal("data", received);
+		Assert.Equal(stoppedAt, repeated);
+	}
+
+	[Fact]
+	public void PoolHandsOutAndTakesBack()
+	{
+		GameObject prefab = new GameObject("move");
+		ObjectPool.Register(e_POOLTYPE.MOVE, new GameObject("moves"), prefab, 1, e_CACHETYPE.LIMIT);
+
+		GameObject first = ObjectPool.Get(e_POOLTYPE.MOVE);
+		Assert.NotNull(first);
+		Assert.Null(ObjectPool.Get(e_POOLTYPE.MOVE));    // a limited pool of one is used up
+
+		Assert.True(ObjectPool.Remove(e_POOLTYPE.MOVE, first));
+		Assert.False(first.activeSelf);
+		Assert.Same(first, ObjectPool.Get(e_POOLTYPE.MOVE));
+	}
+}
