@@ -17,7 +17,7 @@ namespace Start
     static class Program
     {
         const int FRAME_MS = 33;
-        const int ARRAY_SIZE = 5;
+        const int ARRAY_SIZE = 10;
         const BindingFlags ALL = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         static readonly ConcurrentQueue<string> commands = new ConcurrentQueue<string>();
@@ -141,13 +141,27 @@ namespace Start
                     InGameSceneController controller = view.GetComponent<InGameSceneController>();
                     foreach (GameObject player in new[] { controller.Player1, controller.Player2, controller.Player3 })
                     {
-                        player.transform.SetParent(view.transform);
-                        FillArrays(player.AddComponent(typeof(UIE_Player)));
+                        UIE_Player ui = (UIE_Player)player.AddComponent(typeof(UIE_Player));
+                        Child(ui._btnSit.gameObject, "Text", typeof(Text));
+                        Child(ui._btnSit.gameObject, "[F]Free_Sit_Effect", null);
+                    }
+                    // Each bet button shows its "Button" or its disabled "Button_Dis" child.
+                    foreach (FieldInfo f in typeof(UIE_BetButton).GetFields().Where(f => f.FieldType == typeof(GameObject) && f.Name.EndsWith("Btn")))
+                    {
+                        Child((GameObject)f.GetValue(controller.m_oBetButtonUI), "Button", null);
+                        Child((GameObject)f.GetValue(controller.m_oBetButtonUI), "Button_Dis", null);
                     }
                     break;
                 default:
                     Console.WriteLine("[Scene] no objects for " + scene);
                     break;
+            }
+            foreach (GameObject go in made) FillAll(go);
+            // The chip buttons' prefab also holds their Image and Button.
+            foreach (BettingChipButton chip in made.SelectMany(go => go.GetComponentsInChildren<BettingChipButton>(true)))
+            {
+                chip.gameObject.AddComponent<Image>();
+                chip.gameObject.AddComponent<Button>();
             }
             // Awake runs once every object of the scene is there, as when Unity loads a scene.
             foreach (GameObject go in made) go.SetActive(true);
@@ -157,7 +171,7 @@ namespace Start
         {
             GameObject go = new GameObject(name);
             go.SetActive(false);
-            FillArrays(go.AddComponent(component));
+            go.AddComponent(component);
             made.Add(go);
             roots.Add(go);
             return go;
@@ -167,17 +181,29 @@ namespace Start
         {
             GameObject go = new GameObject(name);
             go.transform.SetParent(parent.transform);
-            FillArrays(go.AddComponent(component));
+            if (null != component) go.AddComponent(component);
             return go;
+        }
+
+        /// <summary>
+        /// Fills the lists of every script in the hierarchy, and of the scripts those lists bring.
+        /// </summary>
+        static void FillAll(GameObject root)
+        {
+            HashSet<MonoBehaviour> done = new HashSet<MonoBehaviour>();
+            for (int pass = 0; pass < 4; ++pass)
+            {
+                MonoBehaviour[] fresh = root.GetComponentsInChildren<MonoBehaviour>(true).Where(b => done.Add(b)).ToArray();
+                foreach (MonoBehaviour b in fresh) FillArrays(b);
+            }
         }
 
         /// <summary>
         /// A scene fills a component's serialized lists of objects; the stand-in fills single fields,
         /// and here each empty array or List of GameObjects/Components gets blank children.
         /// </summary>
-        static void FillArrays(Component component)
+        static void FillArrays(MonoBehaviour component)
         {
-            if (!(component is MonoBehaviour)) return;
             for (Type t = component.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -216,7 +242,8 @@ namespace Start
             GameObject go = new GameObject(name);
             go.SetActive(false);
             Type type = PopType(name);
-            if (null != type) FillArrays(go.AddComponent(type));
+            if (null != type) go.AddComponent(type);
+            FillAll(go);
             roots.Add(go);
             return go;
         }

@@ -103,8 +103,9 @@ namespace BRATAZA
 			image.texture = GetAvatarTexture(0 == uid || uid == GameManager.Instance.Auth_Res.uid ? GlobalInfo.GetInstance().gs_oMyInfo.CurrentAvatarID.ToString() : uid.ToString());
 		}
 
-		public void GetProfilePicture_UseOnlyInGame(RawImage image, SPlayerInfo playerInfo)
+		public void GetProfilePicture_UseOnlyInGame(RawImage image, FBCommonFramework.Data.PlayerInfo info)
 		{
+			SPlayerInfo playerInfo = info as SPlayerInfo;
 			if (null == image || null == playerInfo)
 			{
 				return;

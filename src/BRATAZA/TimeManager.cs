@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using QuickEngine.Common;
 using Telsavex.Quatano.ESS.Common;
+using Time = UnityEngine.Time;
 
 namespace BRATAZA
 {

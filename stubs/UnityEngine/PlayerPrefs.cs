@@ -9,8 +9,9 @@ namespace UnityEngine
 {
 	public static class PlayerPrefs
 	{
-		// Each line: kind (i, f or s), tab, escaped key, tab, escaped value.
+		// Each line: kind (i or s), tab, escaped key, tab, escaped value. The file is read again when the path changes.
 		static Dictionary<string, KeyValuePair<char, string>> values;
+		static string loadedPath;
 		static readonly object sync = new object();
 
 		static string FilePath
@@ -26,10 +27,11 @@ namespace UnityEngine
 		{
 			get
 			{
-				if (values == null)
+				string path = FilePath;
+				if (values == null || path != loadedPath)
 				{
 					values = new Dictionary<string, KeyValuePair<char, string>>();
-					string path = FilePath;
+					loadedPath = path;
 					if (File.Exists(path))
 					{
 						foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
@@ -67,7 +69,7 @@ namespace UnityEngine
 			StringBuilder sb = new StringBuilder();
 			foreach (KeyValuePair<string, KeyValuePair<char, string>> entry in Values)
 				sb.Append(entry.Value.Key).Append('\t').Append(Uri.EscapeDataString(entry.Key)).Append('\t').Append(Uri.EscapeDataString(entry.Value.Value)).Append('\n');
-			File.WriteAllText(FilePath, sb.ToString(), Encoding.UTF8);
+			File.WriteAllText(loadedPath, sb.ToString(), Encoding.UTF8);
 		}
 
 		public static bool HasKey(string key)

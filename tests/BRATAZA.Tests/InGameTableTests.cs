@@ -68,11 +68,14 @@ public class InGameTableTests
 		chipPrefab.AddComponent<CSmallChip>();
 		ObjectPool.Register(e_POOLTYPE.POOLCHIP_SMALL, new GameObject("chips"), chipPrefab, 5, e_CACHETYPE.UNLIMIT);
 
+		// The chips take their sprites from the table scene.
+		if (InGameManager.Instance._inGameSceneCtrl == null)
+			InGameManager.Instance._inGameSceneCtrl = new GameObject("InGameSceneController").AddComponent<InGameSceneController>();
 		SChips bet = new GameObject("bet").AddComponent<SChips>();
 		bet.SetChipMoney(370000);    // 3700: three 1000 chips, one 500 and two 100.
 
 		Assert.Equal(370000, bet.GetChipMoney());
-		Assert.Equal(6, bet.GetChip().transform.childCount);
+		Assert.Equal(6, bet.GetChip().GetComponentsInChildren<CSmallChip>().Length);
 	}
 
 	[Fact]

@@ -11,6 +11,9 @@ using WebSocketSharp;
 using WebSocketSharp.Server;
 using Xunit;
 
+// ClientManager and the engine stand-in keep static state: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class ProtocolClientManagerTests
 {
 	// The gateway's relay end: answers a server-list request with two frames, the first split over two
