@@ -145,6 +145,12 @@ namespace Start
                         Child(ui._btnSit.gameObject, "Text", typeof(Text));
                         Child(ui._btnSit.gameObject, "[F]Free_Sit_Effect", null);
                     }
+                    // The prefabs that the table's object pools and dialogs copy.
+                    Prefab(controller.m_oGameUIPos, "cardPrefab", typeof(CCardGroup));
+                    Prefab(controller.m_oGameUIPos, "chipPrefab", typeof(CSmallChip));
+                    Prefab(controller.m_oGameUIPos, "chipsMovePrefab", typeof(CChipsMove));
+                    Prefab(controller.m_oGameUIPos, "chipsPilePrefab", typeof(SChips));
+                    Prefab(controller, "roundLoadingPrefab", typeof(PopLoading_TounamentPrefab));
                     // Each bet button shows its "Button" or its disabled "Button_Dis" child.
                     foreach (FieldInfo f in typeof(UIE_BetButton).GetFields().Where(f => f.FieldType == typeof(GameObject) && f.Name.EndsWith("Btn")))
                     {
@@ -175,6 +181,13 @@ namespace Start
             made.Add(go);
             roots.Add(go);
             return go;
+        }
+
+        static void Prefab(MonoBehaviour owner, string field, Type component)
+        {
+            GameObject prefab = (GameObject)owner.GetType().GetField(field, ALL).GetValue(owner);
+            prefab.SetActive(false);
+            prefab.AddComponent(component);
         }
 
         static GameObject Child(GameObject parent, string name, Type component)
