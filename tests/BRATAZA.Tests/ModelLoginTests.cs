@@ -64,27 +64,6 @@ public class ModelLoginTests
 		}
 	}
 
-	// a self-signed certificate for 127.0.0.1, built with Mono's own Mono.Security (loaded by name)
-	static X509Certificate2 SelfSigned()
-	{
-		System.Reflection.Assembly mono = System.Reflection.Assembly.Load("Mono.Security, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756");
-		RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(2048);
-		dynamic builder = Activator.CreateInstance(mono.GetType("Mono.Security.X509.X509CertificateBuilder"), (byte)3);
-		builder.SerialNumber = new byte[] { 1, 2, 3, 4 };
-		builder.IssuerName = "CN=127.0.0.1";
-		builder.SubjectName = "CN=127.0.0.1";
-		builder.NotBefore = DateTime.UtcNow.AddDays(-1);
-		builder.NotAfter = DateTime.UtcNow.AddDays(1);
-		builder.SubjectPublicKey = (AsymmetricAlgorithm)rsa;
-		builder.Hash = "SHA256";
-		byte[] raw = builder.Sign((AsymmetricAlgorithm)rsa);
-		dynamic p12 = Activator.CreateInstance(mono.GetType("Mono.Security.X509.PKCS12"));
-		p12.Password = "p";
-		p12.AddCertificate((dynamic)Activator.CreateInstance(mono.GetType("Mono.Security.X509.X509Certificate"), raw));
-		p12.AddPkcs8ShroudedKeyBag((AsymmetricAlgorithm)rsa);
-		return new X509Certificate2((byte[])p12.GetBytes(), "p");
-	}
-
 	[Fact]
 	public void LoginChainReachesUserConfig()
 	{
@@ -94,7 +73,7 @@ public class ModelLoginTests
 		probe.Stop();
 
 		WebSocketServer server = new WebSocketServer(IPAddress.Loopback, port, true);
-		server.SslConfiguration.ServerCertificate = SelfSigned();
+		server.SslConfiguration.ServerCertificate = ProtocolSelfSignedCertificate.Create("127.0.0.1");
 		server.AddWebSocketService<Peer>("/WSGateway/127.0.0.1/14200");
 		server.AddWebSocketService<Peer>("/WSGateway/127.0.0.1/" + EssPort);
 		server.Start();
