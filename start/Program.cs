@@ -254,6 +254,7 @@ namespace Start
             // Returned inactive: the stand-in activates it (Awake) under the notification, its data set.
             GameObject go = new GameObject(name);
             go.SetActive(false);
+            EngineLoop.MarkBlank(go);
             Type type = PopType(name);
             if (null != type) go.AddComponent(type);
             FillAll(go);

@@ -104,7 +104,7 @@ namespace BRATAZA
         {
             if (PlayerPrefs.HasKey("Setting_Language"))
             {
-                PlayerPrefs.GetString("Setting_Language", LocalizationManager.CurrentLanguageCode);
+                LocalizationManager.CurrentLanguageCode = PlayerPrefs.GetString("Setting_Language", LocalizationManager.CurrentLanguageCode);
             }
             else
             {
@@ -1438,7 +1438,7 @@ namespace BRATAZA
         }
 
         private string GetGuestTransferInfoServerUrl() {
-            string value = string.Format("{0}/casinostar/mobile/checkGuestTransferInfo.php", CheckVersionPhp.baseURL);
+            string value = string.Format("{0}checkGuestTransferInfo.php", CheckVersionPhp.baseURL);
             value += string.Format("?uid={0}", JoinMobilePhp.uid);      // required
             value += string.Format("&marketType={0}", SocialManager.Instance.GetMarketType(false));     
             value += string.Format("&androidid={0}", SocialManager.Instance.GetAndroidID());     

@@ -237,7 +237,14 @@ namespace BRATAZA
 		private void ESSClient_Closed(object sender, EventArgs e, string reason)
 		{
 			CustomDebug.Log("Log", "ESSClient closed: " + reason);
+			bool bWasLogin = m_bLogin;
 			m_bLogin = false;
+			// A session that the client did not close (the server dropped it, or banished the player) ends
+			// with an error popup, and its button logs out to the title.
+			if ((bWasLogin && null == reason) || ReasonForDisconnect == EReasonForDisconnect.BANISH)
+			{
+				UIManager.ShowNotification("PopError_OneBtn", -1f, false, string.Empty, I2.Loc.LocalizationManager.GetTranslation("158"), () => GameManager.Instance.LogOut());
+			}
 		}
 
 		private void GameClient_Closed(object sender, EventArgs e, string reason)
@@ -395,6 +402,11 @@ namespace BRATAZA
 			ReasonForDisconnect = EReasonForDisconnect.BANISH;
 			m_bLogin = false;
 			session.Disconnect("banish " + msg.banishType);
+		}
+
+		public void OnPacket(IDar2Client session, CS.GetUserTutorialInfo_Res msg)
+		{
+			TutorialManager.Instance.OnGetUserTutorialInfo_Res(msg);
 		}
 
 		public void GetAdInfo()

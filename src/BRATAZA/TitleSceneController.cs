@@ -3,6 +3,7 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 using DoozyUI;
+using I2.Loc;
 
 namespace BRATAZA
 {
@@ -80,8 +81,19 @@ namespace BRATAZA
             _guestButton.interactable = false;
             _faceBookButton.interactable = false;
 
-            SocialManager.Instance.loginCode = ELoginCode.Facebook;
-            GameManager.Instance.FacebookLogin();
+            // The Facebook sign-in comes first; joinMobile then sends its token and id. A failed
+            // sign-in is an error popup, after which the title opens its buttons again.
+            GameManager.Instance.InitAuth((signedIn, message) =>
+            {
+                if (false == signedIn)
+                {
+                    UIManager.ShowNotification("PopError_Title_OneBtn", -1f, false, string.Empty, LocalizationManager.GetTranslation("158"), DelaySetTitle);
+                    return;
+                }
+
+                SocialManager.Instance.loginCode = ELoginCode.Facebook;
+                GameManager.Instance.FacebookLogin();
+            });
         }
 
         /// <summary>

@@ -16,6 +16,9 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelfValue = true;
 		internal bool dontDestroyOnLoad;
+		// Made by the stand-in for a prefab's or scene's object (blank): a Find under it gives a blank child
+		// of that name, which gives the engine component that the code asks it for (found).
+		internal bool blank, found;
 		readonly Transform transformValue;
 
 		public GameObject() : this("New Game Object")
@@ -77,6 +80,8 @@ namespace UnityEngine
 			foreach (Component c in components)
 				if (!c.destroyed && type.IsInstanceOfType(c))
 					return c;
+			if (found && !destroyed && type.Assembly == typeof(GameObject).Assembly && !type.IsAbstract && typeof(Component).IsAssignableFrom(type))
+				return AddComponent(type);
 			return null;
 		}
 

@@ -109,7 +109,8 @@ namespace UnityEngine
 			}
 		}
 
-		// A name is looked up among the direct children; "A/B" walks down the path.
+		// A name is looked up among the direct children; "A/B" walks down the path. Under a blank object a missing
+		// child is the prefab's: a blank one of that name is made.
 		public Transform Find(string n)
 		{
 			Transform current = this;
@@ -123,6 +124,12 @@ namespace UnityEngine
 						next = child;
 						break;
 					}
+				}
+				if (next == null && current.gameObject.blank)
+				{
+					GameObject child = new GameObject(part) { blank = true, found = true };
+					child.transform.Reparent(current, false);
+					next = child.transform;
 				}
 				if (next == null)
 					return null;

@@ -16,6 +16,8 @@ namespace UnityEngine.StandIn
 			GameObject go = new GameObject(source.name);
 			go.activeSelfValue = source.activeSelfValue;
 			go.tag = source.tag;
+			go.blank = source.blank;
+			go.found = source.found;
 			RectTransform from = (RectTransform)source.transform, to = (RectTransform)go.transform;
 			to.localPosition = from.localPosition;
 			to.localRotation = from.localRotation;

@@ -40,6 +40,10 @@ namespace UnityEngine.StandIn
 			{
 				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 				request.Proxy = null;
+				// The servers' stand-in on this machine serves https with a certificate made at its start, which no
+				// authority signed: it is trusted on a loopback address only.
+				if (request.RequestUri.IsLoopback)
+					request.ServerCertificateValidationCallback = delegate { return true; };
 				if (timeoutSeconds > 0)
 				{
 					request.Timeout = timeoutSeconds * 1000;
