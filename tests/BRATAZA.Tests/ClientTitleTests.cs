@@ -1,0 +1,81 @@
+using Xunit;
+
+// The title's jobs run from the start against the servers' stand-in: version check, sign-in, privacy consent, settings, logout.
+[Collection("client")]
+public class ClientTitleTests
+{
+	[Fact]
+	public void VersionCheckStopsForMaintenanceAndForcesAnUpdate()
+	{
+		using (var session = new ClientSession("maintenance"))
+		{
+			session.Expect(@"^\[Notification PopError_Title_NoneBtn\]  \| Server maintenance\. \d{4}-\d\d-\d\d \d\d:\d\d:\d\d ~ \d{4}-");
+		}
+		using (var session = new ClientSession("update"))
+		{
+			session.Expect(@"^\[Notification PopUpdateNewVersion\]");
+			session.Type("click PopUpdateNewVersion.ClickButton 0");
+			session.Expect(@"Application\.OpenURL http://127\.0\.0\.1:\d+/store");
+			session.Expect(@"Application\.Quit");
+		}
+	}
+
+	[Fact]
+	public void FacebookStopsAtSignInThenGuestSupportAndLogout()
+	{
+		using (var session = new ClientSession())
+		{
+			session.Expect(@"\[Text _loadingText\] 7%");
+			session.Type("click TitleSceneController.OnClickFaceBookButton");
+			session.Expect(@"^\[Notification PopError_Title_OneBtn\]");
+			session.Type("click PopError_Title_OneBtn.ClickButton 0");
+			session.Type("click TitleSceneController.OnClickGuestButton");
+			session.Expect(@"\[Notification PopPrivacy_Title\]");
+			session.Type("wait 0.5");
+			session.Type("click PopPrivacyTitlePrefab._required true");
+			session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
+			session.Expect(@"^\[Scene\] Home");
+
+			// An empty e-mail is refused before anything is sent.
+			session.Type("click UIManager.ShowNotification PopSetting");
+			session.Type("click PopSettingPrefab.OnClickBtnSupport");
+			session.Type("click PopSupportPrefab._context The table froze");
+			session.Type("click PopSupportPrefab.OnSubmitClicked");
+			session.Expect(@"^\[Notification PopError_OneBtn\] support \| 12$");
+
+			session.Type("click PopSettingPrefab.OnClickLogOutButton");
+			session.Expect(@"ESSClient closed: logout");
+			session.Expect(@"^\[Scene\] Title");
+			session.Expect(@"\[Text _loadingText\] 7%");
+		}
+	}
+
+	[Fact]
+	public void PrivacyWithdrawalDeletesTheAccount()
+	{
+		using (var session = new ClientSession())
+		{
+			session.Expect(@"\[Text _loadingText\] 7%");
+			session.Type("click TitleSceneController.OnClickGuestButton");
+			session.Expect(@"\[Notification PopPrivacy_Title\]");
+			session.Type("wait 0.5");
+			session.Type("click PopPrivacyTitlePrefab._required true");
+			session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
+			session.Expect(@"^\[Scene\] Home");
+
+			// The lobby's policy button shows the stored consent; clearing the required one offers withdrawal.
+			session.Type("click UIManager.ShowNotification PopSetting");
+			session.Type("click PopSettingPrefab.OnClickBtnPolicy");
+			session.Expect(@"^\[Notification PopPrivacy_Lobby\] 1 \| 0");
+			session.Type("click PopPrivacyLobbyPrefab._required false");
+			session.Type("click PopPrivacyLobbyPrefab.OnClickWithdrawOkButton");
+			session.Expect(@"ESSClient closed: withdraw");
+			session.Expect(@"^\[Scene\] Title");
+
+			// The same device now joins as a new account, which is asked for consent again.
+			session.Expect(@"\[Text _loadingText\] 7%");
+			session.Type("click TitleSceneController.OnClickGuestButton");
+			session.Expect(@"\[Notification PopPrivacy_Title\]");
+		}
+	}
+}
