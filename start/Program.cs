@@ -254,6 +254,8 @@ namespace Start
             // Returned inactive: the stand-in activates it (Awake) under the notification, its data set.
             GameObject go = new GameObject(name);
             go.SetActive(false);
+            // Each popup prefab is a canvas of its own; some popups set its sorting layer.
+            go.AddComponent(typeof(Canvas));
             Type type = PopType(name);
             if (null != type) go.AddComponent(type);
             FillAll(go);

@@ -355,6 +355,7 @@ namespace BRATAZA
 		public void OnPacket(IDar2Client session, Telsavex.Quatano.CALVOBEX.CasinoStar.GetPromotionInfoList_Res msg)
 		{
 			GetPromotionInfoList_Res = msg;
+			ContentsManager.Instance.OnGetPromotionInfoList_Res(msg);
 			GameManager.SendNetworkEvent("GetPromotionInfoList_Res");
 
 			CS.GetUserConfigEntry_Req req = new CS.GetUserConfigEntry_Req();
@@ -424,6 +425,83 @@ namespace BRATAZA
 			CS.GetJackpotInfo_Req req = new CS.GetJackpotInfo_Req();
 			req.seqKey = NextSeqKey();
 			ESSClient.Send(req);
+		}
+
+		// The shop's, inventory's and promotions' answers: kept where their manager reads them, then routed by GameManager.
+		public void OnPacket(IDar2Client session, CS.GetPaymentRequestId_Res msg)
+		{
+			ShopManager.Instance.GetPaymentRequestId_Res = msg;
+			GameManager.SendNetworkEvent("GetPaymentRequestId_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.GetSBSecretBoxInfo_Res msg)
+		{
+			ShopManager.Instance.GetSBSecretBoxInfo_Res = msg;
+			GameManager.SendNetworkEvent("GetSBSecretBoxInfo_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.OpenSBBox_Res msg)
+		{
+			ShopManager.Instance.OpenSBBox_Res = msg;
+			GameManager.SendNetworkEvent("OpenSBBox_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.Free_PurchaseItem_Res msg)
+		{
+			ShopManager.Instance.Free_PurchaseItem_Res = msg;
+			GameManager.SendNetworkEvent("Free_PurchaseItem_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.GetSpecialBonusInfo_Res msg)
+		{
+			ShopManager.Instance.GetSpecialBonusInfo_Res = msg;
+		}
+
+		public void OnPacket(IDar2Client session, CS.GetSpecialBonusPrizeInfo_Res msg)
+		{
+			ShopManager.Instance.OnGetSpecialBonusPrizeInfo_Res(msg);
+		}
+
+		public void OnPacket(IDar2Client session, Telsavex.Quatano.ESS.UserManager.GetItemInfoList_Res msg)
+		{
+			InventoryManager.Instance.GetItemInfoList_Res = msg;
+			GameManager.SendNetworkEvent("GetItemInfoList_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.GetCoinMessageList_Res msg)
+		{
+			InventoryManager.Instance.GetCoinMessageList_Res = msg;
+			GameManager.SendNetworkEvent("GetCoinMessageList_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.AcceptUserInboxMessage_Res msg)
+		{
+			InventoryManager.Instance.AcceptUserInboxMessage_Res = msg;
+			GameManager.SendNetworkEvent("AcceptUserInboxMessage_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.AcceptCoin_Res msg)
+		{
+			InventoryManager.Instance.AcceptCoin_Res = msg;
+			GameManager.SendNetworkEvent("AcceptCoin_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.AcceptGiftList_Res msg)
+		{
+			InventoryManager.Instance.AcceptGiftList_Res = msg;
+			GameManager.SendNetworkEvent("AcceptGiftList_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.AcceptSlotTournamentPrize_Res msg)
+		{
+			InventoryManager.Instance.AcceptSlotTournamentPrize_Res = msg;
+			GameManager.SendNetworkEvent("AcceptSlotTournamentPrize_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.AcceptPromotionPrizeInfo_Res msg)
+		{
+			ContentsManager.Instance.acceptPromotionPrizeInfo_Res = msg;
+			GameManager.SendNetworkEvent("AcceptPromotionPrizeInfo_Res");
 		}
 
 		#endregion

@@ -454,6 +454,7 @@ namespace BRATAZA
 			purchaseLocation = EPurchaseLocation.SHOP;
 			collectType = tab == EShopTabLocation.KEY ? ECollectType.KEYS : tab == EShopTabLocation.TICKET ? ECollectType.TICKET : ECollectType.COIN;
 			UIManager.ShowNotification("PopShop", -1f, true, string.Empty, string.Empty, (UnityAction)null);
+			GetSpecialBonusInfo();
 			if (false == shopProductDataList.ContainsKey((int)tab))
 			{
 				StartCoroutine(GetShopInfoData(tab));

@@ -8,7 +8,7 @@ using Telsavex.Quatano.ESS.Auth;
 
 namespace Servers
 {
-	public class EssSession : Session
+	public partial class EssSession : Session
 	{
 		protected override string Name { get { return "ESS"; } }
 

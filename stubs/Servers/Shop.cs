@@ -1,6 +1,10 @@
-// Stand-in for the game's servers: the shop catalog that getShopInfo.php lists (prices in hundredths); purchases stay unpaid.
+// Stand-in for the game's servers: the shop catalog that getShopInfo.php lists (prices in hundredths), and the ESS's shop, bonus, promotion and gift answers; purchases stay unpaid.
+using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using Telsavex.Quatano.Odin.UserManager;
+using CS = Telsavex.Quatano.CALVOBEX.CasinoStar;
+using ECS = Telsavex.Quatano.ESS.CALVOBEX.CasinoStar;
 
 namespace Servers
 {
@@ -8,6 +12,85 @@ namespace Servers
 	{
 		// The answer to every store purchase: the payment was not verified, nothing is granted.
 		public const int Unpaid = 402;
+		// An ESS request for what the account doesn't have (a bonus not ready yet, a gift or key it doesn't hold).
+		public const int NotAvailable = 404;
+
+		// The special time bonus: the first is ready at once, the next this long after one is taken.
+		public const int SpecialBonusWaitSeconds = 4 * 3600;
+		public const long SpecialBonusMoney = 4000000;
+		// The daily wheel: a unit (hundredths, from the wheel's own amounts) times a multiple 2..7, once a UTC day.
+		static readonly int[] dailyUnits = { 1000, 3000, 5000, 8000, 10000, 15000, 20000, 30000 };
+		// The secret case: the keys each box takes, the gauge points it gives, and the gauge's prize when full.
+		static readonly int[] boxKeys = { 1, 3, 5 };
+		public const long GaugePrize = 10000000;
+
+		/// <summary>
+		/// What the shop side of the ESS keeps for an account.
+		/// </summary>
+		public class State
+		{
+			public DateTime SpecialBonusAt = DateTime.MinValue;
+			public DateTime DailyBonusDay = DateTime.MinValue;
+			public int PaymentRequests;
+			public int GaugePoint;
+			public List<ItemInfo> Items = new List<ItemInfo>();
+			public List<CS.SendCoinInfo> Gifts = new List<CS.SendCoinInfo>();
+		}
+
+		static readonly Dictionary<long, State> states = new Dictionary<long, State>();
+
+		// Called under Store.Gate, as every session handler is.
+		public static State Of(Account a)
+		{
+			State s;
+			if (!states.TryGetValue(a.Uid, out s))
+				states[a.Uid] = s = new State();
+			return s;
+		}
+
+		public static int Remain(DateTime at)
+		{
+			var now = DateTime.UtcNow;
+			return at <= now ? 0 : (int)Math.Ceiling((at - now).TotalSeconds);
+		}
+
+		/// <summary>
+		/// The promotions listed to an account: the daily wheel's bonus, granted as it is listed, once a UTC day.
+		/// </summary>
+		public static List<CS.PromotionInfo> Promotions(Account a)
+		{
+			var list = new List<CS.PromotionInfo>();
+			var s = Of(a);
+			if (s.DailyBonusDay < DateTime.UtcNow.Date)
+			{
+				s.DailyBonusDay = DateTime.UtcNow.Date;
+				int unit = dailyUnits[Store.Next(dailyUnits.Length)] * 100;
+				int multiple = 2 + Store.Next(6);
+				a.Money += (long)unit * multiple;
+				list.Add(new CS.PromotionInfo { key = "DAILY_BONUS", val1 = unit, val2 = multiple, bonusMoney = (long)unit * multiple, strVal = "" });
+			}
+			return list;
+		}
+
+		/// <summary>
+		/// The secret case's boxes, and the account's gauge.
+		/// </summary>
+		public static void SecretBox(CS.SBSecretBoxInfo box, State s)
+		{
+			box.needKeyType1 = boxKeys[0];
+			box.needKeyType2 = boxKeys[1];
+			box.needKeyType3 = boxKeys[2];
+			box.accuirePointType1 = boxKeys[0];
+			box.accuirePointType2 = boxKeys[1];
+			box.accuirePointType3 = boxKeys[2];
+			box.gaugePoint = s.GaugePoint;
+			box.gaugePrize = GaugePrize;
+		}
+
+		public static int BoxKeys(int boxType)
+		{
+			return 1 <= boxType && boxType <= boxKeys.Length ? boxKeys[boxType - 1] : int.MaxValue;
+		}
 
 		// Shop tabs as the client numbers them: chips 1, tickets 2, keys 4, promotion packages 6.
 		public static Dictionary<string, object> Info(NameValueCollection q)
@@ -68,6 +151,151 @@ namespace Servers
 				{ "fbDisplaySaleRate", saleRate },
 				{ "fbDisplayBonusRate", bonusRate },
 			};
+		}
+	}
+
+	public partial class EssSession
+	{
+		void On(ECS.GetPaymentRequestId_Req req)
+		{
+			var s = Account == null ? null : Shop.Of(Account);
+			Answer(req, ans =>
+			{
+				if (s != null)
+					Set(ans, "request_id", string.Format("PR{0}-{1}-{2}", Account.Uid, ++s.PaymentRequests, req.subGameId));
+			});
+		}
+
+		void On(ECS.GetSpecialBonusInfo_Req req)
+		{
+			Answer(req, ans =>
+			{
+				if (Account != null)
+					SpecialBonus(((ECS.GetSpecialBonusInfo_Res)ans).specialBonusInfo, Shop.Of(Account));
+			});
+		}
+
+		/// <summary>
+		/// The bonus is paid when its time has run out; its time then starts again.
+		/// </summary>
+		void On(ECS.GetSpecialBonusPrizeInfo_Req req)
+		{
+			Answer(req, ans =>
+			{
+				if (Account == null)
+					return;
+				var s = Shop.Of(Account);
+				if (Shop.Remain(s.SpecialBonusAt) > 0)
+					Set(ans, "errorCode", Shop.NotAvailable);
+				else
+				{
+					Account.Money += Shop.SpecialBonusMoney;
+					s.SpecialBonusAt = DateTime.UtcNow.AddSeconds(Shop.SpecialBonusWaitSeconds);
+				}
+				SpecialBonus(((ECS.GetSpecialBonusPrizeInfo_Res)ans).specialBonusInfo, s);
+			});
+		}
+
+		static void SpecialBonus(CS.SpecialBonusInfo info, Shop.State s)
+		{
+			info.remainTime = Shop.Remain(s.SpecialBonusAt);
+			info.specialBonusMoney = Shop.SpecialBonusMoney;
+		}
+
+		void On(ECS.GetPromotionInfoList_Req req)
+		{
+			Answer(req, ans =>
+			{
+				if (Account != null)
+					((CS.GetPromotionInfoList_Res)ans).promotionInfoList.infoList.AddRange(Shop.Promotions(Account));
+			});
+		}
+
+		/// <summary>
+		/// No promotion listed here holds a prize to accept: the daily wheel's is paid as it is listed, and a mega wheel
+		/// spin is only had by a purchase, which stays unpaid.
+		/// </summary>
+		void On(ECS.AcceptPromotionPrizeInfo_Req req)
+		{
+			Answer(req, ans => Set(ans, "errorCode", Shop.NotAvailable));
+		}
+
+		void On(Telsavex.Quatano.ESS.UserManager.GetItemInfoList_Req req)
+		{
+			Answer(req, ans =>
+			{
+				var result = ((Telsavex.Quatano.ESS.UserManager.GetItemInfoList_Res)ans).result;
+				result.currentDate = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+				if (Account != null)
+					result.itemInfoList.AddRange(Shop.Of(Account).Items);
+			});
+		}
+
+		void On(ECS.GetCoinMessageList_Req req)
+		{
+			Answer(req, ans =>
+			{
+				var list = ((ECS.GetCoinMessageList_Res)ans).coinList;
+				list.currentDate = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+				if (Account != null)
+					list.coinInfoList.AddRange(Shop.Of(Account).Gifts);
+			});
+		}
+
+		/// <summary>
+		/// A gift in the account's inbox is paid and leaves the inbox.
+		/// </summary>
+		void On(ECS.AcceptCoin_Req req)
+		{
+			Answer(req, ans =>
+			{
+				if (Account == null)
+					return;
+				var gifts = Shop.Of(Account).Gifts;
+				var gift = gifts.Find(g => g.sendCoinRequestKey == req.sendCoinRequestKey);
+				if (gift == null)
+				{
+					Set(ans, "errorCode", Shop.NotAvailable);
+					return;
+				}
+				gifts.Remove(gift);
+				Account.Money += gift.sendMoney;
+			});
+		}
+
+		void On(ECS.GetSBSecretBoxInfo_Req req)
+		{
+			Answer(req, ans =>
+			{
+				if (Account != null)
+					Shop.SecretBox(((ECS.GetSBSecretBoxInfo_Res)ans).result, Shop.Of(Account));
+			});
+		}
+
+		/// <summary>
+		/// A box opens with the keys it takes from the key item the client names; its points fill the gauge.
+		/// </summary>
+		void On(ECS.OpenSBBox_Req req)
+		{
+			Answer(req, ans =>
+			{
+				if (Account == null)
+					return;
+				var s = Shop.Of(Account);
+				var key = s.Items.Find(i => i.itemUniqueNo == req.keyItemUniqueNo);
+				int need = Shop.BoxKeys(req.boxType);
+				if (key == null || key.curCnt < need)
+				{
+					Set(ans, "errorCode", Shop.NotAvailable);
+					return;
+				}
+				key.curCnt -= need;
+				s.GaugePoint += need;
+				var result = ((ECS.OpenSBBox_Res)ans).result;
+				result.boxType = req.boxType;
+				result.gaugePoint = s.GaugePoint;
+				result.keyCnt = (int)key.curCnt;
+			});
 		}
 	}
 }

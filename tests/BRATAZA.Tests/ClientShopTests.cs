@@ -1,0 +1,68 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+// The lobby's economy jobs run from the start against the servers' stand-in: the shop, its time bonus and the
+// collect, a store purchase answered unpaid, the daily wheel and the inventory.
+[Collection("client")]
+public class ClientShopTests
+{
+	static void Login(ClientSession session)
+	{
+		session.Expect(@"\[Text _loadingText\] 7%");
+		session.Type("click TitleSceneController.OnClickGuestButton");
+		session.Expect(@"\[Notification PopPrivacy_Title\]");
+		session.Type("click PopPrivacyTitlePrefab._required");
+		session.Type("click PopPrivacyTitlePrefab.OnValueChangedForRequired");
+		session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
+		session.Expect(@"^\[Scene\] Home");
+		session.Expect(@"\[Text _moneyLabel\]");
+	}
+
+	[Fact]
+	public void ShopTimeBonusIsCollectedAndPurchasesEndUnpaid()
+	{
+		using (var session = new ClientSession())
+		{
+			Login(session);
+			session.Type("click ShopManager.ShowPopup_Shop CHIPS");
+			session.Expect(@"\[Notification PopShop\]");
+			session.Expect(@"\[Text _remainBonusTime\] 00:00:00");
+			session.Type("wait 1");
+			session.Type("click PopShopPrefab.OnClickTimeBonusButton");
+			session.Expect(@"\[Notification PopCollect\] shop");
+			session.Expect(@"\[Text _remainBonusTime\] 0[34]:[05]\d:\d\d");
+			session.Expect(@"\[Text _moneyLabel\]");
+
+			// The store declines; CancelBuy lets the next purchase start. With a receipt the server answers unpaid.
+			session.Type("click ShopManager.BuyProduct p_money_lv10_299 chip");
+			session.Expect(@"\[Store\] purchase of p_money_lv10_299 not paid");
+			session.Type("click StoreStandIn.set_Receipt {\"Payload\":\"{\\\"json\\\":\\\"{}\\\",\\\"signature\\\":\\\"s\\\"}\",\"TransactionID\":\"GPA.1\"}");
+			session.Type("click ShopManager.BuyProduct p_money_lv10_299 chip");
+			session.Expect(@"\[Notification PopPurchaseError\] PR\d+-2-p_money_lv10_299 \| 402");
+			session.Expect(@"\[Text _requestId\] GPA\.1");
+		}
+	}
+
+	[Fact]
+	public void InventorySyncsAndDailyWheelPaysItsPrize()
+	{
+		using (var session = new ClientSession())
+		{
+			Login(session);
+			// The items and gifts answers are decoded and kept: the ESS stays up for the wheel's balance below.
+			session.Type("click UIManager.ShowNotification PopInventory");
+			session.Expect(@"\[Text _lblIndicatorItemCnt\] 0");
+			session.Type("click PopInventoryPrefab.OnClickTab");
+			session.Type("wait 1");
+
+			session.Type("click UIManager.ShowNotification PopDailyWheel");
+			session.Expect(@"\[Notification PopDailyWheel\]");
+			session.Type("click PopDailyWheelPrefab.OnClickSpinButton");
+			Match result = Regex.Match(session.Expect(@"\[Text _txtWheelResultForNoLeague\]"), @"([\d,]+) X (\d)$");
+			long prize = long.Parse(result.Groups[1].Value.Replace(",", "")) * long.Parse(result.Groups[2].Value);
+			session.Expect(@"\[Text _txtCoinCountForNoLeague\] " + prize.ToString("#,##0") + "$");
+			session.Type("click PopDailyWheelPrefab.OnClickCollectButton");
+			session.Expect(@"\[Text _moneyLabel\] " + (10000 + prize).ToString("#,##0") + "$");
+		}
+	}
+}
