@@ -255,6 +255,8 @@ namespace Start
             GameObject go = new GameObject(name);
             go.SetActive(false);
             EngineLoop.MarkBlank(go);
+            // Each popup prefab is a canvas of its own; some popups set its sorting layer.
+            go.AddComponent(typeof(Canvas));
             Type type = PopType(name);
             if (null != type) go.AddComponent(type);
             FillAll(go);
