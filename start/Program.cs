@@ -36,6 +36,19 @@ namespace Start
             { "PopLeague_Demoted", "PopLeagueChangedPrefab" },
         };
 
+        // The children of the notifications' prefabs that their code finds by path ("path" or "path:Component").
+        static readonly Dictionary<string, string[]> popChildren = new Dictionary<string, string[]>
+        {
+            { "PopLeague_First", new[] { "Text_Name:Text", "Pize/Text_Prize:Text", "Button_Share", "Button_Close" } },
+            { "PopLeague_Highest", new[] { "Text_Last/Text_Last_League_Rank:Text", "Button_Share", "Button_Close" } },
+            { "PopLeague_Remained", new[] { "Text_Last/Text_Last_League_Rank:Text", "Arrow/Arrow_L", "Arrow/Arrow_R", "Arrow/Arrow_Rookie", "Arrow/Arrow_Infinity",
+                "Arrow/Text_Previous", "Arrow/Text_Next", "Wing", "imgAvatar:RawImage", "imgTopAvatarFrame_Infinity", "imgTopAvatarFrame_Legend",
+                "imgTopAvatarFrame_Siver", "imgTopAvatarFrame_Yellow", "Button_Share", "Button_Close" } },
+            { "PopLeague_Prize", new[] { "Text_Last/Text_Last_League_Rank:Text", "Pize/Text_Prize:Text", "Arrow/Arrow_L", "Arrow/Arrow_R", "Arrow/Arrow_Rookie",
+                "Arrow/Arrow_Infinity", "Arrow/Text_Previous", "Arrow/Text_Next", "Wing", "imgAvatar:RawImage", "imgTopAvatarFrame_Infinity",
+                "imgTopAvatarFrame_Legend", "imgTopAvatarFrame_Siver", "imgTopAvatarFrame_Yellow", "Button_Share", "Button_Close" } },
+        };
+
         static int Main()
         {
             Console.WriteLine("[Start] server " + BRATAZAEnvironment.Instance.TargetServer);
@@ -256,6 +269,21 @@ namespace Start
             go.SetActive(false);
             Type type = PopType(name);
             if (null != type) go.AddComponent(type);
+            string[] children;
+            if (popChildren.TryGetValue(name, out children))
+            {
+                foreach (string child in children)
+                {
+                    GameObject at = go;
+                    string[] parts = child.Split(':');
+                    foreach (string part in parts[0].Split('/'))
+                    {
+                        Transform found = at.transform.Find(part);
+                        at = null != found ? found.gameObject : Child(at, part, null);
+                    }
+                    if (1 < parts.Length) at.AddComponent(typeof(Text).Assembly.GetType("UnityEngine.UI." + parts[1]));
+                }
+            }
             FillAll(go);
             roots.Add(go);
             return go;

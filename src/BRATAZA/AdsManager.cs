@@ -75,6 +75,7 @@ namespace BRATAZA
 
 			// Nothing to show: a new video is requested for the next tap, and this one is refused.
 			video.LoadAd(new AdRequest.Builder().Build(), REWARD_VIDEO_UNIT_ID);
+			UnityEngine.Debug.Log("AdsManager: no rewarded video loaded for " + type);
 			if (null != OnAdFailedToLoad)
 			{
 				OnAdFailedToLoad();

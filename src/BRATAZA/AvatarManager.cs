@@ -167,7 +167,8 @@ namespace BRATAZA
 
 		/// <summary>
 		/// Buys the avatar with game money. The answer (InsertAvatarInfo_Res) is awaited for
-		/// BUY_AVATAR_TIMEOUT seconds; then the balance is refreshed and the new avatar shown.
+		/// BUY_AVATAR_TIMEOUT seconds; then the balance is refreshed and, once it arrives, the new
+		/// avatar shown.
 		/// </summary>
 		public IEnumerator BuyAvatar(string avatarId)
 		{
@@ -188,7 +189,11 @@ namespace BRATAZA
 				yield break;
 			}
 
+			// The profile shows the balance from the asset answer, so the events wait for it.
+			var before = GameManager.Instance.GetGameUserAssetInfo_Res;
 			GameManager.Instance.GetGameUserAssetInfo(0);
+			start = Time.realtimeSinceStartup;
+			yield return new WaitUntil(() => before != GameManager.Instance.GetGameUserAssetInfo_Res || Time.realtimeSinceStartup - start > BUY_AVATAR_TIMEOUT);
 			if (null != AvatarRefreshEvent)
 			{
 				AvatarRefreshEvent(avatarId);

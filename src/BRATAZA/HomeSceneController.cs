@@ -1,5 +1,6 @@
 // The home (lobby) scene's root: the money and level display, the league bar, the lobby's popups and the table join.
 using System;
+using System.Collections;
 using DG.Tweening;
 using DoozyUI;
 using UnityEngine;
@@ -38,12 +39,14 @@ namespace BRATAZA
 
         /// <summary>
         /// The first visit keeps the current assets as the base for the next game's result; a
-        /// return from a game runs the result process (league, unlocks, missions, level-up).
+        /// return from a game asks for the assets the game left and then runs the result process
+        /// (league, unlocks, missions, level-up). Each visit asks for the missions.
         /// </summary>
         void Start()
         {
             SetLevel();
             SetMoney(GameManager.Instance.GetGameUserAssetInfo_Res.gameUserAssetInfo.totalMoney);
+            MissionManager.Instance.GetMission();
 
             if (null == GameManager.Instance.prevGameUserAssetInfo_Res)
             {
@@ -52,8 +55,17 @@ namespace BRATAZA
             }
             else
             {
-                GameManager.Instance.GameResultProcess();
+                StartCoroutine(GameResultAfterAssetInfo());
             }
+        }
+
+        private IEnumerator GameResultAfterAssetInfo()
+        {
+            var before = GameManager.Instance.GetGameUserAssetInfo_Res;
+            GameManager.Instance.GetGameUserAssetInfo(0);
+            float start = Time.realtimeSinceStartup;
+            yield return new WaitUntil(() => before != GameManager.Instance.GetGameUserAssetInfo_Res || Time.realtimeSinceStartup - start > 10f);
+            GameManager.Instance.GameResultProcess();
         }
 
         void OnDestroy()

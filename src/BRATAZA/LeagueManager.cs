@@ -30,9 +30,15 @@ namespace BRATAZA
 			get { return Exs.coinRank; }
 		}
 
+		/// <summary>
+		/// The league shown before the current one: read before SetLeagueStartedTime stores the
+		/// current one, which the checks after it compare against.
+		/// </summary>
+		private int previousCoinRank = -1;
+
 		private int LastCoinRank
 		{
-			get { return PlayerPrefs.GetInt(LAST_RANK_KEY, 0); }
+			get { return 0 <= previousCoinRank ? previousCoinRank : PlayerPrefs.GetInt(LAST_RANK_KEY, 0); }
 		}
 
 		/// <summary>
@@ -61,7 +67,7 @@ namespace BRATAZA
 		/// </summary>
 		public bool HasNewLeague
 		{
-			get { return LastCoinRank != CoinRank; }
+			get { return PlayerPrefs.GetInt(LAST_RANK_KEY, 0) != CoinRank; }
 		}
 
 		public bool IsLeagueGradeChanged
@@ -118,7 +124,7 @@ namespace BRATAZA
 
 		/// <summary>
 		/// Reads the current league into LeagueInfo and remembers it as shown, so the next check only
-		/// reports later changes.
+		/// reports later changes; the one shown before stays the base of this check's comparisons.
 		/// </summary>
 		public void SetLeagueStartedTime()
 		{
@@ -133,6 +139,7 @@ namespace BRATAZA
 			var res = Top100Manager.Instance.GetLeaderBoardRankingInfo_Res;
 			LeagueInfo._prizePool = null == res ? 0 : res.rankerInfo.userRankList.infoList.Sum(r => r.reward);
 
+			previousCoinRank = PlayerPrefs.GetInt(LAST_RANK_KEY, 0);
 			PlayerPrefs.SetInt(LAST_RANK_KEY, rank);
 			PlayerPrefs.SetInt(STARTED_TIME_KEY, TimeManager.Instance.currentUTCTimeTick);
 			PlayerPrefs.Save();
@@ -146,6 +153,7 @@ namespace BRATAZA
 		public void Clear()
 		{
 			LeagueInfo = new LeagueInfo();
+			previousCoinRank = -1;
 		}
 	}
 }

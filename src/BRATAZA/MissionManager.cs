@@ -90,11 +90,20 @@ namespace BRATAZA
 			return count;
 		}
 
+		/// <summary>
+		/// Asks for the daily and weekly missions and the special ones (each answer raises
+		/// "GetMission_Res").
+		/// </summary>
 		public void GetMission()
 		{
 			ESSTodayMission.GetMission_Req req = new ESSTodayMission.GetMission_Req();
 			req.userKey = MyKey();
 			NetworkManager.Instance.ESSClient.Send(req);
+
+			// The special (promotion) missions come in their own answer.
+			BRATAZAMission.GetMission_Req special = new BRATAZAMission.GetMission_Req();
+			special.userKey = MyKey();
+			NetworkManager.Instance.ESSClient.Send(special);
 		}
 
 		/// <summary>

@@ -367,6 +367,8 @@ namespace BRATAZA
 		public void OnPacket(IDar2Client session, CS.GetUserConfigEntry_Res msg)
 		{
 			GetUserConfigEntry_Res = msg;
+			// The lobby's ad panel reads the ad info when it starts.
+			GetAdInfo();
 			GameManager.SendNetworkEvent("GetUserConfigEntry_Res");
 			_doReLogin = false;
 		}
@@ -408,6 +410,63 @@ namespace BRATAZA
 		public void OnPacket(IDar2Client session, CS.GetAdInfo_Res msg)
 		{
 			GetAdInfo_Res = msg;
+			AdsManager.Instance.UpdateAdInfo(msg.adInfo);
+		}
+
+		public void OnPacket(IDar2Client session, CS.AchieveAdVideo_Res msg)
+		{
+			AdsManager.Instance.UpdateAdInfo(msg.adInfo);
+		}
+
+		public void OnPacket(IDar2Client session, CS.TodayMission.GetMission_Res msg)
+		{
+			MissionManager.Instance.getTodayMission_Res = msg;
+			GameManager.SendNetworkEvent("GetMission_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.BRATAZAMission.GetMission_Res msg)
+		{
+			MissionManager.Instance.getMission_Res = msg;
+			GameManager.SendNetworkEvent("GetMission_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.TodayMission.SkipMission_Res msg)
+		{
+			MissionManager.Instance.skipMission_Res = msg;
+			GameManager.SendNetworkEvent("SkipMission_Res");
+		}
+
+		public void OnPacket(IDar2Client session, Telsavex.Quatano.CALVOBEX.CasinoStar.BRATAZAMission.AcceptMissionPrizeInfo_res msg)
+		{
+			MissionManager.Instance.acceptMissionPrizeInfo_res = msg;
+			MissionManager.Instance.OnAcceptMissionPrizeInfo_res();
+		}
+
+		public void OnPacket(IDar2Client session, CS.GetUserProfileInfo_Res msg)
+		{
+			AvatarManager.Instance.GetUserProfileInfo_Res = msg;
+			GameManager.SendNetworkEvent("GetUserProfileInfo_Res");
+		}
+
+		public void OnPacket(IDar2Client session, Telsavex.Quatano.CALVOBEX.Selbelor.InsertAvatarInfo_Res msg)
+		{
+			AvatarManager.Instance.InsertAvatarInfo_Res = msg;
+		}
+
+		public void OnPacket(IDar2Client session, CS.LeaderBoard.GetLeaderBoardRankingInfo_Res msg)
+		{
+			Top100Manager.Instance.GetLeaderBoardRankingInfo_Res = msg;
+			GameManager.SendNetworkEvent("GetLeaderBoardRankingInfo_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.AcquireLinkPrize_Res msg)
+		{
+			ContentsManager.Instance.acquireLinkPrize_Res = msg;
+		}
+
+		public void OnPacket(IDar2Client session, Telsavex.Quatano.CALVOBEX.CasinoStar.payLevelUpReward_ntf msg)
+		{
+			ContentsManager.Instance.payLevelUpReward_ntf = msg;
 		}
 
 		public void GetAdReward(int _iIndex)

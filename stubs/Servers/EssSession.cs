@@ -8,7 +8,7 @@ using Telsavex.Quatano.ESS.Auth;
 
 namespace Servers
 {
-	public class EssSession : Session
+	public partial class EssSession : Session
 	{
 		protected override string Name { get { return "ESS"; } }
 
@@ -67,6 +67,7 @@ namespace Servers
 				return;
 			}
 			FillAccount(ans, Account, 0);
+			FillLobby(ans, Account, 0);
 			if (ans.GetType().Name.StartsWith("GetChannelInfoListAll"))
 			{
 				Channels(ans, "BlackjackChannelList", blackjackChannels);

@@ -1,0 +1,236 @@
+// Stand-in for the game's servers: the ESS answers of the lobby's social and progress jobs (league record, missions, profile, avatars, ad rewards).
+using System;
+using System.Collections.Generic;
+using Telsavex.Quatano;
+using Telsavex.Quatano.Odin.UserManager;
+using CS = Telsavex.Quatano.ESS.CALVOBEX.CasinoStar;
+using Mission = Telsavex.Quatano.CALVOBEX.CasinoStar.BRATAZAMission;
+using Today = Telsavex.Quatano.CALVOBEX.CasinoStar.TodayMission;
+using Selbelor = Telsavex.Quatano.CALVOBEX.Selbelor;
+
+namespace Servers
+{
+	/// <summary>
+	/// What the lobby jobs keep for one account.
+	/// </summary>
+	public class LobbyRecord
+	{
+		// Tens digit the league grade (1 = rookie), ones digit the division: every player starts in the rookie league's first division.
+		public int CoinRank = 11;
+		public int TodayMission;
+		public bool TodaySkipped;
+		public int AttendedDay;
+		public bool SpecialRewarded;
+		public int AdViews;
+		public bool AdReward;
+		public List<string> Avatars = new List<string>();
+	}
+
+	public partial class EssSession
+	{
+		// The daily and weekly missions: mission key (the client's EMissionKey), count to reach, reward.
+		static readonly int[][] missions = { new[] { 1, 3, 50000 }, new[] { 256, 1, 30000 }, new[] { 1024, 1, 30000 }, new[] { 64, 2, 40000 } };
+		static readonly int[] weeklyMission = { 2, 5, 300000 };
+		// The special (attendance) mission of the day: its id, order, and what it pays.
+		const long SpecialMissionId = 21001;
+		const long SpecialMissionPrize = 50000000;
+		const int MaxAdViews = 5;
+		const long AvatarPrice = 100000;
+
+		static readonly Dictionary<long, LobbyRecord> records = new Dictionary<long, LobbyRecord>();
+
+		static LobbyRecord Record(Account a)
+		{
+			LobbyRecord r;
+			if (!records.TryGetValue(a.Uid, out r))
+			{
+				records[a.Uid] = r = new LobbyRecord();
+				r.TodayMission = DateTime.UtcNow.DayOfYear % missions.Length;
+			}
+			// A new day: a new daily mission, the attendance mission again, the ad views reset.
+			if (r.AttendedDay != DateTime.UtcNow.DayOfYear)
+			{
+				r.AttendedDay = DateTime.UtcNow.DayOfYear;
+				r.TodayMission = DateTime.UtcNow.DayOfYear % missions.Length;
+				r.TodaySkipped = false;
+				r.SpecialRewarded = false;
+				r.AdViews = 0;
+				r.AdReward = false;
+			}
+			return r;
+		}
+
+		/// <summary>
+		/// The league and the blackjack record of the user whose parts these are (any answer that holds them).
+		/// </summary>
+		static void FillLobby(object msg, Account a, int depth)
+		{
+			if (msg == null || depth > 6)
+				return;
+			var exs = msg as GameUserInfoExs;
+			if (exs != null)
+			{
+				exs.coinRank = Record(a).CoinRank;
+				if (exs.gameUserInfoExList.Count == 0)
+					exs.gameUserInfoExList.Add(new GameUserInfoEx { uid = a.Uid, gameId = "blackjack" });
+				return;
+			}
+			foreach (var f in msg.GetType().GetFields())
+			{
+				if (typeof(IDarMsg).IsAssignableFrom(f.FieldType) && !f.Name.StartsWith("target"))
+					FillLobby(f.GetValue(msg), a, depth + 1);
+			}
+		}
+
+		void On(CS.GetUserProfileInfo_Req req)
+		{
+			var target = Store.Find(req.targetUserKey.uid);
+			var ans = new CS.GetUserProfileInfo_Res { seqKey = req.seqKey, targetUserKey = req.targetUserKey };
+			if (Account == null || target == null)
+				ans.errorCode = 1;
+			else
+			{
+				FillAccount(ans.profile, target, 0);
+				FillLobby(ans.profile, target, 0);
+				ans.profile.gameUserEx.userKey.uid = target.Uid;
+			}
+			Send(ans);
+		}
+
+		/// <summary>
+		/// An avatar is bought with game money; one already owned, or too little money, is refused.
+		/// </summary>
+		void On(Selbelor.InsertAvatarInfo_Req req)
+		{
+			var ans = new Selbelor.InsertAvatarInfo_Res { seqKey = req.seqKey, userKey = req.userKey, gameIdInfo = req.gameIdInfo, avatarInfo = req.avatarInfo };
+			var r = Account == null ? null : Record(Account);
+			if (r == null || string.IsNullOrEmpty(req.avatarInfo.avatarCode))
+				ans.errorcode = 1;
+			else if (r.Avatars.Contains(req.avatarInfo.avatarCode))
+				ans.errorcode = 2;
+			else if (Account.Money < AvatarPrice)
+				ans.errorcode = 3;
+			else
+			{
+				Account.Money -= AvatarPrice;
+				r.Avatars.Add(req.avatarInfo.avatarCode);
+			}
+			Send(ans);
+		}
+
+		void On(CS.TodayMission.GetMission_Req req)
+		{
+			var ans = new CS.TodayMission.GetMission_Res { seqKey = req.seqKey, errorCode = Account == null ? 1u : 0u };
+			if (Account != null)
+			{
+				var r = Record(Account);
+				ans.todayMissionInfo = TodayInfo(missions[r.TodayMission], 1, !r.TodaySkipped);
+				ans.weeklyMissionInfo = TodayInfo(weeklyMission, 1, false);
+			}
+			Send(ans);
+		}
+
+		/// <summary>
+		/// A daily mission can be skipped once a day: the next one of the list takes its place.
+		/// </summary>
+		void On(CS.TodayMission.SkipMission_Req req)
+		{
+			var ans = new CS.TodayMission.SkipMission_Res { seqKey = req.seqKey };
+			var r = Account == null ? null : Record(Account);
+			if (r == null || r.TodaySkipped)
+				ans.errorCode = 1;
+			else
+			{
+				r.TodaySkipped = true;
+				r.TodayMission = (r.TodayMission + 1) % missions.Length;
+				ans.missionInfo = TodayInfo(missions[r.TodayMission], 1, false);
+			}
+			Send(ans);
+		}
+
+		static Today.MissionInfo TodayInfo(int[] mission, int order, bool canSkip)
+		{
+			var info = new Today.MissionInfo();
+			info.missionUserInfo.missionKey = mission[0];
+			info.missionUserInfo.missionCount = mission[1];
+			info.missionUserInfo.rewardMoney = mission[2];
+			info.missionUserInfo.order = order;
+			info.missionUserInfo.canSkip = canSkip;
+			return info;
+		}
+
+		void On(Mission.GetMission_Req req)
+		{
+			var ans = new CS.BRATAZAMission.GetMission_Res { seqKey = req.seqKey, errorCode = Account == null ? 1u : 0u };
+			if (Account != null)
+				ans.missionInfoList.infoList.Add(SpecialInfo(Record(Account)));
+			Send(ans);
+		}
+
+		static Mission.MissionInfo SpecialInfo(LobbyRecord r)
+		{
+			var info = new Mission.MissionInfo();
+			info.missionUserInfo.missionId = SpecialMissionId;
+			info.missionUserInfo.roundCount = 1;
+			info.missionUserInfo.isReward = r.SpecialRewarded;
+			info.missionMasterInfo.order = (int)SpecialMissionId;
+			return info;
+		}
+
+		/// <summary>
+		/// The prize of a completed special mission, paid once.
+		/// </summary>
+		void On(Mission.AcceptMissionPrizeInfo_req req)
+		{
+			var ans = new Mission.AcceptMissionPrizeInfo_res { seqKey = req.seqKey, missionId = req.missionId };
+			var r = Account == null ? null : Record(Account);
+			if (r == null || req.missionId != SpecialMissionId)
+				ans.errorcode = 1;
+			else if (r.SpecialRewarded)
+				ans.errorcode = 2;
+			else
+			{
+				r.SpecialRewarded = true;
+				Account.Money += SpecialMissionPrize;
+				ans.rewardItemId = "money";
+				ans.rewardItemCount = SpecialMissionPrize;
+			}
+			if (r != null)
+				ans.missionInfo = SpecialInfo(r);
+			Send(ans);
+		}
+
+		void On(CS.GetAdInfo_Req req)
+		{
+			var ans = new CS.GetAdInfo_Res { seqKey = req.seqKey, userKey = req.userKey, errorCode = Account == null ? 1u : 0u };
+			if (Account != null)
+				ans.adInfo = AdInfo(Record(Account));
+			Send(ans);
+		}
+
+		/// <summary>
+		/// A reward is paid only for a video the ad network reported watched (isReward); no ad is ever watched here, so it is refused.
+		/// </summary>
+		void On(CS.AchieveAdVideo_Req req)
+		{
+			var ans = new CS.AchieveAdVideo_Res { seqKey = req.seqKey, userKey = req.userKey, index = req.index };
+			var r = Account == null ? null : Record(Account);
+			ans.errorCode = r == null || !r.AdReward ? 1u : 0u;
+			if (r != null)
+				ans.adInfo = AdInfo(r);
+			Send(ans);
+		}
+
+		static Telsavex.Quatano.CALVOBEX.CasinoStar.AdInfo AdInfo(LobbyRecord r)
+		{
+			var now = DateTime.UtcNow;
+			return new Telsavex.Quatano.CALVOBEX.CasinoStar.AdInfo
+			{
+				viewCnt = r.AdViews,
+				isReward = r.AdReward,
+				maxViewCnt = MaxAdViews,
+				remainTime = (int)(now.Date.AddDays(1) - now).TotalSeconds,
+			};
+		}
+	}
+}
