@@ -67,6 +67,7 @@ namespace Servers
 				return;
 			}
 			FillAccount(ans, Account, 0);
+			FillLobby(ans, Account, 0);
 			if (ans.GetType().Name.StartsWith("GetChannelInfoListAll"))
 			{
 				Channels(ans, "BlackjackChannelList", blackjackChannels);
