@@ -144,6 +144,10 @@ namespace Start
                         UIE_Player ui = (UIE_Player)player.AddComponent(typeof(UIE_Player));
                         Child(ui._btnSit.gameObject, "Text", typeof(Text));
                         Child(ui._btnSit.gameObject, "[F]Free_Sit_Effect", null);
+                        // The sit and avatar buttons' Image and Button, which the seat fades and enables.
+                        ui._btnSit.AddComponent<Image>();
+                        ui._btnSit.AddComponent<Button>();
+                        ui._btnAvatar.AddComponent<Image>();
                     }
                     // The prefabs that the table's object pools and dialogs copy.
                     Prefab(controller.m_oGameUIPos, "cardPrefab", typeof(CCardGroup));

@@ -45,6 +45,12 @@ namespace BRATAZA
 
 		public void ShowFront()
 		{
+			// No card art here: a card turning face up prints one line, so a person can follow the hand.
+			if (!m_bShow || m_bShowBack)
+			{
+				SCardInfo oInfo = Define.GetCardInfo(m_iCardId);
+				Debug.Log("[Card] " + oInfo.gs_strNumber + oInfo.gs_strKind + " (" + m_iCardId + ") " + (null != transform.parent ? transform.parent.name : string.Empty));
+			}
 			m_bShow = true;
 			m_bShowBack = false;
 			gameObject.SetActive(true);

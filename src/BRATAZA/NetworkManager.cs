@@ -985,6 +985,12 @@ namespace BRATAZA
 			OnPacketGameResult_Noti(msg);
 		}
 
+		// CEndGameAni asks the ESS for the game counts after each game (TutorialManager.RequestGameCount).
+		public void OnPacket(IDar2Client session, CS.GetUserTutorialInfo_Res msg)
+		{
+			TutorialManager.Instance.OnGetUserTutorialInfo_Res(msg);
+		}
+
 		private void OnGameResultSubInfo(object o)
 		{
 			FBCommonFramework.Data.GameResult oResult = o as FBCommonFramework.Data.GameResult;

@@ -42,6 +42,8 @@ namespace Model
 
 		public virtual void Clear()
 		{
+			// Commands still queued belong to what is cleared (a table left): they are dropped.
+			m_vQueue.Clear();
 		}
 
 		public virtual void Reset()

@@ -30,7 +30,7 @@ namespace Servers
 
 	public static class Store
 	{
-		public const long StartMoney = 1000000;
+		public const long StartMoney = 100000000;
 		static readonly object gate = new object();
 		static readonly Dictionary<long, Account> byUid = new Dictionary<long, Account>();
 		static long nextUid = 10000001;

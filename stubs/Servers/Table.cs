@@ -81,10 +81,15 @@ namespace Servers
 			GameId = gameId;
 			// Stakes grow with the channel code: 100 → 1,000 .. 100,000.
 			MinBet = Math.Max(100, channel % 1000 == 0 && channel >= 1000 ? channel : channel * 10);
+			// The free-bet channels 100..600 take the minimums the client's chip sets know (UIE_BetButton.Init: minimum/100 is the key).
+			if (channel >= 100 && channel <= 600 && channel % 100 == 0)
+				MinBet = FreeBetMinimums[channel / 100 - 1];
 			MaxBet = MinBet * 100;
 			MinPair = MinBet / 10;
 			MaxPair = MinBet * 10;
 		}
+
+		static readonly long[] FreeBetMinimums = { 1000000, 2500000, 10000000, 50000000, 250000000, 1000000000 };
 
 		public int Count { get { return players.Count; } }
 		public bool HasFreeSeat { get { return FreeSeat() != 0; } }
