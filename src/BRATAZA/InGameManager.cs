@@ -206,7 +206,8 @@ namespace BRATAZA
 			else if (strName == NetworkEvent.BLACKJACK_NOTENOUGHDEPOSIT_NOTI) view.NotEnoughDeposit_Noti((long)oBody);
 			else if (strName == NetworkEvent.BLACKJACK_ELIMINATION_NOTI) view.SetEliminationInfo(oBody as Data.SEliminationInfo);
 			else if (strName == NetworkEvent.BLACKJACK_ROUNDTOURNAMENT_SITDECISION) view.OnRoundTournamentSitDownDecision();
-			else if (strName == NetworkEvent.BLACKJACK_ROUNDTOURNAMENTRESULT_NOTI) view.OnRoundTournamentResult(NetworkManager.Instance.gs_oRoundTournamentResult);
+			else if (strName == NetworkEvent.BLACKJACK_ROUNDTOURNAMENTRESULT_NOTI && NetworkManager.Instance.gs_oRoundTournamentResult != null) view.OnRoundTournamentResult(NetworkManager.Instance.gs_oRoundTournamentResult);
+			else if (strName == NetworkEvent.BLACKJACK_JACKPOTNOTI) view.ShowWinJackpot(oBody as Telsavex.Quatano.CALVOBEX.CasinoStar.JackpotPrizeInfoList);
 			else if (strName == NetworkEvent.BLACKJACK_SPINANDGO_PRIZEINFONOTI) view.SpinAndGoPrizeInfoNoti();
 			else if (strName == NetworkEvent.BLACKJACK_SHUFFLECARDSSTATENOTI) view.ShuffleCardStateNoti();
 			else if (strName == NetworkEvent.BLACKJACK_TABLECLEAR) view.TableClear();

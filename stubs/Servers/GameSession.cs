@@ -205,6 +205,8 @@ namespace Servers
 
 		void On(BJ.SitDownAniOK_Req req)
 		{
+			if (Table != null)
+				Table.TourneyAniOk(Player);
 			Send(new BJ.SitDownAniOK_Res { eResult = Table == null ? 1 : 0, strPlayerId = req.strPlayerId, nRoomId = req.nRoomId, nSeatId = req.nSeatId });
 		}
 

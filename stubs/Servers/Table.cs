@@ -42,7 +42,7 @@ namespace Servers
 		public bool InsuranceAnswered;
 	}
 
-	public class Table
+	public partial class Table
 	{
 		// Blackjack bet codes (Define.EBetType).
 		public const int NOBET = 0x83, BET = 0x84, INSURANCE = 0x85, EVENMONEY = 0x86, SURRENDER = 0x87, HIT = 0x88, STAND = 0x89, DOUBLEDOWN = 0x8a, SPLIT = 0x8b;
@@ -81,13 +81,15 @@ namespace Servers
 			GameId = gameId;
 			// Stakes grow with the channel code: 100 → 1,000 .. 100,000.
 			MinBet = Math.Max(100, channel % 1000 == 0 && channel >= 1000 ? channel : channel * 10);
+			if (IsTourney)
+				MinBet = TourneyMinBet(channel);
 			MaxBet = MinBet * 100;
 			MinPair = MinBet / 10;
 			MaxPair = MinBet * 10;
 		}
 
 		public int Count { get { return players.Count; } }
-		public bool HasFreeSeat { get { return FreeSeat() != 0; } }
+		public bool HasFreeSeat { get { return FreeSeat() != 0 && !tourneyStarted; } }
 
 		uint FreeSeat()
 		{
@@ -193,7 +195,9 @@ namespace Servers
 				eResult = 0, strPlayerId = p.Id, nRoomId = Room, nSeatId = seat, llBuyinMoney = p.Account.Money,
 				avatarInfo = string.IsNullOrEmpty(req.avatarInfo) ? "0" : req.avatarInfo, RTMWinCnt = req.RTMWinCnt, nLeagueInfo = req.nLeagueInfo, nPing = req.nPing,
 			});
-			if (phase == Phase.Waiting)
+			if (IsTourney)
+				TourneySatDown(p);
+			else if (phase == Phase.Waiting)
 				StartRound();
 			return 0;
 		}
@@ -277,6 +281,8 @@ namespace Servers
 
 		void StartRound()
 		{
+			if (IsTourney && !TourneyRoundMayStart())
+				return;
 			Reset();
 			if (!Seated.Any())
 				return;
@@ -343,6 +349,8 @@ namespace Servers
 				return;
 			p.BetComplete = ready;
 			Broadcast(new FR.InitBettingComplete_Ans { eResult = 0, strPlayerId = p.Id, bReadyState = ready });
+			if (IsTourney && ready)
+				TourneyNextBettor();
 			if (Seated.All(x => x.BetComplete))
 				Deal();
 		}
@@ -581,6 +589,7 @@ namespace Servers
 			Broadcast(new BJ.BettingInfo_Noti { nKey = key, strBettingPlayerId = h.Owner.Id, nBettingSeatId = h.Seat, nHandsId = h.Id, lstEnableButtons = Buttons(h) });
 			// A player who doesn't answer stands.
 			After(WaitSeconds, () => Act(h.Owner, key, h.Seat, h.Id, STAND));
+			RobotTurn(h);
 		}
 
 		/// <summary>
@@ -747,6 +756,8 @@ namespace Servers
 				result2.llCurTableDeposit = a.Money;
 			}
 			Broadcast(result2);
+			if (IsTourney)
+				TourneySettled(end);
 			Broadcast(end);
 			foreach (var p in players.Values)
 				p.Ready = 0;

@@ -16,6 +16,8 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelfValue = true;
 		internal bool dontDestroyOnLoad;
+		// A blank placeholder for missing art: it answers for the components and children that the art would hold.
+		internal bool blank;
 		readonly Transform transformValue;
 
 		public GameObject() : this("New Game Object")
@@ -77,6 +79,8 @@ namespace UnityEngine
 			foreach (Component c in components)
 				if (!c.destroyed && type.IsInstanceOfType(c))
 					return c;
+			if (blank && !type.IsAbstract && typeof(Component).IsAssignableFrom(type))
+				return AddComponent(type);
 			return null;
 		}
 

@@ -124,6 +124,14 @@ namespace UnityEngine
 						break;
 					}
 				}
+				if (next == null && current.gameObject.blank)
+				{
+					// The missing art's child: a blank one.
+					GameObject go = new GameObject(part);
+					go.blank = true;
+					go.transform.Reparent(current, false);
+					next = go.transform;
+				}
 				if (next == null)
 					return null;
 				current = next;

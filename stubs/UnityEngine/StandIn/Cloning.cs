@@ -15,6 +15,7 @@ namespace UnityEngine.StandIn
 		{
 			GameObject go = new GameObject(source.name);
 			go.activeSelfValue = source.activeSelfValue;
+			go.blank = source.blank;
 			go.tag = source.tag;
 			RectTransform from = (RectTransform)source.transform, to = (RectTransform)go.transform;
 			to.localPosition = from.localPosition;

@@ -111,6 +111,7 @@ namespace UnityEngine.StandIn
 		static GameObject Blank(MonoBehaviour owner, string name)
 		{
 			GameObject go = new GameObject(name);
+			go.blank = true;
 			go.transform.Reparent(owner.transform, false);
 			return go;
 		}

@@ -1,0 +1,330 @@
+// Stand-in for the game's servers: the round tournament and Spin & Go rules of a table on channels 1000 and up (robots fill the seats, bets in turn, rounds, elimination of the lowest stack, tie-break by card, prizes).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using BJ = Telsavex.Quatano.Blackjack.Room;
+using SR = Telsavex.Quatano.Service.Room;
+
+namespace Servers
+{
+	/// <summary>
+	/// A robot's connection: it takes the table's messages and answers nothing itself; the table plays it.
+	/// </summary>
+	public class RobotSession : GameSession
+	{
+		protected override string Name { get { return "ROBOT"; } }
+	}
+
+	public partial class Table
+	{
+		// Rounds of a tournament table, and the rounds after which the lowest stack leaves.
+		public const int TourneyRounds = 5;
+		public static readonly int[] EliminationRounds = { 3, 5 };
+		const int RobotWaitSeconds = 3, AniOkWaitSeconds = 10;
+		// The money prize's pay code; a ticket prize is paid as the city's round ticket.
+		public const string MoneyPayCode = "CF3111000015";
+		static readonly string[] TicketPayCodes = { "p_ticket_round_las", "p_ticket_round_syd", "p_ticket_round_mac_t", "p_ticket_round_tok" };
+		// Spin & Go prizes per tier (channel / 100000): a ticket, then ten amounts, and their weights per 1000.
+		static readonly long[,] SpinPrizes =
+		{
+			{ 150000L, 200000L, 240000L, 280000L, 300000L, 400000L, 500000L, 700000L, 2000000L, 10000000L },
+			{ 1500000L, 2000000L, 2300000L, 2700000L, 3500000L, 4500000L, 6000000L, 8000000L, 17000000L, 100000000L },
+			{ 15000000L, 20000000L, 23000000L, 27000000L, 34000000L, 43000000L, 55000000L, 75000000L, 150000000L, 1000000000L },
+			{ 150000000L, 200000000L, 230000000L, 270000000L, 330000000L, 400000000L, 500000000L, 700000000L, 1500000000L, 10000000000L },
+		};
+		static readonly int[] SpinWeights = { 300, 250, 150, 100, 80, 50, 30, 20, 10, 7, 3 };
+		static readonly Random random = new Random();
+
+		bool IsTourney { get { return Channel >= 1000; } }
+
+		/// <summary>
+		/// A tournament's minimum bet, one of the client's chip sets (its key * 100): by city (Rio .. Tokyo, both rounds),
+		/// and by tier for Spin & Go.
+		/// </summary>
+		static long TourneyMinBet(uint channel)
+		{
+			if (channel >= 100000)
+				return 1000000L * (long)Math.Pow(10, Math.Min(3, channel / 100000 - 1));
+			long[] keys = { 1000, 5000, 10000, 50000, 500000 };
+			return keys[Math.Max(0, Math.Min(4, (int)(channel / 1000) - 1))] * 100;
+		}
+		bool IsSpinAndGo { get { return Channel >= 100000; } }
+
+		bool tourneyStarted, tourneyOver, robotsCalled;
+		readonly HashSet<Player> robots = new HashSet<Player>();
+		readonly HashSet<Player> aniOk = new HashSet<Player>();
+		// The players out of the tournament, the last one out first.
+		readonly List<Player> eliminated = new List<Player>();
+		BJ.PrizeInfo_Noti prize;
+		static long nextRobot = 900000001;
+
+		/// <summary>
+		/// Runs an action under the table lock after a wait; unlike After, it keeps the table's own step timer.
+		/// </summary>
+		void Later(double seconds, Action action)
+		{
+			Timer t = null;
+			t = new Timer(_ =>
+			{
+				lock (Store.Gate)
+				{
+					try { action(); }
+					catch (Exception ex) { Console.WriteLine("table {0} error: {1}", Room, ex); }
+				}
+				t.Dispose();
+			}, null, (int)(seconds * 1000), Timeout.Infinite);
+		}
+
+		// ---------------------------------------------------------------- seats
+
+		/// <summary>
+		/// Someone sat down at a tournament table: once the seats are full everyone is told, the prize is drawn for
+		/// Spin & Go, and the first round starts when each player's sit-down animation is over.
+		/// </summary>
+		void TourneySatDown(Player p)
+		{
+			if (HasFreeSeat)
+			{
+				if (!robotsCalled && !robots.Contains(p))
+				{
+					robotsCalled = true;
+					Later(RobotWaitSeconds, FillWithRobots);
+				}
+				return;
+			}
+			tourneyStarted = true;
+			Broadcast(new BJ.SitDownAll_Noti { nRoomId = Room });
+			if (IsSpinAndGo)
+			{
+				prize = DrawSpinPrize(Channel, random.Next(1000));
+				prize.nRoomId = Room;
+				Broadcast(prize);
+			}
+			Later(AniOkWaitSeconds, () => TourneyAniOk(null));
+		}
+
+		void FillWithRobots()
+		{
+			if (tourneyStarted || !Seated.Any(p => !robots.Contains(p)))
+			{
+				robotsCalled = false;
+				return;
+			}
+			while (HasFreeSeat)
+			{
+				long uid = Interlocked.Increment(ref nextRobot);
+				var s = new RobotSession { Account = new Account { Uid = uid, Name = "Robot" + uid % 1000, Money = Store.StartMoney } };
+				Join(s);
+				robots.Add(s.Player);
+				// A robot answers every step at once, so the table never waits for it.
+				s.Player.Paused = true;
+				SitDown(s.Player, new SR.SitDown_Req { strPlayerId = s.Player.Id, nRoomId = Room, nSeatId = 0, avatarInfo = "0" });
+			}
+		}
+
+		/// <summary>
+		/// A player's sit-down animation is over (null: the wait for the others is over); the first round starts.
+		/// </summary>
+		public void TourneyAniOk(Player p)
+		{
+			if (!IsTourney || !tourneyStarted || round > 0)
+				return;
+			if (p != null)
+				aniOk.Add(p);
+			if (p == null || Seated.All(x => robots.Contains(x) || aniOk.Contains(x)))
+				StartRound();
+		}
+
+		/// <summary>
+		/// Whether a tournament table may start a round: after the seats are full, before the result.
+		/// </summary>
+		bool TourneyRoundMayStart()
+		{
+			if (!tourneyStarted || tourneyOver)
+				return false;
+			Later(1, TourneyNextBettor);
+			return true;
+		}
+
+		// ---------------------------------------------------------------- bets in turn
+
+		/// <summary>
+		/// Tournament bets go in seat order: the next player without a finished bet is told it's their turn; a robot
+		/// bets the minimum at once.
+		/// </summary>
+		void TourneyNextBettor()
+		{
+			if (phase != Phase.Betting)
+				return;
+			var next = Seated.Where(x => !x.BetComplete).OrderBy(x => x.Seat).FirstOrDefault();
+			if (next == null)
+				return;
+			if (!robots.Contains(next))
+			{
+				// The round's start already named its first bettor.
+				if (Seated.Any(x => x.BetComplete))
+					Broadcast(new BJ.InitBettingOrder_Noti { nBettingSeatId = next.Seat });
+				return;
+			}
+			var ans = InitBetting(next, new BJ.InitBetting_Req { strPlayerId = next.Id, nKey = key, nBettingSeatId = next.Seat, nBettingButton = BET, llBetMoney = MinBet });
+			if (ans.eResult == 0)
+				Broadcast(ans);
+			BetComplete(next, true);
+		}
+
+		/// <summary>
+		/// A robot's move: hit below 17, else stand.
+		/// </summary>
+		void RobotTurn(Hand h)
+		{
+			if (!robots.Contains(h.Owner))
+				return;
+			uint k = key;
+			int button = Cards.Best(h.Cards) < 17 ? HIT : STAND;
+			Later(1, () => Act(h.Owner, k, h.Seat, h.Id, button));
+		}
+
+		// ---------------------------------------------------------------- end of a round
+
+		/// <summary>
+		/// After a round's money is settled: players who can't pay the minimum bet are out, the lowest stack is out
+		/// after an elimination round, and the last round (or one player left) ends the tournament with its result.
+		/// Sent before the round's EndGame_Noti, which is marked the last when the tournament is over.
+		/// </summary>
+		void TourneySettled(BJ.EndGame_Noti end)
+		{
+			var alive = Seated.ToList();
+			var broke = alive.Where(x => x.Account.Money < MinBet).ToList();
+			var rest = alive.Except(broke).ToList();
+			var lowest = EliminationRounds.Contains((int)round)
+				? Eliminate(rest.ToDictionary(x => x.Id, x => x.NetProfit))
+				: new List<string>();
+			foreach (var x in broke)
+				Out(x, false);
+			foreach (var x in rest.Where(x => lowest.Contains(x.Id)).ToList())
+				Out(x, true);
+			rest = Seated.ToList();
+			if (rest.Count > 1 && round < TourneyRounds)
+			{
+				// Robots alone are ready at once.
+				if (rest.All(robots.Contains))
+					Later(3, Advance);
+				return;
+			}
+
+			tourneyOver = true;
+			end.bIsLastResult = true;
+			var result = new BJ.RoundTournamentResult_Noti { bIsLastResult = true, bIsAbstentionWin = alive.Count == 1 && eliminated.Count == 0 };
+			var order = Rank(rest.ToDictionary(x => x.Id, x => x.NetProfit), eliminated.Select(x => x.Id).ToList(), Cards.Shoe());
+			foreach (var r in order)
+			{
+				var x = players.Values.Concat(eliminated).First(y => y.Id == r.strPlayerId);
+				if (r.nRank % 10 == 1)
+					Award(x, r);
+				r.llTotalMoney = x.Account.Money;
+				result.bIsTieBreak |= r.bIsTieUser;
+				result.lstWinners.Add(r);
+			}
+			Broadcast(result);
+		}
+
+		/// <summary>
+		/// A player leaves the tournament: off the seat (the client stands them up itself) but still watching.
+		/// </summary>
+		void Out(Player x, bool eliminationRound)
+		{
+			Broadcast(new BJ.Elimination_Noti { strPlayerId = x.Id, nRoomId = Room, nSeatId = x.Seat, bIsEliminationRound = eliminationRound, llTotalMoney = x.Account.Money });
+			seats[x.Seat] = null;
+			x.Seat = 0;
+			eliminated.Insert(0, x);
+		}
+
+		/// <summary>
+		/// The winner's prize: a first round's winner goes on to the final (channel + 2), a final's winner takes the
+		/// players' buy-ins, a Spin & Go winner the drawn prize.
+		/// </summary>
+		void Award(Player x, BJ._TournamentResult r)
+		{
+			if (IsSpinAndGo)
+			{
+				if (prize != null && prize.strPayCode == MoneyPayCode)
+					r.llPrizeMoney = prize.nPrizeValue / 100;
+				else
+					x.Account.Tickets++;
+			}
+			else if (Channel % 1000 == 0)
+				r.llTournamentChannelCode = Channel + 2;
+			else
+				r.llPrizeMoney = MinBet * 10 * Seats;
+			x.Account.Money += r.llPrizeMoney;
+		}
+
+		// ---------------------------------------------------------------- rules
+
+		/// <summary>
+		/// The players out after an elimination round: the one lowest stack; none when the lowest is shared (the tied
+		/// players all go on) or only one is left.
+		/// </summary>
+		public static List<string> Eliminate(Dictionary<string, long> stacks)
+		{
+			if (stacks.Count < 2)
+				return new List<string>();
+			long low = stacks.Values.Min();
+			var lows = stacks.Where(kv => kv.Value == low).Select(kv => kv.Key).ToList();
+			return lows.Count == 1 ? lows : new List<string>();
+		}
+
+		/// <summary>
+		/// The final ranking: players still in by stack, then the eliminated (last out first). Players in with the same
+		/// stack draw a card each from the shoe (higher card, ace high, then suit, ranks first); their rank is
+		/// card * 10 + place, as the tie-break popup reads it.
+		/// </summary>
+		public static List<BJ._TournamentResult> Rank(Dictionary<string, long> stacks, List<string> eliminated, List<int> shoe)
+		{
+			var list = new List<BJ._TournamentResult>();
+			int place = 1;
+			foreach (var group in stacks.GroupBy(kv => kv.Value).OrderByDescending(g => g.Key))
+			{
+				var ids = group.Select(kv => kv.Key).ToList();
+				if (ids.Count == 1)
+				{
+					list.Add(new BJ._TournamentResult { strPlayerId = ids[0], nRank = place++ });
+					continue;
+				}
+				var drawn = new Dictionary<string, int>();
+				foreach (var id in ids)
+				{
+					int c = shoe.Select(x => (x - 1) % 52 + 1).First(x => !drawn.ContainsValue(x));
+					shoe.RemoveAt(shoe.FindIndex(x => (x - 1) % 52 + 1 == c));
+					drawn[id] = c;
+				}
+				foreach (var kv in drawn.OrderByDescending(kv => CardOrder(kv.Value)))
+					list.Add(new BJ._TournamentResult { strPlayerId = kv.Key, bIsTieUser = true, nRank = kv.Value * 10 + place++ });
+			}
+			foreach (var id in eliminated)
+				list.Add(new BJ._TournamentResult { strPlayerId = id, nRank = place++ });
+			return list;
+		}
+
+		static int CardOrder(int card)
+		{
+			int n = Cards.Number(card);
+			return (n == 1 ? 14 : n) * 4 + Cards.Suit(card);
+		}
+
+		/// <summary>
+		/// Spin & Go's prize for a roll of 0..999: the tier's round ticket or one of its ten amounts (in hundredths),
+		/// the bigger the rarer.
+		/// </summary>
+		public static BJ.PrizeInfo_Noti DrawSpinPrize(uint channel, int roll)
+		{
+			int tier = Math.Max(0, Math.Min(3, (int)(channel / 100000) - 1));
+			int i = 0;
+			for (int sum = SpinWeights[0]; i < SpinWeights.Length - 1 && roll >= sum; sum += SpinWeights[++i]) { }
+			if (i == 0)
+				return new BJ.PrizeInfo_Noti { strPayCode = TicketPayCodes[tier], nPrizeValue = 0 };
+			return new BJ.PrizeInfo_Noti { strPayCode = MoneyPayCode, nPrizeValue = SpinPrizes[tier, i - 1] * 100 };
+		}
+	}
+}
