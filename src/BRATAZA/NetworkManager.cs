@@ -575,6 +575,18 @@ namespace BRATAZA
 			GameManager.SendNetworkEvent("AcceptPromotionPrizeInfo_Res");
 		}
 
+		public void OnPacket(IDar2Client session, CS.GetJackpotInfo_Res msg)
+		{
+			InGameSceneController view = InGameManager.Instance._inGameSceneCtrl;
+			if (msg.errorCode == 0 && view != null && msg.jackpotInfo != null)
+				view.OnUpdateJackpotAmount(msg.jackpotInfo.jackPotSubInfoList.infoList);
+		}
+
+		public void OnPacket(IDar2Client session, CS.JackpotPrizeInfoList_noti msg)
+		{
+			Notify(NetworkEvent.BLACKJACK_JACKPOTNOTI, msg.jackpotPrizeInfoList);
+		}
+
 		#endregion
 
 		#region Game server: login, channel, table
@@ -1132,12 +1144,6 @@ namespace BRATAZA
 		public void OnPacket(IDar2Client session, FR.GameResult_Noti msg)
 		{
 			OnPacketGameResult_Noti(msg);
-		}
-
-		// CEndGameAni asks the ESS for the game counts after each game (TutorialManager.RequestGameCount).
-		public void OnPacket(IDar2Client session, CS.GetUserTutorialInfo_Res msg)
-		{
-			TutorialManager.Instance.OnGetUserTutorialInfo_Res(msg);
 		}
 
 		private void OnGameResultSubInfo(object o)

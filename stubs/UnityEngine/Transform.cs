@@ -127,7 +127,7 @@ namespace UnityEngine
 				}
 				if (next == null && current.gameObject.blank)
 				{
-					GameObject child = new GameObject(part) { blank = true, found = true };
+					GameObject child = new GameObject(part) { blank = true };
 					child.transform.Reparent(current, false);
 					next = child.transform;
 				}
