@@ -89,6 +89,10 @@ namespace Start
             {
                 case "quit":
                     return false;
+                case "pause":
+                case "resume":
+                    EngineLoop.BroadcastApplicationPause("pause" == words[0]);
+                    return true;
                 case "wait":
                     waitUntil = DateTime.Now.AddSeconds(double.Parse(words[1], CultureInfo.InvariantCulture));
                     return true;
@@ -97,7 +101,7 @@ namespace Start
                     Click(words[1], words.Skip(2).ToArray());
                     return true;
             }
-            Console.WriteLine("[Start] commands: click Object.Method [args] | click Object.toggleOrInputField [value] | wait SECONDS | quit");
+            Console.WriteLine("[Start] commands: click Object.Method [args] | click Object.toggleOrInputField [value] | wait SECONDS | pause | resume | quit");
             return true;
         }
 

@@ -375,6 +375,10 @@ namespace BRATAZA
 		{
 			GetUserConfigEntry_Res = msg;
 			GameManager.SendNetworkEvent("GetUserConfigEntry_Res");
+			// A relogin from the lobby ends here: the loading overlay that GameManager.ReLogin showed closes.
+			UINotification oLoading = _doReLogin ? UIManager.NotificationManager.GetUINotification("PopLoading") : null;
+			if (null != oLoading)
+				oLoading.HideNotification();
 			_doReLogin = false;
 		}
 
