@@ -72,7 +72,11 @@ namespace UnityEngine
 
 		public T GetComponent<T>()
 		{
-			return (T)(object)GetComponent(typeof(T));
+			Type type = typeof(T);
+			Component c = GetComponent(type);
+			if (c == null && found && !destroyed && !type.IsAbstract && typeof(Component).IsAssignableFrom(type) && (type.Namespace ?? "").StartsWith("UnityEngine"))
+				c = AddComponent(type);
+			return (T)(object)c;
 		}
 
 		internal Component GetComponent(Type type)
@@ -80,8 +84,6 @@ namespace UnityEngine
 			foreach (Component c in components)
 				if (!c.destroyed && type.IsInstanceOfType(c))
 					return c;
-			if (found && !destroyed && type.Assembly == typeof(GameObject).Assembly && !type.IsAbstract && typeof(Component).IsAssignableFrom(type))
-				return AddComponent(type);
 			return null;
 		}
 
@@ -127,9 +129,9 @@ namespace UnityEngine
 		{
 			for (Transform t = transformValue; t != null; t = t.parentValue)
 			{
-				T c = t.gameObject.GetComponent<T>();
+				object c = t.gameObject.GetComponent(typeof(T));
 				if (c != null)
-					return c;
+					return (T)c;
 			}
 			return default(T);
 		}
