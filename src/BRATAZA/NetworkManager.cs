@@ -378,6 +378,10 @@ namespace BRATAZA
 			// The lobby's ad panel reads the ad info when it starts.
 			GetAdInfo();
 			GameManager.SendNetworkEvent("GetUserConfigEntry_Res");
+			// A relogin from the lobby ends here: the loading overlay that GameManager.ReLogin showed closes.
+			UINotification oLoading = _doReLogin ? UIManager.NotificationManager.GetUINotification("PopLoading") : null;
+			if (null != oLoading)
+				oLoading.HideNotification();
 			_doReLogin = false;
 		}
 
