@@ -20,8 +20,12 @@ namespace Servers
 		public const long SpecialBonusMoney = 4000000;
 		// The daily wheel: a unit (hundredths, from the wheel's own amounts) times a multiple 2..7, once a UTC day.
 		static readonly int[] dailyUnits = { 1000, 3000, 5000, 8000, 10000, 15000, 20000, 30000 };
-		// The secret case: the keys each box takes, the gauge points it gives, and the gauge's prize when full.
-		static readonly int[] boxKeys = { 1, 3, 5 };
+		// The secret case: the keys each box takes (as the popup labels them), the gauge points and the money it
+		// gives, and the gauge (50 cells, as the popup draws it) whose prize is paid each time it fills.
+		static readonly int[] boxKeys = { 3, 15, 85 };
+		static readonly int[] boxPoints = { 1, 5, 30 };
+		public const long BoxMoneyPerKey = 100000;
+		public const int GaugeCells = 50;
 		public const long GaugePrize = 10000000;
 
 		/// <summary>
@@ -54,13 +58,20 @@ namespace Servers
 			return at <= now ? 0 : (int)Math.Ceiling((at - now).TotalSeconds);
 		}
 
+		// The package offer (the shop's category 6) runs for a new account's first days.
+		public const int PackageOfferDays = 7;
+
 		/// <summary>
-		/// The promotions listed to an account: the daily wheel's bonus, granted as it is listed, once a UTC day.
+		/// The promotions listed to an account: the package offer while it runs (val1: its seconds left, strVal: its
+		/// title, lines split on '\'), and the daily wheel's bonus, granted as it is listed, once a UTC day.
 		/// </summary>
 		public static List<CS.PromotionInfo> Promotions(Account a)
 		{
 			var list = new List<CS.PromotionInfo>();
 			var s = Of(a);
+			int packageLeft = Remain(a.Created.AddDays(PackageOfferDays));
+			if (packageLeft > 0)
+				list.Add(new CS.PromotionInfo { key = "PACKAGE", val1 = packageLeft, val2 = 0, bonusMoney = 0, strVal = "Limited\\Package" });
 			if (s.DailyBonusDay < DateTime.UtcNow.Date)
 			{
 				s.DailyBonusDay = DateTime.UtcNow.Date;
@@ -80,9 +91,9 @@ namespace Servers
 			box.needKeyType1 = boxKeys[0];
 			box.needKeyType2 = boxKeys[1];
 			box.needKeyType3 = boxKeys[2];
-			box.accuirePointType1 = boxKeys[0];
-			box.accuirePointType2 = boxKeys[1];
-			box.accuirePointType3 = boxKeys[2];
+			box.accuirePointType1 = boxPoints[0];
+			box.accuirePointType2 = boxPoints[1];
+			box.accuirePointType3 = boxPoints[2];
 			box.gaugePoint = s.GaugePoint;
 			box.gaugePrize = GaugePrize;
 		}
@@ -90,6 +101,23 @@ namespace Servers
 		public static int BoxKeys(int boxType)
 		{
 			return 1 <= boxType && boxType <= boxKeys.Length ? boxKeys[boxType - 1] : int.MaxValue;
+		}
+
+		/// <summary>
+		/// An opened box pays its money and points; a full gauge pays its prize and starts again.
+		/// </summary>
+		public static void OpenBox(Account a, State s, int boxType, CS.OpenSBBoxResult result)
+		{
+			result.boxType = boxType;
+			result.bonusMoney = boxKeys[boxType - 1] * BoxMoneyPerKey;
+			a.Money += result.bonusMoney;
+			s.GaugePoint += boxPoints[boxType - 1];
+			if (s.GaugePoint >= GaugeCells)
+			{
+				s.GaugePoint -= GaugeCells;
+				a.Money += GaugePrize;
+			}
+			result.gaugePoint = s.GaugePoint;
 		}
 
 		// Shop tabs as the client numbers them: chips 1, tickets 2, keys 4, promotion packages 6.
@@ -290,10 +318,8 @@ namespace Servers
 					return;
 				}
 				key.curCnt -= need;
-				s.GaugePoint += need;
 				var result = ((ECS.OpenSBBox_Res)ans).result;
-				result.boxType = req.boxType;
-				result.gaugePoint = s.GaugePoint;
+				Shop.OpenBox(Account, s, req.boxType, result);
 				result.keyCnt = (int)key.curCnt;
 			});
 		}
