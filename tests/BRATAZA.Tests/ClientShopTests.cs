@@ -19,7 +19,7 @@ public class ClientShopTests
 	}
 
 	[Fact]
-	public void ShopTimeBonusIsCollectedAndPurchasesEndUnpaid()
+	public void ShopTimeBonusIsCollectedAndPurchasesEndUnpaidWithASupportTicket()
 	{
 		using (var session = new ClientSession())
 		{
@@ -40,6 +40,9 @@ public class ClientShopTests
 			session.Type("click ShopManager.BuyProduct p_money_lv10_299 chip");
 			session.Expect(@"\[Notification PopPurchaseError\] PR\d+-2-p_money_lv10_299 \| 402");
 			session.Expect(@"\[Text _requestId\] GPA\.1");
+			// The purchase error's support ticket is sent (the loading overlay stays up on an error).
+			session.Type("click PopPurchaseErrorPrefab.OnSubmitClicked");
+			session.Expect(@"\[Notification PopLoading\] hidden");
 		}
 	}
 

@@ -40,6 +40,8 @@ namespace UnityEngine.StandIn
 			{
 				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 				request.Proxy = null;
+				// The servers' stand-in on this machine signs its https pages itself (as its wss).
+				request.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => errors == System.Net.Security.SslPolicyErrors.None || request.RequestUri.IsLoopback;
 				if (timeoutSeconds > 0)
 				{
 					request.Timeout = timeoutSeconds * 1000;
