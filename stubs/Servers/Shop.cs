@@ -18,7 +18,7 @@ namespace Servers
 		// The special time bonus: the first is ready at once, the next this long after one is taken.
 		public const int SpecialBonusWaitSeconds = 4 * 3600;
 		public const long SpecialBonusMoney = 4000000;
-		// The daily wheel: a unit (hundredths, from the wheel's own amounts) times a multiple 2..7, once a UTC day.
+		// The daily wheel: a unit (chips, from the wheel's own amounts; sent in hundredths) times a multiple 2..7, once a UTC day.
 		static readonly int[] dailyUnits = { 1000, 3000, 5000, 8000, 10000, 15000, 20000, 30000 };
 		// The secret case: the keys each box takes (as the popup labels them), the gauge points and the money it
 		// gives, and the gauge (50 cells, as the popup draws it) whose prize is paid each time it fills.
