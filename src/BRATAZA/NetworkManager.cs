@@ -504,6 +504,16 @@ namespace BRATAZA
 			GameManager.SendNetworkEvent("AcceptPromotionPrizeInfo_Res");
 		}
 
+		public void OnPacket(IDar2Client session, CS.GetTimeAttackBonusInfo_Res msg)
+		{
+			GameManager.Instance.GetTimeAttackBonusInfo_Res = msg;
+		}
+
+		public void OnPacket(IDar2Client session, CS.GetTimeAttackBonusPrizeInfo_Res msg)
+		{
+			GameManager.Instance.GetTimeAttackBonusPrizeInfo_Res = msg;
+		}
+
 		#endregion
 
 		#region Game server: login, channel, table
