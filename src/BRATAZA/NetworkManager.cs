@@ -591,6 +591,16 @@ namespace BRATAZA
 			Notify(NetworkEvent.BLACKJACK_JACKPOTNOTI, msg.jackpotPrizeInfoList);
 		}
 
+		public void OnPacket(IDar2Client session, CS.GetTimeAttackBonusInfo_Res msg)
+		{
+			GameManager.Instance.GetTimeAttackBonusInfo_Res = msg;
+		}
+
+		public void OnPacket(IDar2Client session, CS.GetTimeAttackBonusPrizeInfo_Res msg)
+		{
+			GameManager.Instance.GetTimeAttackBonusPrizeInfo_Res = msg;
+		}
+
 		#endregion
 
 		#region Game server: login, channel, table
