@@ -63,6 +63,9 @@ public sealed class ClientSession : IDisposable
 		return port;
 	}
 
+	/// <summary>The lines read so far by Expect.</summary>
+	public IList<string> Seen { get { return seen; } }
+
 	/// <summary>Types a command, as a person at the start's prompt.</summary>
 	public void Type(string command)
 	{

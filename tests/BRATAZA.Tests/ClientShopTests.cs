@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -6,7 +8,7 @@ using Xunit;
 [Collection("client")]
 public class ClientShopTests
 {
-	static void Login(ClientSession session)
+	static long Login(ClientSession session)
 	{
 		session.Expect(@"\[Text _loadingText\] 7%");
 		session.Type("click TitleSceneController.OnClickGuestButton");
@@ -15,7 +17,12 @@ public class ClientShopTests
 		session.Type("click PopPrivacyTitlePrefab.OnValueChangedForRequired");
 		session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
 		session.Expect(@"^\[Scene\] Home");
-		session.Expect(@"\[Text _moneyLabel\]");
+		return Money(session.Expect(@"\[Text _moneyLabel\] [\d,]+$"));
+	}
+
+	static long Money(string line)
+	{
+		return long.Parse(Regex.Match(line, @"[\d,]+$").Value.Replace(",", ""));
 	}
 
 	[Fact]
@@ -51,7 +58,7 @@ public class ClientShopTests
 	{
 		using (var session = new ClientSession())
 		{
-			Login(session);
+			long first = Login(session);
 			// The items and gifts answers are decoded and kept: the ESS stays up for the wheel's balance below.
 			session.Type("click UIManager.ShowNotification PopInventory");
 			session.Expect(@"\[Text _lblIndicatorItemCnt\] 0");
@@ -61,11 +68,14 @@ public class ClientShopTests
 			session.Type("click UIManager.ShowNotification PopDailyWheel");
 			session.Expect(@"\[Notification PopDailyWheel\]");
 			session.Type("click PopDailyWheelPrefab.OnClickSpinButton");
-			Match result = Regex.Match(session.Expect(@"\[Text _txtWheelResultForNoLeague\]"), @"([\d,]+) X (\d)$");
+			Match result = Regex.Match(session.Expect(@"\[Text _txtWheelResult(ForNoLeague)?\]"), @"([\d,]+) X (\d)$");
 			long prize = long.Parse(result.Groups[1].Value.Replace(",", "")) * long.Parse(result.Groups[2].Value);
-			session.Expect(@"\[Text _txtCoinCountForNoLeague\] " + prize.ToString("#,##0") + "$");
+			session.Expect(@"\[Text _txtCoinCount(ForNoLeague)?\] " + prize.ToString("#,##0") + "$");
 			session.Type("click PopDailyWheelPrefab.OnClickCollectButton");
-			session.Expect(@"\[Text _moneyLabel\] " + (10000 + prize).ToString("#,##0") + "$");
+			// The lobby's balance reaches the first one shown plus the prize (the lobby may show it before the collect).
+			long target = first + prize;
+			if (!session.Seen.Any(l => l.StartsWith("[Text _moneyLabel] ") && Money(l) == target))
+				while (Money(session.Expect(@"\[Text _moneyLabel\] [\d,]+$")) != target) { }
 		}
 	}
 }
