@@ -1,0 +1,64 @@
+using Xunit;
+
+// The lobby's social and progress jobs run from the start against the servers' stand-in, as a person types them.
+[Collection("client")]
+public class ClientLobbyTests
+{
+	static ClientSession GuestInLobby()
+	{
+		var session = new ClientSession();
+		session.Expect(@"\[Text _loadingText\] 7%");
+		session.Type("click TitleSceneController.OnClickGuestButton");
+		session.Expect(@"\[Notification PopPrivacy_Title\]");
+		session.Type("click PopPrivacyTitlePrefab._required");
+		session.Type("click PopPrivacyTitlePrefab.OnValueChangedForRequired");
+		session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
+		session.Expect(@"^\[Scene\] Home");
+		return session;
+	}
+
+	[Fact]
+	public void LeagueShownAdRewardRefusedAndMissionRewardPaid()
+	{
+		using (var session = GuestInLobby())
+		{
+			// A first league: the welcome popup with the player's name.
+			session.Expect(@"\[Notification PopLeague_First\]");
+			session.Expect(@"\[Text Text_Name\] Guest\d+");
+
+			// No ad loads: the tap is refused and no reward popup opens.
+			session.Type("click DailyAd.OnClickWatchAdButton");
+			session.Expect(@"AdsManager: no rewarded video loaded");
+			session.Type("click UIManager.ShowNotification PopMission");
+			Assert.Contains("PopMission", session.Expect(@"\[Notification (PopAdReward|PopMission)\]"));
+
+			// The completed special mission is counted, and its reward paid once.
+			session.Expect(@"\[Text _indicatorDailyCnt\] 1");
+			session.Type("click MissionManager.RequestMissionReward 21001");
+			session.Expect(@"\[Text _moneyLabel\] 510,000");
+		}
+	}
+
+	[Fact]
+	public void ProfileAvatarPurchaseAndFriendsSignIn()
+	{
+		using (var session = GuestInLobby())
+		{
+			session.Type("click AvatarManager.ShowPopup_Profile 10000001 0 true");
+			session.Expect(@"\[Text _lblProfileName\] Guest10000001");
+			session.Expect(@"\[Text _lblProfileTotalMoney\] 10,000");
+
+			// The avatar is paid with game money; the profile shows the new balance.
+			session.Type("click AvatarManager.SelectAvatar 3");
+			session.Expect(@"\[UIElement PopProfile/BuyAvatarPopup\] shown");
+			session.Type("click PopProfilePrefab.OnClickBuyButton");
+			session.Expect(@"\[Text _lblProfileTotalMoney\] 9,000");
+
+			// A guest has no friends list: connecting goes back to the title to sign in.
+			session.Type("click UIManager.ShowNotification PopFriends");
+			session.Expect(@"\[Notification PopFriends\]");
+			session.Type("click PopFriendPrefab.OnClickConnectNowButton");
+			session.Expect(@"^\[Scene\] Title");
+		}
+	}
+}
