@@ -18,7 +18,6 @@ namespace Servers
 		// Tens digit the league grade (1 = rookie), ones digit the division: every player starts in the rookie league's first division.
 		public int CoinRank = 11;
 		public int TodayMission;
-		public bool TodaySkipped;
 		public int AttendedDay;
 		public bool SpecialRewarded;
 		public int AdViews;
@@ -52,7 +51,6 @@ namespace Servers
 			{
 				r.AttendedDay = DateTime.UtcNow.DayOfYear;
 				r.TodayMission = DateTime.UtcNow.DayOfYear % missions.Length;
-				r.TodaySkipped = false;
 				r.SpecialRewarded = false;
 				r.AdViews = 0;
 				r.AdReward = false;
@@ -124,26 +122,8 @@ namespace Servers
 			if (Account != null)
 			{
 				var r = Record(Account);
-				ans.todayMissionInfo = TodayInfo(missions[r.TodayMission], 1, !r.TodaySkipped);
+				ans.todayMissionInfo = TodayInfo(missions[r.TodayMission], 1, true);
 				ans.weeklyMissionInfo = TodayInfo(weeklyMission, 1, false);
-			}
-			Send(ans);
-		}
-
-		/// <summary>
-		/// A daily mission can be skipped once a day: the next one of the list takes its place.
-		/// </summary>
-		void On(CS.TodayMission.SkipMission_Req req)
-		{
-			var ans = new CS.TodayMission.SkipMission_Res { seqKey = req.seqKey };
-			var r = Account == null ? null : Record(Account);
-			if (r == null || r.TodaySkipped)
-				ans.errorCode = 1;
-			else
-			{
-				r.TodaySkipped = true;
-				r.TodayMission = (r.TodayMission + 1) % missions.Length;
-				ans.missionInfo = TodayInfo(missions[r.TodayMission], 1, false);
 			}
 			Send(ans);
 		}
