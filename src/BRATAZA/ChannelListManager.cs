@@ -10,11 +10,12 @@ namespace BRATAZA
 	/// </summary>
 	public class ChannelListManager : Singleton<ChannelListManager>
 	{
-		private GetChannelInfoListAll2_Res channelList = new GetChannelInfoListAll2_Res();
-
-		public void OnGetChannelInfoListAll2_Res(GetChannelInfoListAll2_Res res)
+		/// <summary>
+		/// The channel list NetworkManager kept from the login (empty before it arrives).
+		/// </summary>
+		private GetChannelInfoListAll2_Res channelList
 		{
-			channelList = res;
+			get { return NetworkManager.Instance.GetChannelInfoListAll2_Res ?? new GetChannelInfoListAll2_Res(); }
 		}
 
 		public bool IsSpinAndGoChannel(int channelCode)
