@@ -35,6 +35,8 @@ namespace BRATAZA
         void Awake()
         {
             GameManager.Instance.LoadSceneController();
+            // The lobby's ad panel reads the ad info when it starts.
+            NetworkManager.Instance.GetAdInfo();
         }
 
         /// <summary>

@@ -367,8 +367,6 @@ namespace BRATAZA
 		public void OnPacket(IDar2Client session, CS.GetUserConfigEntry_Res msg)
 		{
 			GetUserConfigEntry_Res = msg;
-			// The lobby's ad panel reads the ad info when it starts.
-			GetAdInfo();
 			GameManager.SendNetworkEvent("GetUserConfigEntry_Res");
 			_doReLogin = false;
 		}
