@@ -149,6 +149,23 @@ namespace BRATAZA
 			NetworkManager.Instance.ESSClient.Send(dlv);
 		}
 
+		/// <summary>
+		/// Progress of the daily or weekly mission reported after a game: kept, and queued for the
+		/// table to show (InGameSceneController.MissionProcess).
+		/// </summary>
+		public void OnMissionInfo_noti(TodayMission.MissionInfo info)
+		{
+			if (info.missionUserInfo.missionKey == weeklyMissionInfo.missionUserInfo.missionKey)
+			{
+				weeklyMissionInfo = info;
+			}
+			else
+			{
+				todayMissionInfo = info;
+			}
+			gs_vCurrentMissionList.Add(info);
+		}
+
 		public void clearMissionList()
 		{
 			gs_vCurrentMissionList.Clear();

@@ -428,6 +428,11 @@ namespace BRATAZA
 			GameManager.SendNetworkEvent("GetMission_Res");
 		}
 
+		public void OnPacket(IDar2Client session, CS.TodayMission.MissionInfo_noti msg)
+		{
+			MissionManager.Instance.OnMissionInfo_noti(msg.TodayMissionInfo);
+		}
+
 		public void OnPacket(IDar2Client session, CS.TodayMission.SkipMission_Res msg)
 		{
 			MissionManager.Instance.skipMission_Res = msg;
