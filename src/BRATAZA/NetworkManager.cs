@@ -375,8 +375,6 @@ namespace BRATAZA
 		public void OnPacket(IDar2Client session, CS.GetUserConfigEntry_Res msg)
 		{
 			GetUserConfigEntry_Res = msg;
-			// The lobby's ad panel reads the ad info when it starts.
-			GetAdInfo();
 			GameManager.SendNetworkEvent("GetUserConfigEntry_Res");
 			// A relogin from the lobby ends here: the loading overlay that GameManager.ReLogin showed closes.
 			UINotification oLoading = _doReLogin ? UIManager.NotificationManager.GetUINotification("PopLoading") : null;
@@ -445,6 +443,11 @@ namespace BRATAZA
 		{
 			MissionManager.Instance.getMission_Res = msg;
 			GameManager.SendNetworkEvent("GetMission_Res");
+		}
+
+		public void OnPacket(IDar2Client session, CS.TodayMission.MissionInfo_noti msg)
+		{
+			MissionManager.Instance.OnMissionInfo_noti(msg.TodayMissionInfo);
 		}
 
 		public void OnPacket(IDar2Client session, CS.TodayMission.SkipMission_Res msg)
