@@ -35,7 +35,7 @@ public class ClientLobbyTests
 			// The completed special mission is counted, and its reward paid once.
 			session.Expect(@"\[Text _indicatorDailyCnt\] 1");
 			session.Type("click MissionManager.RequestMissionReward 21001");
-			session.Expect(@"\[Text _moneyLabel\] 510,000");
+			session.ExpectChange("_moneyLabel", 500000);
 		}
 	}
 
@@ -46,13 +46,13 @@ public class ClientLobbyTests
 		{
 			session.Type("click AvatarManager.ShowPopup_Profile 10000001 0 true");
 			session.Expect(@"\[Text _lblProfileName\] Guest10000001");
-			session.Expect(@"\[Text _lblProfileTotalMoney\] 10,000");
+			session.Expect(@"\[Text _lblProfileTotalMoney\] [\d,]+$");
 
 			// The avatar is paid with game money; the profile shows the new balance.
 			session.Type("click AvatarManager.SelectAvatar 3");
 			session.Expect(@"\[UIElement PopProfile/BuyAvatarPopup\] shown");
 			session.Type("click PopProfilePrefab.OnClickBuyButton");
-			session.Expect(@"\[Text _lblProfileTotalMoney\] 9,000");
+			session.ExpectChange("_lblProfileTotalMoney", -1000);
 
 			// A guest has no friends list: connecting goes back to the title to sign in.
 			session.Type("click UIManager.ShowNotification PopFriends");

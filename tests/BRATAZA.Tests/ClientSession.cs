@@ -63,9 +63,6 @@ public sealed class ClientSession : IDisposable
 		return port;
 	}
 
-	/// <summary>The lines read so far by Expect.</summary>
-	public IList<string> Seen { get { return seen; } }
-
 	/// <summary>Types a command, as a person at the start's prompt.</summary>
 	public void Type(string command)
 	{
@@ -86,6 +83,31 @@ public sealed class ClientSession : IDisposable
 		}
 		throw new Xunit.Sdk.XunitException("no line matching /" + pattern + "/ in " + seconds + " s; the last lines:\n"
 			+ string.Join("\n", seen.GetRange(Math.Max(0, seen.Count - 40), Math.Min(40, seen.Count))));
+	}
+
+	/// <summary>Waits for a Text's number to stand at one it showed before plus delta (other changes, such as a
+	/// bonus paid after login, may come between), and returns it.</summary>
+	public long ExpectChange(string text, long delta, int seconds = 40)
+	{
+		string pattern = @"^\[Text " + text + @"\] -?[\d,]+$";
+		Func<string, long> value = l => long.Parse(Regex.Match(l, @"-?[\d,]+$").Value.Replace(",", ""));
+		var shown = new List<long>();
+		foreach (string line in seen)
+		{
+			if (!Regex.IsMatch(line, pattern))
+				continue;
+			long v = value(line);
+			if (shown.Contains(v - delta))
+				return v;
+			shown.Add(v);
+		}
+		while (true)
+		{
+			long v = value(Expect(pattern, seconds));
+			if (shown.Contains(v - delta))
+				return v;
+			shown.Add(v);
+		}
 	}
 
 	public void Dispose()

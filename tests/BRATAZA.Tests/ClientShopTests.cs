@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -8,7 +6,7 @@ using Xunit;
 [Collection("client")]
 public class ClientShopTests
 {
-	static long Login(ClientSession session)
+	static void Login(ClientSession session)
 	{
 		session.Expect(@"\[Text _loadingText\] 7%");
 		session.Type("click TitleSceneController.OnClickGuestButton");
@@ -17,12 +15,7 @@ public class ClientShopTests
 		session.Type("click PopPrivacyTitlePrefab.OnValueChangedForRequired");
 		session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
 		session.Expect(@"^\[Scene\] Home");
-		return Money(session.Expect(@"\[Text _moneyLabel\] [\d,]+$"));
-	}
-
-	static long Money(string line)
-	{
-		return long.Parse(Regex.Match(line, @"[\d,]+$").Value.Replace(",", ""));
+		session.Expect(@"\[Text _moneyLabel\]");
 	}
 
 	[Fact]
@@ -58,7 +51,7 @@ public class ClientShopTests
 	{
 		using (var session = new ClientSession())
 		{
-			long first = Login(session);
+			Login(session);
 			// The items and gifts answers are decoded and kept: the ESS stays up for the wheel's balance below.
 			session.Type("click UIManager.ShowNotification PopInventory");
 			session.Expect(@"\[Text _lblIndicatorItemCnt\] 0");
@@ -72,10 +65,8 @@ public class ClientShopTests
 			long prize = long.Parse(result.Groups[1].Value.Replace(",", "")) * long.Parse(result.Groups[2].Value);
 			session.Expect(@"\[Text _txtCoinCount(ForNoLeague)?\] " + prize.ToString("#,##0") + "$");
 			session.Type("click PopDailyWheelPrefab.OnClickCollectButton");
-			// The lobby's balance reaches the first one shown plus the prize (the lobby may show it before the collect).
-			long target = first + prize;
-			if (!session.Seen.Any(l => l.StartsWith("[Text _moneyLabel] ") && Money(l) == target))
-				while (Money(session.Expect(@"\[Text _moneyLabel\] [\d,]+$")) != target) { }
+			// The lobby's balance rises by the prize (it may show it before the collect).
+			session.ExpectChange("_moneyLabel", prize);
 		}
 	}
 }
