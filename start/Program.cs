@@ -152,6 +152,9 @@ namespace Start
                     // The prefabs that the table's object pools and dialogs copy.
                     Prefab(controller.m_oGameUIPos, "cardPrefab", typeof(CCardGroup));
                     Prefab(controller.m_oGameUIPos, "chipPrefab", typeof(CSmallChip));
+                    // A chip fades its own Image; the table's shop button colours its Image.
+                    Prefab(controller.m_oGameUIPos, "chipPrefab", typeof(Image));
+                    controller.m_oBackUI._shopButtonNoti.AddComponent<Image>();
                     Prefab(controller.m_oGameUIPos, "chipsMovePrefab", typeof(CChipsMove));
                     Prefab(controller.m_oGameUIPos, "chipsPilePrefab", typeof(SChips));
                     Prefab(controller, "roundLoadingPrefab", typeof(PopLoading_TounamentPrefab));

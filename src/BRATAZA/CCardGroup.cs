@@ -49,7 +49,7 @@ namespace BRATAZA
 			if (!m_bShow || m_bShowBack)
 			{
 				SCardInfo oInfo = Define.GetCardInfo(m_iCardId);
-				Debug.Log("[Card] " + oInfo.gs_strNumber + oInfo.gs_strKind + " (" + m_iCardId + ") " + (null != transform.parent ? transform.parent.name : string.Empty));
+				Debug.Log("[Card] " + oInfo.gs_strNumber + oInfo.gs_strKind + " (" + m_iCardId + ") " + Owner());
 			}
 			m_bShow = true;
 			m_bShowBack = false;
@@ -161,6 +161,19 @@ namespace BRATAZA
 		/// <summary>
 		/// 1 to 52 for a card id (ids past one deck wrap), 0 (the back) for an id of 0 or below.
 		/// </summary>
+		/// <summary>
+		/// The hand's place for the printed line: the names of the card's parents up to the scene root.
+		/// </summary>
+		private string Owner()
+		{
+			string strOwner = string.Empty;
+			for (Transform t = transform.parent; null != t && null != t.parent; t = t.parent)
+			{
+				strOwner = t.name + (strOwner.Length > 0 ? "/" : string.Empty) + strOwner;
+			}
+			return strOwner;
+		}
+
 		private int GetSpriteIndex()
 		{
 			if (m_iCardId <= 0)

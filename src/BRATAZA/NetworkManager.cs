@@ -544,6 +544,8 @@ namespace BRATAZA
 			Clear();
 			InGameManager.Instance.Clear();
 			GlobalInfo.GetInstance().gs_oMyInfo.gs_uiChannelCodeOfEnterTables = 0;
+			// The lobby shows the money and level that the table left (the refresh key of Define).
+			GameManager.Instance.GetGameUserAssetInfo(Define.SEQKEY_GET_MY_ASSET_INFO_FOR_REFRESH_MYINFO);
 			UIManager.SendGameEvent("LoadSceneAsync_Name_Home");
 		}
 

@@ -89,6 +89,7 @@ namespace Servers
 			MaxPair = MinBet * 10;
 		}
 
+		const uint HiddenCard = 1;
 		static readonly long[] FreeBetMinimums = { 1000000, 2500000, 10000000, 50000000, 250000000, 1000000000 };
 
 		public int Count { get { return players.Count; } }
@@ -427,7 +428,11 @@ namespace Servers
 			var deal = new BJ.DealCard_Noti();
 			foreach (var h in hands)
 				deal.lstCardsInfo.Add(new BJ._CardsInfo { nSeatId = h.Seat, nHandsId = h.Id, lstHandRanking = Cards.Ranking(h.Cards, false), lstCardId = h.Cards.Select(c => (uint)c).ToList() });
+			// The hole card goes as 0 (hidden) and a stand-in card dealt face down, as CDealCardAni reads it;
+			// OpenDealerCard_Noti tells the real one.
 			deal.lstDealerCardId.Add((uint)dealer[0]);
+			deal.lstDealerCardId.Add(0);
+			deal.lstDealerCardId.Add(HiddenCard);
 			deal.lstDealerHandRanking = Cards.Ranking(dealer.Take(1).ToList(), false);
 			Broadcast(deal);
 
@@ -733,14 +738,14 @@ namespace Servers
 					end.lstWinners.Add(p.Id);
 				}
 				end.lstEndGameFBInfo.Add(new FR._EndGamePlayerInfo { strPlayerId = p.Id, llTableJackpotMoney = 0 });
-				// Experience: one point per 100 bet; a level takes level * 1000 points and pays a bonus.
-				a.Exp += Math.Max(1, hands.Where(h => h.Owner == p).Sum(h => h.Bet + h.More) / 100);
+				// Experience: one point per 100 bet as the client shows money (1/100); a level takes level * 1000 points and pays a bonus.
+				a.Exp += Math.Max(1, hands.Where(h => h.Owner == p).Sum(h => h.Bet + h.More) / 10000);
 				long bonus = 0;
 				while (a.Exp >= a.Level * 1000L)
 				{
 					a.Exp -= a.Level * 1000L;
 					a.Level++;
-					bonus += a.Level * 10000L;
+					bonus += a.Level * 1000000L;
 				}
 				a.Money += bonus;
 				result2.lstFBGameResult.Add(new FR._GameResult
