@@ -3,13 +3,12 @@ using System.Collections;
 namespace BRATAZA
 {
 	/// <summary>
-	/// A hand went over 21: the bust mark shows over it and, once it has been seen, the in-game
-	/// queue goes on to the next command.
+	/// A hand went over 21: the bust mark shows over it. Its one caller is the double-down card
+	/// turned at the game's end (CEndGameAni.Start via DoubleDownCheck), and CEndGameAni moves the
+	/// queue on itself, so the mark does not.
 	/// </summary>
 	public class CBustAni : CAnimationBase
 	{
-		public const float BUST_ANI_TIME = 0.5f;
-
 		public CBustAni(InGameSceneController oBlackjackGameView) : base(oBlackjackGameView)
 		{
 		}
@@ -27,10 +26,6 @@ namespace BRATAZA
 				BLACKJACK_VIEW.gs_vGamePlayerUI[(int)uiSeatId - 1].ShowMark((int)uiHandsId, (uint)InGameMissionView.MISSIONTYPE.BUST);
 			}
 
-			SingletonTimerMan.GetInstance().DelayedCall(() =>
-			{
-				InGameManager.Instance.CallQueue("CBustAni ->  Queue IgnoreTime Called");
-			}, BUST_ANI_TIME);
 		}
 	}
 }
