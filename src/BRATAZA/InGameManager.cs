@@ -160,7 +160,7 @@ namespace BRATAZA
 				|| strName == NetworkEvent.BLACKJACK_PAIRBETRESULTNOTI
 				|| strName == NetworkEvent.BLACKJACK_SELECTINSURANCENOTI
 				|| strName == NetworkEvent.BLACKJACK_SELECTINSURANCEANS
-				|| strName == NetworkEvent.BLACKJACK_BETTINGINFONOTI
+				|| strName == NetworkEvent.BLACKJACK_OPENDEALERCARD
 				|| strName == NetworkEvent.BLACKJACK_BETTINGINFOANS
 				|| strName == NetworkEvent.BLACKJACK_DEALCARDTOPLAYERNOTI
 				|| strName == NetworkEvent.BLACKJACK_DEALCARDTODEALERNOTI

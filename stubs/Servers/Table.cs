@@ -622,8 +622,8 @@ namespace Servers
 					h.Done = true;
 					break;
 				case DOUBLEDOWN:
+					// llBetMoney is the stake added (CDoubleDownAni piles it and takes it from the player).
 					h.More += h.Bet;
-					res.llBetMoney = h.Bet * 2;
 					res.llChangedMoney = -h.Bet;
 					h.Cards.Add(Draw());
 					dealt.Add(h);
