@@ -155,6 +155,8 @@ namespace Start
                     // A chip fades its own Image; the table's shop button colours its Image.
                     Prefab(controller.m_oGameUIPos, "chipPrefab", typeof(Image));
                     controller.m_oBackUI._shopButtonNoti.AddComponent<Image>();
+                    // The card art: the back and the 52 faces (blank sprites), as the insurance popups show the hand.
+                    controller.sprCard = Enumerable.Range(0, 53).Select(i => new Sprite()).ToArray();
                     Prefab(controller.m_oGameUIPos, "chipsMovePrefab", typeof(CChipsMove));
                     Prefab(controller.m_oGameUIPos, "chipsPilePrefab", typeof(SChips));
                     Prefab(controller, "roundLoadingPrefab", typeof(PopLoading_TounamentPrefab));

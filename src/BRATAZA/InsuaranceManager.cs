@@ -57,6 +57,17 @@ namespace BRATAZA
 				name = evenMoney ? "Pop_In_EvenMoneyInsuaranceMulti" : "Pop_In_InsuaranceMulti";
 			}
 			window = UIManager.ShowNotification(name, -1f, false, title, string.Empty, (UnityAction)null);
+
+			// The popup's countdown (its default time) starts with the offer; at zero it declines.
+			if (null != window)
+			{
+				PopInsuarancePrefab oSingle = window.GetComponentInChildren<PopInsuarancePrefab>();
+				PopInsuaranceMultiPrefab oMulti = window.GetComponentInChildren<PopInsuaranceMultiPrefab>();
+				PopEvenMoneyInsuaranceMultiPrefab oEvenMoney = window.GetComponentInChildren<PopEvenMoneyInsuaranceMultiPrefab>();
+				if (oSingle) oSingle.InitSlider();
+				if (oMulti) oMulti.InitSlider();
+				if (oEvenMoney) oEvenMoney.InitSlider();
+			}
 		}
 
 		public void CloseWindow()

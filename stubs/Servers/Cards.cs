@@ -1,5 +1,7 @@
 // Stand-in for the game's servers: blackjack cards — a shuffled 6-deck shoe and hand values as the client reads them.
+using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Servers
 {
@@ -24,6 +26,15 @@ namespace Servers
 				int t = shoe[i];
 				shoe[i] = shoe[j];
 				shoe[j] = t;
+			}
+			// BRATAZA_SHOE (card ids, comma-separated) puts those cards on top, in that order, for a hand one can replay.
+			string top = Environment.GetEnvironmentVariable("BRATAZA_SHOE");
+			if (!string.IsNullOrEmpty(top))
+			{
+				var first = top.Split(',').Select(int.Parse).ToList();
+				foreach (var c in first)
+					shoe.Remove(c);
+				shoe.InsertRange(0, first);
 			}
 			return shoe;
 		}
