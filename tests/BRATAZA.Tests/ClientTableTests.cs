@@ -61,4 +61,46 @@ public class ClientTableTests
 				Assert.Matches(line.EndsWith("WIN") ? @"\] 1,0[1-9][0-9],[0-9]{3}$" : @"\] 99[0-9],[0-9]{3}$", session.Expect(@"\[Text _moneyLabel\] "));
 		}
 	}
+
+	[Fact]
+	public void InsuranceOfferedAndTakenThenDoubleDownWins()
+	{
+		// The stand-in's shoe starts 10♠ (seat), A♠ (dealer), 6♥ (seat), 7♣ (dealer's hole card), 5◇ (the double's card).
+		ClientSession session;
+		System.Environment.SetEnvironmentVariable("BRATAZA_SHOE", "10,1,32,46,18");
+		try { session = new ClientSession(); }
+		finally { System.Environment.SetEnvironmentVariable("BRATAZA_SHOE", null); }
+		using (session)
+		{
+			LoginToHome(session);
+			session.Type("click HomeSceneController.OnClickJoinRoundTourney 100");
+			session.Expect(@"^\[Scene\] InGame");
+			session.Type("click InGameSceneController.OnClickSitDown 1");
+			session.Expect(@"\[Notification Pop_In_PlaceYourBet\]");
+			session.Type("click UIE_BetButton.OnClickChipBtn 5");
+			session.Type("click UIE_BetButton.OnClickDeal");
+			session.Expect(@"\[Card\] A♠ \(1\) m_oGameDealer/");
+			session.Expect(@"\[Text m_oText\] 16$");
+
+			// The dealer shows an ace: the insurance popup; taking it puts half the bet (5K shown) on the table.
+			session.Expect(@"\[Notification Pop_In_Insuarance\] ");
+			session.Type("wait 1");    // the popup starts (reads the offer) on the next frame
+			session.Type("click PopInsuarancePrefab.OnClickOK");
+			session.Expect(@"\[Text m_oMoneyText\] 5K");
+			session.Expect(@"In_Free_MyTurn");
+
+			// Double down on 16: one card (5◇ makes 21), the stake doubled (20K shown), the dealer stands on 18.
+			session.Type("click UIE_BetButton.OnClickDoubleDown");
+			session.Expect(@"\[Text m_oMoneyText\] 20K");
+			session.Expect(@"\[Card\] 5◇ \(18\) Player1/");
+			session.Expect(@"\[Card\] 7♣ \(46\) m_oGameDealer/");
+			session.Expect(@"\[Text m_oText\] WIN$");
+			session.Expect(@"CEndGameAni::OnALLStateEnd");
+
+			// +2,000,000 for the doubled win, -500,000 for the lost insurance: 1,015,000 shown in the lobby.
+			session.Type("click InGameSceneController.OnClickBack");
+			session.Expect(@"^\[Scene\] Home");
+			session.Expect(@"\[Text _moneyLabel\] 1,015,000$");
+		}
+	}
 }
