@@ -178,6 +178,11 @@ namespace Start
                 chip.gameObject.AddComponent<Image>();
                 chip.gameObject.AddComponent<Button>();
             }
+            // The table's bet-zone error balloons each hold their Text.
+            foreach (UIE_Table table in made.SelectMany(go => go.GetComponentsInChildren<UIE_Table>(true)))
+            {
+                foreach (GameObject zone in table.m_vMainZoneError.Concat(table.m_vPairZoneError)) Child(zone, "Text", typeof(Text));
+            }
             // Awake runs once every object of the scene is there, as when Unity loads a scene.
             foreach (GameObject go in made) go.SetActive(true);
         }

@@ -987,6 +987,13 @@ namespace BRATAZA
 			OnPacketGameResult_Noti(msg);
 		}
 
+		// A seat's avatar at the table asks for the player's profile (AvatarManager.ShowPopup_Profile).
+		public void OnPacket(IDar2Client session, CS.GetUserProfileInfo_Res msg)
+		{
+			AvatarManager.Instance.GetUserProfileInfo_Res = msg;
+			GameManager.SendNetworkEvent("GetUserProfileInfo_Res");
+		}
+
 		// CEndGameAni asks the ESS for the game counts after each game (TutorialManager.RequestGameCount).
 		public void OnPacket(IDar2Client session, CS.GetUserTutorialInfo_Res msg)
 		{
