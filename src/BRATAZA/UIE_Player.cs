@@ -454,6 +454,8 @@ namespace BRATAZA
             this.m_bSitDownFlag = false;
             StandUpClear();
 
+            // The seat's turn timer goes with its player (EndCall would look for the player's UI).
+            CancelEndCall();
             CoolTimeEnd();
         }
 
