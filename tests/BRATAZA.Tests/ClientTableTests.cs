@@ -16,10 +16,19 @@ public class ClientTableTests
 		session.Expect(@"^\[Scene\] Home");
 	}
 
+	static ClientSession WithShoe(string cards)
+	{
+		// The stand-in's shoe starts with these card ids (inherited by the servers' process).
+		System.Environment.SetEnvironmentVariable("BRATAZA_SHOE", cards);
+		try { return new ClientSession(); }
+		finally { System.Environment.SetEnvironmentVariable("BRATAZA_SHOE", null); }
+	}
+
 	[Fact]
 	public void HandFromBetToResultThenHomeShowsTheNewMoney()
 	{
-		using (var session = new ClientSession())
+		// 10♠ (seat), 9♠ (dealer), 2♠ (seat), 8♠ (dealer's hole card), 7♠ (the hit).
+		using (var session = WithShoe("10,9,2,8,7"))
 		{
 			LoginToHome(session);
 			session.Type("click HomeSceneController.OnClickJoinRoundTourney 100");
@@ -33,43 +42,34 @@ public class ClientTableTests
 			session.Type("click UIE_BetButton.OnClickDeal");
 
 			// Two cards each to the seat, the dealer's up card (the hole card stays down).
-			session.Expect(@"\[Card\] \S+ \(\d+\) Player1/");
-			session.Expect(@"\[Card\] \S+ \(\d+\) m_oGameDealer/");
-			session.Expect(@"\[Card\] \S+ \(\d+\) Player1/");
+			session.Expect(@"\[Card\] 10♠ \(10\) Player1/");
+			session.Expect(@"\[Card\] 9♠ \(9\) m_oGameDealer/");
+			session.Expect(@"\[Card\] 2♠ \(2\) Player1/");
+			session.Expect(@"\[Text m_oText\] 12$");
 
-			// Hit on the first turn, stand on the next; a blackjack, a bust or the dealer's blackjack ends it sooner.
-			const string turnOrResult = @"In_Free_MyTurn|\[Text m_oText\] (WIN|LOSE|PUSH)$";
-			string line = session.Expect(turnOrResult, 30);
-			if (line.Contains("MyTurn"))
-			{
-				session.Type("click UIE_BetButton.OnClickHit");
-				session.Expect(@"\[Card\] \S+ \(\d+\) Player1/");
-				line = session.Expect(turnOrResult, 30);
-				if (line.Contains("MyTurn"))
-				{
-					session.Type("click UIE_BetButton.OnClickStand");
-					line = session.Expect(turnOrResult, 30);
-				}
-			}
-			session.Expect(@"CEndGameAni::OnALLStateEnd", 20);
+			// Hit to 19, stand; the dealer turns 8♠ and stands on 17.
+			session.Expect(@"In_Free_MyTurn");
+			session.Type("click UIE_BetButton.OnClickHit");
+			session.Expect(@"\[Card\] 7♠ \(7\) Player1/");
+			session.Expect(@"In_Free_MyTurn");
+			session.Type("click UIE_BetButton.OnClickStand");
+			session.Expect(@"\[Card\] 8♠ \(8\) m_oGameDealer/");
+			session.Expect(@"\[Text m_oText\] WIN$");
+			session.Expect(@"CEndGameAni::OnALLStateEnd");
 
 			// Back home, the lobby shows the money of the login, then the money the table left.
 			session.Type("click InGameSceneController.OnClickBack");
 			session.Expect(@"^\[Scene\] Home");
-			Assert.Equal("[Text _moneyLabel] 1,000,000", session.Expect(@"\[Text _moneyLabel\] "));
-			if (!line.EndsWith("PUSH"))
-				Assert.Matches(line.EndsWith("WIN") ? @"\] 1,0[1-9][0-9],[0-9]{3}$" : @"\] 99[0-9],[0-9]{3}$", session.Expect(@"\[Text _moneyLabel\] "));
+			session.Expect(@"\[Text _moneyLabel\] 1,000,000$");
+			session.Expect(@"\[Text _moneyLabel\] 1,010,000$");
 		}
 	}
 
 	[Fact]
 	public void InsuranceOfferedAndTakenThenDoubleDownWins()
 	{
-		// The stand-in's shoe starts 10♠ (seat), A♠ (dealer), 6♥ (seat), 7♣ (dealer's hole card), 5◇ (the double's card).
-		ClientSession session;
-		System.Environment.SetEnvironmentVariable("BRATAZA_SHOE", "10,1,32,46,18");
-		try { session = new ClientSession(); }
-		finally { System.Environment.SetEnvironmentVariable("BRATAZA_SHOE", null); }
+		// 10♠ (seat), A♠ (dealer), 6♥ (seat), 7♣ (dealer's hole card), 5◇ (the double's card).
+		ClientSession session = WithShoe("10,1,32,46,18");
 		using (session)
 		{
 			LoginToHome(session);
