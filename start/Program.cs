@@ -155,6 +155,10 @@ namespace Start
                     // A chip fades its own Image; the table's shop button colours its Image.
                     Prefab(controller.m_oGameUIPos, "chipPrefab", typeof(Image));
                     controller.m_oBackUI._shopButtonNoti.AddComponent<Image>();
+                    // The split hands' chip places: per seat, per split hand, per bettor.
+                    CGameUIPos uiPos = controller.m_oGameUIPos;
+                    uiPos.splitChipSeat = Enumerable.Range(0, 3).Select(seat => new CGameUIPos.SplitChipSeat { splitChipHands = Enumerable.Range(0, 4).Select(hand => new CGameUIPos.SplitChipHand
+                        { splitChipPos = Enumerable.Range(0, ARRAY_SIZE).Select(order => Child(uiPos.gameObject, "splitChipPos" + seat + hand + order, null)).ToArray() }).ToList() }).ToList();
                     // The card art: the back and the 52 faces (blank sprites), as the insurance popups show the hand.
                     controller.sprCard = Enumerable.Range(0, 53).Select(i => new Sprite()).ToArray();
                     Prefab(controller.m_oGameUIPos, "chipsMovePrefab", typeof(CChipsMove));

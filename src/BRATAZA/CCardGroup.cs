@@ -45,8 +45,8 @@ namespace BRATAZA
 
 		public void ShowFront()
 		{
-			// No card art here: a card turning face up prints one line, so a person can follow the hand.
-			if (!m_bShow || m_bShowBack)
+			// No card art here: a card turning face up prints one line, so a person can follow the hand (id 0 shows the back).
+			if ((!m_bShow || m_bShowBack) && m_iCardId > 0)
 			{
 				SCardInfo oInfo = Define.GetCardInfo(m_iCardId);
 				Debug.Log("[Card] " + oInfo.gs_strNumber + oInfo.gs_strKind + " (" + m_iCardId + ") " + Owner());
