@@ -66,10 +66,11 @@ public class ClientTableTests
 	}
 
 	[Fact]
-	public void InsuranceOfferedAndTakenThenDoubleDownWins()
+	public void InsuranceOfferedAndTakenThenDoubleDownAndSplitWin()
 	{
-		// 10♠ (seat), A♠ (dealer), 6♥ (seat), 7♣ (dealer's hole card), 5◇ (the double's card).
-		ClientSession session = WithShoe("10,1,32,46,18");
+		// 10♠ (seat), A♠ (dealer), 6♥ (seat), 7♣ (dealer's hole card), 5◇ (the double's card);
+		// then 8♠ (seat), 9♠ (dealer), 8◇ (seat), 7♠ (hole card), 2♠ and 3♠ (the split hands), 10♣ (the dealer's bust).
+		ClientSession session = WithShoe("10,1,32,46,18,8,9,21,7,2,3,49");
 		using (session)
 		{
 			LoginToHome(session);
@@ -97,10 +98,28 @@ public class ClientTableTests
 			session.Expect(@"\[Text m_oText\] WIN$");
 			session.Expect(@"CEndGameAni::OnALLStateEnd");
 
-			// +2,000,000 for the doubled win, -500,000 for the lost insurance: 1,015,000 shown in the lobby.
+			// A pair of eights split into two hands of one bet each, a card to each; both stand and the dealer busts.
+			session.Expect(@"\[Notification Pop_In_PlaceYourBet\]  \| ");
+			session.Type("click UIE_BetButton.OnClickChipBtn 5");
+			session.Type("click UIE_BetButton.OnClickDeal");
+			session.Expect(@"\[Card\] 8◇ \(21\) Player1/m_vPlayerHands1/");
+			session.Expect(@"In_Free_MyTurn");
+			session.Type("click UIE_BetButton.OnClickSplit");
+			session.Expect(@"\[Card\] 8◇ \(21\) Player1/m_vPlayerHands2/");
+			session.Expect(@"\[Card\] 2♠ \(2\) Player1/m_vPlayerHands1/");
+			session.Expect(@"\[Card\] 3♠ \(3\) Player1/m_vPlayerHands2/");
+			session.Expect(@"In_Free_MyTurn");
+			session.Type("click UIE_BetButton.OnClickStand");
+			session.Expect(@"In_Free_MyTurn");
+			session.Type("click UIE_BetButton.OnClickStand");
+			session.Expect(@"\[Card\] 10♣ \(49\) m_oGameDealer/");
+			session.Expect(@"CEndGameAni::OnALLStateEnd");
+
+			// +2,000,000 for the doubled win, -500,000 for the lost insurance, +2,000,000 for the split hands:
+			// 1,035,000 shown in the lobby.
 			session.Type("click InGameSceneController.OnClickBack");
 			session.Expect(@"^\[Scene\] Home");
-			session.Expect(@"\[Text _moneyLabel\] 1,015,000$");
+			session.Expect(@"\[Text _moneyLabel\] 1,035,000$");
 		}
 	}
 }
