@@ -169,6 +169,15 @@ namespace Start
                     // The prefabs that the table's object pools and dialogs copy.
                     Prefab(controller.m_oGameUIPos, "cardPrefab", typeof(CCardGroup));
                     Prefab(controller.m_oGameUIPos, "chipPrefab", typeof(CSmallChip));
+                    // A chip fades its own Image; the table's shop button colours its Image.
+                    Prefab(controller.m_oGameUIPos, "chipPrefab", typeof(Image));
+                    controller.m_oBackUI._shopButtonNoti.AddComponent<Image>();
+                    // The split hands' chip places: per seat, per split hand, per bettor.
+                    CGameUIPos uiPos = controller.m_oGameUIPos;
+                    uiPos.splitChipSeat = Enumerable.Range(0, 3).Select(seat => new CGameUIPos.SplitChipSeat { splitChipHands = Enumerable.Range(0, 4).Select(hand => new CGameUIPos.SplitChipHand
+                        { splitChipPos = Enumerable.Range(0, ARRAY_SIZE).Select(order => Child(uiPos.gameObject, "splitChipPos" + seat + hand + order, null)).ToArray() }).ToList() }).ToList();
+                    // The card art: the back and the 52 faces (blank sprites), as the insurance popups show the hand.
+                    controller.sprCard = Enumerable.Range(0, 53).Select(i => new Sprite()).ToArray();
                     Prefab(controller.m_oGameUIPos, "chipsMovePrefab", typeof(CChipsMove));
                     Prefab(controller.m_oGameUIPos, "chipsPilePrefab", typeof(SChips));
                     Prefab(controller, "roundLoadingPrefab", typeof(PopLoading_TounamentPrefab));
@@ -189,6 +198,11 @@ namespace Start
             {
                 chip.gameObject.AddComponent<Image>();
                 chip.gameObject.AddComponent<Button>();
+            }
+            // The table's bet-zone error balloons each hold their Text.
+            foreach (UIE_Table table in made.SelectMany(go => go.GetComponentsInChildren<UIE_Table>(true)))
+            {
+                foreach (GameObject zone in table.m_vMainZoneError.Concat(table.m_vPairZoneError)) Child(zone, "Text", typeof(Text));
             }
             // Awake runs once every object of the scene is there, as when Unity loads a scene.
             foreach (GameObject go in made) go.SetActive(true);

@@ -7,13 +7,7 @@ public class ClientLobbyTests
 	static ClientSession GuestInLobby()
 	{
 		var session = new ClientSession();
-		session.Expect(@"\[Text _loadingText\] 7%");
-		session.Type("click TitleSceneController.OnClickGuestButton");
-		session.Expect(@"\[Notification PopPrivacy_Title\]");
-		session.Type("click PopPrivacyTitlePrefab._required");
-		session.Type("click PopPrivacyTitlePrefab.OnValueChangedForRequired");
-		session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
-		session.Expect(@"^\[Scene\] Home");
+		session.GuestLogin();
 		return session;
 	}
 
@@ -48,11 +42,11 @@ public class ClientLobbyTests
 			session.Expect(@"\[Text _lblProfileName\] Guest10000001");
 			session.Expect(@"\[Text _lblProfileTotalMoney\] [\d,]+$");
 
-			// The avatar is paid with game money; the profile shows the new balance.
+			// The avatar is paid with game money; the lobby shows the new balance.
 			session.Type("click AvatarManager.SelectAvatar 3");
 			session.Expect(@"\[UIElement PopProfile/BuyAvatarPopup\] shown");
 			session.Type("click PopProfilePrefab.OnClickBuyButton");
-			session.ExpectChange("_lblProfileTotalMoney", -1000);
+			session.ExpectChange("_moneyLabel", -1000);
 
 			// A guest has no friends list: connecting goes back to the title to sign in.
 			session.Type("click UIManager.ShowNotification PopFriends");

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
@@ -82,32 +83,40 @@ public sealed class ClientSession : IDisposable
 				return line;
 		}
 		throw new Xunit.Sdk.XunitException("no line matching /" + pattern + "/ in " + seconds + " s; the last lines:\n"
-			+ string.Join("\n", seen.GetRange(Math.Max(0, seen.Count - 40), Math.Min(40, seen.Count))));
+			+ string.Join("\n", seen.FindAll(l => !l.Contains("remainTime") && !l.Contains("LimitTime")).GetRange(0, 0).Concat(seen.FindAll(l => !l.Contains("remainTime") && !l.Contains("LimitTime"))).Reverse().Take(40).Reverse()));
 	}
 
-	/// <summary>Waits for a Text's number to stand at one it showed before plus delta (other changes, such as a
-	/// bonus paid after login, may come between), and returns it.</summary>
+	/// <summary>The lines read so far by Expect.</summary>
+	public IList<string> Seen { get { return seen; } }
+
+	public static long Number(string line)
+	{
+		return long.Parse(Regex.Match(line, @"-?[\d,]+$").Value.Replace(",", ""));
+	}
+
+	/// <summary>A guest login from the title to the lobby, consent given, until the lobby's balance settles (the
+	/// servers pay a new account's daily bonus at login, and the lobby shows it after the login's balance).</summary>
+	public void GuestLogin()
+	{
+		Expect(@"\[Text _loadingText\] 7%");
+		Type("click TitleSceneController.OnClickGuestButton");
+		Expect(@"\[Notification PopPrivacy_Title\]");
+		Type("wait 0.5");
+		Type("click PopPrivacyTitlePrefab._required");
+		Type("click PopPrivacyTitlePrefab.OnValueChangedForRequired");
+		Type("click PopPrivacyTitlePrefab.OnClickOkButton");
+		Expect(@"^\[Scene\] Home");
+		Expect(@"\[Text _moneyLabel\]");
+		Expect(@"\[Text _moneyLabel\]");
+	}
+
+	/// <summary>Waits for a Text's number to stand at the last one it showed plus delta, and returns it.</summary>
 	public long ExpectChange(string text, long delta, int seconds = 40)
 	{
 		string pattern = @"^\[Text " + text + @"\] -?[\d,]+$";
-		Func<string, long> value = l => long.Parse(Regex.Match(l, @"-?[\d,]+$").Value.Replace(",", ""));
-		var shown = new List<long>();
-		foreach (string line in seen)
-		{
-			if (!Regex.IsMatch(line, pattern))
-				continue;
-			long v = value(line);
-			if (shown.Contains(v - delta))
-				return v;
-			shown.Add(v);
-		}
-		while (true)
-		{
-			long v = value(Expect(pattern, seconds));
-			if (shown.Contains(v - delta))
-				return v;
-			shown.Add(v);
-		}
+		long target = Number(seen.FindLast(l => Regex.IsMatch(l, pattern))) + delta;
+		while (Number(Expect(pattern, seconds)) != target) { }
+		return target;
 	}
 
 	public void Dispose()

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -6,24 +7,12 @@ using Xunit;
 [Collection("client")]
 public class ClientShopTests
 {
-	static void Login(ClientSession session)
-	{
-		session.Expect(@"\[Text _loadingText\] 7%");
-		session.Type("click TitleSceneController.OnClickGuestButton");
-		session.Expect(@"\[Notification PopPrivacy_Title\]");
-		session.Type("click PopPrivacyTitlePrefab._required");
-		session.Type("click PopPrivacyTitlePrefab.OnValueChangedForRequired");
-		session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
-		session.Expect(@"^\[Scene\] Home");
-		session.Expect(@"\[Text _moneyLabel\]");
-	}
-
 	[Fact]
 	public void ShopTimeBonusIsCollectedAndPurchasesEndUnpaidWithASupportTicket()
 	{
 		using (var session = new ClientSession())
 		{
-			Login(session);
+			session.GuestLogin();
 			session.Type("click ShopManager.ShowPopup_Shop CHIPS");
 			session.Expect(@"\[Notification PopShop\]");
 			session.Expect(@"\[Text _remainBonusTime\] 00:00:00");
@@ -51,7 +40,7 @@ public class ClientShopTests
 	{
 		using (var session = new ClientSession())
 		{
-			Login(session);
+			session.GuestLogin();
 			// The items and gifts answers are decoded and kept: the ESS stays up for the wheel's balance below.
 			session.Type("click UIManager.ShowNotification PopInventory");
 			session.Expect(@"\[Text _lblIndicatorItemCnt\] 0");
@@ -64,9 +53,11 @@ public class ClientShopTests
 			Match result = Regex.Match(session.Expect(@"\[Text _txtWheelResult(ForNoLeague)?\]"), @"([\d,]+) X (\d)$");
 			long prize = long.Parse(result.Groups[1].Value.Replace(",", "")) * long.Parse(result.Groups[2].Value);
 			session.Expect(@"\[Text _txtCoinCount(ForNoLeague)?\] " + prize.ToString("#,##0") + "$");
+			// The wheel's prize is the daily bonus that the servers paid at login: the lobby's balance rose by it.
+			var money = session.Seen.Where(l => l.StartsWith("[Text _moneyLabel] ")).Select(ClientSession.Number).ToList();
+			Assert.Contains(money, m => money.Contains(m - prize));
 			session.Type("click PopDailyWheelPrefab.OnClickCollectButton");
-			// The lobby's balance rises by the prize (it may show it before the collect).
-			session.ExpectChange("_moneyLabel", prize);
+			session.Expect(@"\[Notification PopDailyWheel\] hidden");
 		}
 	}
 }

@@ -1,0 +1,113 @@
+using Xunit;
+
+// The table's jobs from the start against the servers' stand-in, as a person types them: join a free-bet
+// table, sit, bet, deal, play the hand to its result, leave, and the lobby shows the money the table left.
+[Collection("client")]
+public class ClientTableTests
+{
+	static ClientSession WithShoe(string cards)
+	{
+		// The stand-in's shoe starts with these card ids (inherited by the servers' process).
+		System.Environment.SetEnvironmentVariable("BRATAZA_SHOE", cards);
+		try { return new ClientSession(); }
+		finally { System.Environment.SetEnvironmentVariable("BRATAZA_SHOE", null); }
+	}
+
+	[Fact]
+	public void HandFromBetToResultThenHomeShowsTheNewMoney()
+	{
+		// 10♠ (seat), 9♠ (dealer), 2♠ (seat), 8♠ (dealer's hole card), 7♠ (the hit).
+		using (var session = WithShoe("10,9,2,8,7"))
+		{
+			session.GuestLogin();
+			session.Type("click HomeSceneController.OnClickJoinRoundTourney 100");
+			session.Expect(@"^\[Scene\] InGame");
+			// Channel 100's stakes, as the bet buttons know them (shown in 1/100).
+			session.Expect(@"\[Text _lblID\] 10K~1M");
+			session.Type("click InGameSceneController.OnClickSitDown 1");
+			session.Expect(@"\[Notification Pop_In_PlaceYourBet\]");
+			session.Type("click UIE_BetButton.OnClickChipBtn 5");
+			session.Expect(@"\[Text m_oMoneyText\] 10K");
+			session.Type("click UIE_BetButton.OnClickDeal");
+
+			// Two cards each to the seat, the dealer's up card (the hole card stays down).
+			session.Expect(@"\[Card\] 10♠ \(10\) Player1/");
+			session.Expect(@"\[Card\] 9♠ \(9\) m_oGameDealer/");
+			session.Expect(@"\[Card\] 2♠ \(2\) Player1/");
+			session.Expect(@"\[Text m_oText\] 12$");
+
+			// Hit to 19, stand; the dealer turns 8♠ and stands on 17.
+			session.Expect(@"In_Free_MyTurn");
+			session.Type("click UIE_BetButton.OnClickHit");
+			session.Expect(@"\[Card\] 7♠ \(7\) Player1/");
+			session.Expect(@"In_Free_MyTurn");
+			session.Type("click UIE_BetButton.OnClickStand");
+			session.Expect(@"\[Card\] 8♠ \(8\) m_oGameDealer/");
+			session.Expect(@"\[Text m_oText\] WIN$");
+			session.Expect(@"CEndGameAni::OnALLStateEnd");
+
+			// Back home, the lobby shows the money the table left: the 1,000,000 bet won (10,000 shown).
+			session.Type("click InGameSceneController.OnClickBack");
+			session.Expect(@"^\[Scene\] Home");
+			session.ExpectChange("_moneyLabel", 10000);
+		}
+	}
+
+	[Fact]
+	public void InsuranceOfferedAndTakenThenDoubleDownAndSplitWin()
+	{
+		// 10♠ (seat), A♠ (dealer), 6♥ (seat), 7♣ (dealer's hole card), 5◇ (the double's card);
+		// then 8♠ (seat), 9♠ (dealer), 8◇ (seat), 7♠ (hole card), 2♠ and 3♠ (the split hands), 10♣ (the dealer's bust).
+		ClientSession session = WithShoe("10,1,32,46,18,8,9,21,7,2,3,49");
+		using (session)
+		{
+			session.GuestLogin();
+			session.Type("click HomeSceneController.OnClickJoinRoundTourney 100");
+			session.Expect(@"^\[Scene\] InGame");
+			session.Type("click InGameSceneController.OnClickSitDown 1");
+			session.Expect(@"\[Notification Pop_In_PlaceYourBet\]");
+			session.Type("click UIE_BetButton.OnClickChipBtn 5");
+			session.Type("click UIE_BetButton.OnClickDeal");
+			session.Expect(@"\[Card\] A♠ \(1\) m_oGameDealer/");
+			session.Expect(@"\[Text m_oText\] 16$");
+
+			// The dealer shows an ace: the insurance popup; taking it puts half the bet (5K shown) on the table.
+			session.Expect(@"\[Notification Pop_In_Insuarance\] ");
+			session.Type("wait 1");    // the popup starts (reads the offer) on the next frame
+			session.Type("click PopInsuarancePrefab.OnClickOK");
+			session.Expect(@"\[Text m_oMoneyText\] 5K");
+			session.Expect(@"In_Free_MyTurn");
+
+			// Double down on 16: one card (5◇ makes 21), the stake doubled (20K shown), the dealer stands on 18.
+			session.Type("click UIE_BetButton.OnClickDoubleDown");
+			session.Expect(@"\[Text m_oMoneyText\] 20K");
+			session.Expect(@"\[Card\] 5◇ \(18\) Player1/");
+			session.Expect(@"\[Card\] 7♣ \(46\) m_oGameDealer/");
+			session.Expect(@"\[Text m_oText\] WIN$");
+			session.Expect(@"CEndGameAni::OnALLStateEnd");
+
+			// A pair of eights split into two hands of one bet each, a card to each; both stand and the dealer busts.
+			session.Expect(@"\[Notification Pop_In_PlaceYourBet\]  \| ");
+			session.Type("click UIE_BetButton.OnClickChipBtn 5");
+			session.Type("click UIE_BetButton.OnClickDeal");
+			session.Expect(@"\[Card\] 8◇ \(21\) Player1/m_vPlayerHands1/");
+			session.Expect(@"In_Free_MyTurn");
+			session.Type("click UIE_BetButton.OnClickSplit");
+			session.Expect(@"\[Card\] 8◇ \(21\) Player1/m_vPlayerHands2/");
+			session.Expect(@"\[Card\] 2♠ \(2\) Player1/m_vPlayerHands1/");
+			session.Expect(@"\[Card\] 3♠ \(3\) Player1/m_vPlayerHands2/");
+			session.Expect(@"In_Free_MyTurn");
+			session.Type("click UIE_BetButton.OnClickStand");
+			session.Expect(@"In_Free_MyTurn");
+			session.Type("click UIE_BetButton.OnClickStand");
+			session.Expect(@"\[Card\] 10♣ \(49\) m_oGameDealer/");
+			session.Expect(@"CEndGameAni::OnALLStateEnd");
+
+			// +2,000,000 for the doubled win, -500,000 for the lost insurance, +2,000,000 for the split hands:
+			// 35,000 more shown in the lobby.
+			session.Type("click InGameSceneController.OnClickBack");
+			session.Expect(@"^\[Scene\] Home");
+			session.ExpectChange("_moneyLabel", 35000);
+		}
+	}
+}
