@@ -19,8 +19,8 @@ namespace Servers
 	public partial class Table
 	{
 		// Rounds of a tournament table, and the rounds after which the lowest stack leaves.
-		public const int TourneyRounds = 5;
-		public static readonly int[] EliminationRounds = { 3, 5 };
+		public const int TourneyRounds = 2;
+		public static readonly int[] EliminationRounds = { 1, 2 };
 		const int RobotWaitSeconds = 3, AniOkWaitSeconds = 10;
 		// The money prize's pay code; a ticket prize is paid as the city's round ticket.
 		public const string MoneyPayCode = "CF3111000015";
