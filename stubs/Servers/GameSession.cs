@@ -184,6 +184,11 @@ namespace Servers
 		{
 			if (Table == null)
 				return;
+			if (req.nBettingButton == Table.SPECIALCHANGE)
+			{
+				Table.SpecialChange(Player, req);
+				return;
+			}
 			int err = Table.Act(Player, req.nKey, req.nBettingSeatId, req.nHandsId, req.nBettingButton);
 			if (err != 0)
 				Send(new BJ.BettingInfo_Ans { eResult = err, strPlayerId = Player.Id, nBettingSeatId = req.nBettingSeatId, nHandsId = req.nHandsId, strMainBettingPlayerId = Player.Id });

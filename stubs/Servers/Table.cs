@@ -580,6 +580,7 @@ namespace Servers
 			}
 			if (h.Cards.Count == 2 && !h.Split)
 				b.Add(SURRENDER);
+			TourneyButtons(h, b);
 			return b;
 		}
 

@@ -185,6 +185,55 @@ namespace Servers
 			Later(1, () => Act(h.Owner, k, h.Seat, h.Id, button));
 		}
 
+		// ---------------------------------------------------------------- special change
+
+		// The special change (Define.EBetType.BET_SPECIALCHANGE): once a tournament, a player swaps one of a two-card hand's cards for a new one.
+		public const int SPECIALCHANGE = 0x8c;
+		readonly HashSet<Player> specialUsed = new HashSet<Player>();
+
+		void TourneyButtons(Hand h, List<int> buttons)
+		{
+			if (IsTourney && h.Cards.Count == 2 && !h.Split && !specialUsed.Contains(h.Owner) && !robots.Contains(h.Owner))
+				buttons.Add(SPECIALCHANGE);
+		}
+
+		/// <summary>
+		/// The player's hand gives up the card that the request names (nChangeCardId) for a new one; the turn goes on.
+		/// </summary>
+		public void SpecialChange(Player p, BJ.BettingInfo_Req req)
+		{
+			var ans = new BJ.BettingInfo_Ans { strPlayerId = p.Id, nBettingSeatId = req.nBettingSeatId, nHandsId = req.nHandsId, strMainBettingPlayerId = p.Id, nChangeCardId = req.nChangeCardId };
+			var h = phase == Phase.Turns && turn >= 0 && turn < hands.Count ? hands[turn] : null;
+			int at = h == null ? -1 : h.Cards.FindIndex(c => c == req.nChangeCardId || (c - 1) % 52 == ((int)req.nChangeCardId - 1) % 52);
+			if (h == null || h.Owner != p || h.Seat != req.nBettingSeatId || h.Id != req.nHandsId || req.nKey != key)
+				ans.eResult = 2;
+			else if (!Buttons(h).Contains(SPECIALCHANGE) || at < 0)
+				ans.eResult = 3;
+			if (ans.eResult != 0)
+			{
+				p.Session.Send(ans);
+				return;
+			}
+			specialUsed.Add(p);
+			int old = h.Cards[at];
+			h.Cards.RemoveAt(at);
+			h.Cards.Add(Draw());
+			ans.lstResult.Add(new BJ._BettingResult { strPlayerId = p.Id, nSelectedButton = SPECIALCHANGE, llBetMoney = h.Bet });
+			Broadcast(ans);
+			Broadcast(new BJ.DealCardToPlayer_Noti
+			{
+				nSeatId = h.Seat, nHandsId = h.Id, lstHandRanking = Cards.Ranking(h.Cards, h.Split),
+				nCardId = (uint)h.Cards[h.Cards.Count - 1], nChangeCardId = (uint)old, nSelectedButton = SPECIALCHANGE,
+			});
+			if (Cards.Best(h.Cards) >= 21)
+			{
+				h.Done = true;
+				NextTurn();
+			}
+			else
+				AskAction(h);
+		}
+
 		// ---------------------------------------------------------------- end of a round
 
 		/// <summary>
