@@ -55,6 +55,11 @@ namespace Servers
 			Send(new AliveCheck_Res { tick = req.tick });
 		}
 
+		void On(Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.GetJackpotInfo_Req req)
+		{
+			Send(new Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.GetJackpotInfo_Res { seqKey = req.seqKey, errorCode = Account == null ? 1u : 0u, jackpotInfo = Jackpot.Info() });
+		}
+
 		/// <summary>
 		/// Every other answer: not before auth (errorCode 1); else what the account holds, set on the fields
 		/// found by name, and the channel lists for the channel requests.

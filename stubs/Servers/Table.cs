@@ -757,6 +757,7 @@ namespace Servers
 				result2.llCurTableDeposit = a.Money;
 			}
 			Broadcast(result2);
+			Jackpot.Feed(Channel, hands.Sum(h => h.Bet));
 			if (IsTourney)
 				TourneySettled(end);
 			Broadcast(end);

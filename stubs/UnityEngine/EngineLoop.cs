@@ -26,6 +26,12 @@ namespace UnityEngine
 			Engine.Broadcast("OnApplicationPause", paused);
 		}
 
+		// The host's stand-in for a prefab's root: a Find under it gives the prefab's children as blanks.
+		public static void MarkBlank(GameObject go)
+		{
+			go.blank = true;
+		}
+
 		internal static void RaiseSceneLoad(string sceneName)
 		{
 			SceneLoadRequested?.Invoke(sceneName);

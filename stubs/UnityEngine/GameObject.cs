@@ -16,8 +16,10 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelfValue = true;
 		internal bool dontDestroyOnLoad;
-		// A blank placeholder for missing art: it answers for the components and children that the art would hold.
-		internal bool blank;
+		// Made by the stand-in for a prefab's or scene's object (blank): a Find under it gives a blank child
+		// of that name, which gives the engine component that the code asks it for (found).
+		// A blank object itself (a prefab's or scene's object the art would fill) gives any component asked for.
+		internal bool blank, found;
 		readonly Transform transformValue;
 
 		public GameObject() : this("New Game Object")
@@ -71,7 +73,11 @@ namespace UnityEngine
 
 		public T GetComponent<T>()
 		{
-			return (T)(object)GetComponent(typeof(T));
+			Type type = typeof(T);
+			Component c = GetComponent(type);
+			if (c == null && (found && (type.Namespace ?? "").StartsWith("UnityEngine") || blank && !found) && !destroyed && !type.IsAbstract && typeof(Component).IsAssignableFrom(type))
+				c = AddComponent(type);
+			return (T)(object)c;
 		}
 
 		internal Component GetComponent(Type type)
@@ -79,8 +85,6 @@ namespace UnityEngine
 			foreach (Component c in components)
 				if (!c.destroyed && type.IsInstanceOfType(c))
 					return c;
-			if (blank && !type.IsAbstract && typeof(Component).IsAssignableFrom(type))
-				return AddComponent(type);
 			return null;
 		}
 
@@ -126,9 +130,9 @@ namespace UnityEngine
 		{
 			for (Transform t = transformValue; t != null; t = t.parentValue)
 			{
-				T c = t.gameObject.GetComponent<T>();
+				object c = t.gameObject.GetComponent(typeof(T));
 				if (c != null)
-					return c;
+					return (T)c;
 			}
 			return default(T);
 		}

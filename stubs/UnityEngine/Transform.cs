@@ -109,7 +109,8 @@ namespace UnityEngine
 			}
 		}
 
-		// A name is looked up among the direct children; "A/B" walks down the path.
+		// A name is looked up among the direct children; "A/B" walks down the path. Under a blank object a missing
+		// child is the prefab's: a blank one of that name is made.
 		public Transform Find(string n)
 		{
 			Transform current = this;
@@ -126,11 +127,9 @@ namespace UnityEngine
 				}
 				if (next == null && current.gameObject.blank)
 				{
-					// The missing art's child: a blank one.
-					GameObject go = new GameObject(part);
-					go.blank = true;
-					go.transform.Reparent(current, false);
-					next = go.transform;
+					GameObject child = new GameObject(part) { blank = true, found = true };
+					child.transform.Reparent(current, false);
+					next = child.transform;
 				}
 				if (next == null)
 					return null;

@@ -15,8 +15,9 @@ namespace UnityEngine.StandIn
 		{
 			GameObject go = new GameObject(source.name);
 			go.activeSelfValue = source.activeSelfValue;
-			go.blank = source.blank;
 			go.tag = source.tag;
+			go.blank = source.blank;
+			go.found = source.found;
 			RectTransform from = (RectTransform)source.transform, to = (RectTransform)go.transform;
 			to.localPosition = from.localPosition;
 			to.localRotation = from.localRotation;

@@ -110,8 +110,7 @@ namespace UnityEngine.StandIn
 
 		static GameObject Blank(MonoBehaviour owner, string name)
 		{
-			GameObject go = new GameObject(name);
-			go.blank = true;
+			GameObject go = new GameObject(name) { blank = true };
 			go.transform.Reparent(owner.transform, false);
 			return go;
 		}
