@@ -426,18 +426,6 @@ namespace BRATAZA
 			ESSClient.Send(req);
 		}
 
-		public void OnPacket(IDar2Client session, CS.GetJackpotInfo_Res msg)
-		{
-			InGameSceneController view = InGameManager.Instance._inGameSceneCtrl;
-			if (msg.errorCode == 0 && view != null && msg.jackpotInfo != null)
-				view.OnUpdateJackpotAmount(msg.jackpotInfo.jackPotSubInfoList.infoList);
-		}
-
-		public void OnPacket(IDar2Client session, CS.JackpotPrizeInfoList_noti msg)
-		{
-			Notify(NetworkEvent.BLACKJACK_JACKPOTNOTI, msg.jackpotPrizeInfoList);
-		}
-
 		#endregion
 
 		#region Game server: login, channel, table
@@ -1078,6 +1066,18 @@ namespace BRATAZA
 		{
 			InGameManager.Instance.PrizeInfoNoti = msg;
 			Notify(NetworkEvent.BLACKJACK_SPINANDGO_PRIZEINFONOTI, msg);
+		}
+
+		public void OnPacket(IDar2Client session, CS.GetJackpotInfo_Res msg)
+		{
+			InGameSceneController view = InGameManager.Instance._inGameSceneCtrl;
+			if (msg.errorCode == 0 && view != null && msg.jackpotInfo != null)
+				view.OnUpdateJackpotAmount(msg.jackpotInfo.jackPotSubInfoList.infoList);
+		}
+
+		public void OnPacket(IDar2Client session, CS.JackpotPrizeInfoList_noti msg)
+		{
+			Notify(NetworkEvent.BLACKJACK_JACKPOTNOTI, msg.jackpotPrizeInfoList);
 		}
 
 		#endregion

@@ -81,11 +81,16 @@ namespace Servers
 			GameId = gameId;
 			// Stakes grow with the channel code: 100 → 1,000 .. 100,000.
 			MinBet = Math.Max(100, channel % 1000 == 0 && channel >= 1000 ? channel : channel * 10);
-			if (IsTourney)
-				MinBet = TourneyMinBet(channel);
 			MaxBet = MinBet * 100;
 			MinPair = MinBet / 10;
 			MaxPair = MinBet * 10;
+			if (IsTourney)
+			{
+				MinBet = TourneyMinBet(channel);
+				MaxBet = MinBet * 100;
+				MinPair = MinBet / 10;
+				MaxPair = MinBet * 10;
+			}
 		}
 
 		public int Count { get { return players.Count; } }
