@@ -180,7 +180,7 @@ namespace Servers
 			return new SR._GamePlayerInfo
 			{
 				nSeatId = p.Seat, nGameCount = p.Games, strPlayerId = p.Id, strNickname = p.Account.Name,
-				bIsAlive = p.Seat != 0, bIsPlayer = p.Seat != 0, llTotalMoney = p.Account.Money, llPlayingMoney = p.Account.Money, nBettingGauge = (uint)Gauge(p),
+				bIsAlive = p.Seat != 0, bIsPlayer = p.Seat != 0, llTotalMoney = p.Account.Money, llPlayingMoney = p.Account.Money, nBettingGauge = 0,
 			};
 		}
 
@@ -630,7 +630,6 @@ namespace Servers
 					h.More += h.Bet;
 					res.llBetMoney = h.Bet * 2;
 					res.llChangedMoney = -h.Bet;
-					ans.nBettingGauge = DoublePay(h.Owner);
 					h.Cards.Add(Draw());
 					dealt.Add(h);
 					h.Done = true;
@@ -712,7 +711,6 @@ namespace Servers
 				else if (d > 21 || v > d) { change = bet; result = 1; }
 				else if (v < d) { change = -bet; result = 2; }
 				else { change = 0; result = 3; }
-				change = Bonus(h, change, bj && !h.EvenMoney);
 				// Insurance pays 2:1 when the dealer has blackjack, else it is lost.
 				if (h.Insurance > 0)
 					change += dealerBj ? h.Insurance * 2 : -h.Insurance;
@@ -765,7 +763,6 @@ namespace Servers
 			}
 			Broadcast(result2);
 			Jackpot.Feed(Channel, hands.Sum(h => h.Bet));
-			DoublePayRoundOver();
 			if (IsTourney)
 				TourneySettled(end);
 			Broadcast(end);
