@@ -89,6 +89,13 @@ namespace Servers
 			MaxBet = MinBet * 100;
 			MinPair = MinBet / 10;
 			MaxPair = MinBet * 10;
+			if (IsTourney)
+			{
+				MinBet = TourneyMinBet(channel);
+				MaxBet = MinBet * 100;
+				MinPair = MinBet / 10;
+				MaxPair = MinBet * 10;
+			}
 		}
 
 		const uint HiddenCard = 1;
@@ -590,6 +597,7 @@ namespace Servers
 			}
 			if (h.Cards.Count == 2 && !h.Split)
 				b.Add(SURRENDER);
+			TourneyButtons(h, b);
 			return b;
 		}
 
@@ -766,6 +774,7 @@ namespace Servers
 				result2.llCurTableDeposit = a.Money;
 			}
 			Broadcast(result2);
+			Jackpot.Feed(Channel, hands.Sum(h => h.Bet));
 			if (IsTourney)
 				TourneySettled(end);
 			Broadcast(end);

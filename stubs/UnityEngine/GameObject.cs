@@ -16,8 +16,10 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelfValue = true;
 		internal bool dontDestroyOnLoad;
-		// A blank placeholder for missing art: it answers for the components and children that the art would hold.
-		internal bool blank;
+		// Made by the stand-in for a prefab's or scene's object (blank): a Find under it gives a blank child
+		// of that name, which gives the engine component that the code asks it for (found).
+		// A blank object itself (a prefab's or scene's object the art would fill) gives any component asked for.
+		internal bool blank, found;
 		readonly Transform transformValue;
 
 		public GameObject() : this("New Game Object")
@@ -73,7 +75,7 @@ namespace UnityEngine
 		{
 			Type type = typeof(T);
 			Component c = GetComponent(type);
-			if (c == null && blank && !destroyed && !type.IsAbstract && typeof(Component).IsAssignableFrom(type))
+			if (c == null && (found && (type.Namespace ?? "").StartsWith("UnityEngine") || blank && !found) && !destroyed && !type.IsAbstract && typeof(Component).IsAssignableFrom(type))
 				c = AddComponent(type);
 			return (T)(object)c;
 		}
