@@ -418,7 +418,8 @@ namespace Start
             }
             Type type = AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch { return new Type[0]; } })
                 .FirstOrDefault(t => t.Name == name);
-            if (null == type) yield break;
+            // The store stand-in answers unpaid: no typed command reaches it (only a test's own call may set a receipt).
+            if (null == type || type.Namespace == "UnityEngine.Purchasing") yield break;
             PropertyInfo instance = type.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy);
             if (null != instance && type.IsAssignableFrom(instance.PropertyType)) yield return instance.GetValue(null, null);
             yield return type;

@@ -82,8 +82,8 @@ public sealed class ClientSession : IDisposable
 			if (regex.IsMatch(line))
 				return line;
 		}
-		throw new Xunit.Sdk.XunitException("no line matching /" + pattern + "/ in " + seconds + " s; the last lines:\n"
-			+ string.Join("\n", seen.FindAll(l => !l.Contains("remainTime") && !l.Contains("LimitTime")).GetRange(0, 0).Concat(seen.FindAll(l => !l.Contains("remainTime") && !l.Contains("LimitTime"))).Reverse().Take(40).Reverse()));
+		throw new Xunit.Sdk.XunitException("no line matching /" + pattern + "/ in " + seconds + " s; the last lines, countdowns left out:\n"
+			+ string.Join("\n", seen.Where(l => !l.Contains("remainTime") && !l.Contains("LimitTime")).Reverse().Take(40).Reverse()));
 	}
 
 	/// <summary>The lines read so far by Expect.</summary>

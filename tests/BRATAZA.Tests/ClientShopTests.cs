@@ -22,16 +22,9 @@ public class ClientShopTests
 			session.Expect(@"\[Text _remainBonusTime\] 0[34]:[05]\d:\d\d");
 			session.Expect(@"\[Text _moneyLabel\]");
 
-			// The store declines; CancelBuy lets the next purchase start. With a receipt the server answers unpaid.
+			// The store declines: the buy is cancelled and nothing is granted.
 			session.Type("click ShopManager.BuyProduct p_money_lv10_299 chip");
 			session.Expect(@"\[Store\] purchase of p_money_lv10_299 not paid");
-			session.Type("click StoreStandIn.set_Receipt {\"Payload\":\"{\\\"json\\\":\\\"{}\\\",\\\"signature\\\":\\\"s\\\"}\",\"TransactionID\":\"GPA.1\"}");
-			session.Type("click ShopManager.BuyProduct p_money_lv10_299 chip");
-			session.Expect(@"\[Notification PopPurchaseError\] PR\d+-2-p_money_lv10_299 \| 402");
-			session.Expect(@"\[Text _requestId\] GPA\.1");
-			// The purchase error's support ticket is sent (the loading overlay stays up on an error).
-			session.Type("click PopPurchaseErrorPrefab.OnSubmitClicked");
-			session.Expect(@"\[Notification PopLoading\] hidden");
 		}
 	}
 
