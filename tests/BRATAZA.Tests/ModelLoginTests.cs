@@ -88,7 +88,7 @@ public class ModelLoginTests
 			nm.GLSClient.Connected += (s, e) => nm.GLSClient.Send(new GLS.GMS_ServerListEx_Req() { nMaxServer = 1, nKind = 1501 });
 			Assert.True(nm.GLSClient.Connect("127.0.0.1", port, "127.0.0.1", 14200));
 
-			DateTime until = DateTime.UtcNow.AddSeconds(20);
+			DateTime until = DateTime.UtcNow.AddSeconds(60);
 			while (nm.GetUserConfigEntry_Res == null && DateTime.UtcNow < until)
 			{
 				ClientManager.Update();

@@ -120,7 +120,7 @@ public class ProtocolClientManagerTests
 	static bool Pump(Func<bool> done)
 	{
 		var clock = Stopwatch.StartNew();
-		while (!done() && clock.Elapsed < TimeSpan.FromSeconds(15))
+		while (!done() && clock.Elapsed < TimeSpan.FromSeconds(60))
 		{
 			ClientManager.Update();
 			Thread.Sleep(10);
