@@ -55,13 +55,7 @@ public class ClientTitleTests
 	{
 		using (var session = new ClientSession())
 		{
-			session.Expect(@"\[Text _loadingText\] 7%");
-			session.Type("click TitleSceneController.OnClickGuestButton");
-			session.Expect(@"\[Notification PopPrivacy_Title\]");
-			session.Type("wait 0.5");
-			session.Type("click PopPrivacyTitlePrefab._required true");
-			session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
-			session.Expect(@"^\[Scene\] Home");
+			session.GuestLogin();
 
 			// The lobby's policy button shows the stored consent; clearing the required one offers withdrawal.
 			session.Type("click UIManager.ShowNotification PopSetting");

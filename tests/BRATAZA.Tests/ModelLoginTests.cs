@@ -67,10 +67,7 @@ public class ModelLoginTests
 	[Fact]
 	public void LoginChainReachesUserConfig()
 	{
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
+		int port = ClientSession.FreePort();
 
 		WebSocketServer server = new WebSocketServer(IPAddress.Loopback, port, true);
 		server.SslConfiguration.ServerCertificate = ProtocolSelfSignedCertificate.Create("127.0.0.1");

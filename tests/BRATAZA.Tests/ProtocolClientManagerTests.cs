@@ -89,10 +89,7 @@ public class ProtocolClientManagerTests
 
 	static void Run(int kind, Action<IDar2Client, Handler, Func<string>> body)
 	{
-		var free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		int port = ((IPEndPoint)free.LocalEndpoint).Port;
-		free.Stop();
+		int port = ClientSession.FreePort();
 
 		var server = new WebSocketServer(IPAddress.Loopback, port, true);
 		server.SslConfiguration.ServerCertificate = ProtocolSelfSignedCertificate.Create("127.0.0.1");
