@@ -53,7 +53,7 @@ namespace BRATAZA
             if (null == GameManager.Instance.prevGameUserAssetInfo_Res)
             {
                 GameManager.Instance.prevGameUserAssetInfo_Res = GameManager.Instance.GetGameUserAssetInfo_Res;
-                GameManager.Instance.ShowLeagueStatus();
+                StartCoroutine(AfterLeaderBoard(GameManager.Instance.ShowLeagueStatus));
             }
             else
             {
@@ -67,7 +67,20 @@ namespace BRATAZA
             GameManager.Instance.GetGameUserAssetInfo(0);
             float start = Time.realtimeSinceStartup;
             yield return new WaitUntil(() => before != GameManager.Instance.GetGameUserAssetInfo_Res || Time.realtimeSinceStartup - start > 10f);
-            GameManager.Instance.GameResultProcess();
+            yield return AfterLeaderBoard(GameManager.Instance.GameResultProcess);
+        }
+
+        /// <summary>
+        /// The league shows the player's ranking and prizes from the leaderboard: asked for, and
+        /// shown once it answers.
+        /// </summary>
+        private IEnumerator AfterLeaderBoard(Action showLeague)
+        {
+            var before = Top100Manager.Instance.GetLeaderBoardRankingInfo_Res;
+            Top100Manager.Instance.GetLeaderBoardRankingInfo();
+            float start = Time.realtimeSinceStartup;
+            yield return new WaitUntil(() => before != Top100Manager.Instance.GetLeaderBoardRankingInfo_Res || Time.realtimeSinceStartup - start > 10f);
+            showLeague();
         }
 
         void OnDestroy()

@@ -1,4 +1,5 @@
 using QuickEngine.Common;
+using Telsavex.Quatano.Odin.UserManager;
 using Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.LeaderBoard;
 
 namespace BRATAZA
@@ -11,7 +12,19 @@ namespace BRATAZA
 		public GetLeaderBoardRankingInfo_Res GetLeaderBoardRankingInfo_Res = null;
 
 		/// <summary>
-		/// The answer is kept in GetLeaderBoardRankingInfo_Res; the league reads its last ranking.
+		/// Asks for the player's league ranking and its top 100.
+		/// </summary>
+		public void GetLeaderBoardRankingInfo()
+		{
+			GetLeaderBoardRankingInfo_Req req = new GetLeaderBoardRankingInfo_Req();
+			req.userKey = new UserKey() { uid = GameManager.Instance.Auth_Res.uid };
+			req.getCnt = 100;
+			NetworkManager.Instance.ESSClient.Send(req);
+		}
+
+		/// <summary>
+		/// The answer is kept in GetLeaderBoardRankingInfo_Res, where the league reads its ranking and
+		/// prizes; the lobby that asked shows the league once it is there (HomeSceneController).
 		/// </summary>
 		public void OnGetLeaderBoardRankingInfo_Res()
 		{

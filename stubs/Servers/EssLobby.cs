@@ -80,6 +80,46 @@ namespace Servers
 			}
 		}
 
+		// What the top five places of a league's ranking pay (in hundredths, as money is kept).
+		static readonly long[] leaguePrizes = { 500000000, 300000000, 200000000, 100000000, 50000000 };
+
+		/// <summary>
+		/// The player's league ranked by money among the accounts held here in that league: the player's place, also
+		/// as the ranking of the period (a UTC day; none ends while this stand-in runs, so no league prize has been
+		/// paid), and the asked part of the ranking (all of it when getCnt is 0) with what each place pays.
+		/// </summary>
+		void On(CS.LeaderBoard.GetLeaderBoardRankingInfo_Req req)
+		{
+			Answer(req, ans =>
+			{
+				if (Account == null)
+					return;
+				int league = Record(Account).CoinRank;
+				var ranked = new List<Account>();
+				foreach (var kv in records)
+				{
+					var a = Store.Find(kv.Key);
+					if (a != null && kv.Value.CoinRank == league)
+						ranked.Add(a);
+				}
+				ranked.Sort((x, y) => x.Money != y.Money ? y.Money.CompareTo(x.Money) : x.Uid.CompareTo(y.Uid));
+				var info = ((CS.LeaderBoard.GetLeaderBoardRankingInfo_Res)ans).rankerInfo;
+				info.score = Account.Money;
+				info.totUserCnt = ranked.Count;
+				info.myRank = ranked.IndexOf(Account) + 1;
+				info.lastRankingList.Add(new Telsavex.Quatano.CALVOBEX.CasinoStar.LeaderBoard.LastRankingInfo { period = long.Parse(DateTime.UtcNow.ToString("yyyyMMdd")), lastRanking = (int)info.myRank });
+				for (int i = Math.Max(0, req.startRankIndex); i < ranked.Count && (req.getCnt <= 0 || i < req.startRankIndex + req.getCnt); i++)
+				{
+					var a = ranked[i];
+					info.userRankList.infoList.Add(new Telsavex.Quatano.CALVOBEX.CasinoStar.LeaderBoard.RankerInfo
+					{
+						uid = a.Uid, score = a.Money, ranking = i + 1, reward = i < leaguePrizes.Length ? leaguePrizes[i] : 0,
+						level = a.Level, fbId = a.Fbid, userName = a.Name,
+					});
+				}
+			});
+		}
+
 		void On(CS.GetUserProfileInfo_Req req)
 		{
 			var target = Store.Find(req.targetUserKey.uid);

@@ -16,9 +16,10 @@ public class ClientLobbyTests
 	{
 		using (var session = GuestInLobby())
 		{
-			// A first league: the welcome popup with the player's name.
+			// A first league: the welcome popup with the player's name, and the prize of the only place ranked.
 			session.Expect(@"\[Notification PopLeague_First\]");
 			session.Expect(@"\[Text Text_Name\] Guest\d+");
+			session.Expect(@"\[Text Text_Prize\] 5,000,000");
 
 			// No ad loads: the tap is refused and no reward popup opens.
 			session.Type("click DailyAd.OnClickWatchAdButton");

@@ -50,6 +50,8 @@ public class ClientTableTests
 			session.Type("click InGameSceneController.OnClickBack");
 			session.Expect(@"^\[Scene\] Home");
 			session.ExpectChange("_moneyLabel", 10000);
+			// The league popup's ranking, from the leaderboard: the only account of the league is first.
+			session.Expect(@"\[Text Text_Last_League_Rank\] 1st");
 		}
 	}
 
