@@ -118,6 +118,14 @@ namespace Start
             return true;
         }
 
+        // Lists that their prefab holds with another count, of parts whose children the code finds (blank, as a
+        // prefab's root): the retention popups' five daily steps and the time attack's five slots.
+        static readonly Dictionary<string, int> listParts = new Dictionary<string, int>
+        {
+            { "PopPromotionRetentionAPrefab._listItem", 5 },
+            { "PopPromotionRetentionCPrefab._listItem", 5 },
+        };
+
         #region Scenes
 
         /// <summary>
@@ -264,10 +272,13 @@ namespace Start
                     ICollection current = f.GetValue(component) as ICollection;
                     if (null != current && 0 < current.Count) continue;
 
-                    Array items = Array.CreateInstance(et, ARRAY_SIZE);
-                    for (int i = 0; i < ARRAY_SIZE; ++i)
+                    int size;
+                    bool parts = listParts.TryGetValue(t.Name + "." + f.Name, out size);
+                    Array items = Array.CreateInstance(et, parts ? size : ARRAY_SIZE);
+                    for (int i = 0; i < items.Length; ++i)
                     {
                         GameObject go = new GameObject(f.Name + i);
+                        if (parts) EngineLoop.MarkBlank(go);
                         go.transform.SetParent(component.transform);
                         items.SetValue(et == typeof(GameObject) ? (object)go : typeof(Transform).IsAssignableFrom(et) ? go.transform : go.AddComponent(et), i);
                     }

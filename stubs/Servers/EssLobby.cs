@@ -198,7 +198,7 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// The prize of a completed special mission, paid once.
+		/// The prize of a completed special mission, paid once (twice the prize while RETENTION_B runs).
 		/// </summary>
 		void On(Mission.AcceptMissionPrizeInfo_req req)
 		{
@@ -211,9 +211,9 @@ namespace Servers
 			else
 			{
 				r.SpecialRewarded = true;
-				Account.Money += SpecialMissionPrize;
 				ans.rewardItemId = "money";
-				ans.rewardItemCount = SpecialMissionPrize;
+				ans.rewardItemCount = SpecialMissionPrize * Retention.MissionRewardRate(Account);
+				Account.Money += ans.rewardItemCount;
 			}
 			if (r != null)
 				ans.missionInfo = SpecialInfo(r);

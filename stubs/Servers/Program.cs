@@ -26,6 +26,8 @@ namespace Servers
 		public string Mode = "";
 		// What checkCountryCode answers; empty means unknown, which the client treats as a GDPR country.
 		public string Country = "";
+		// "on": every account is offered the retention promotions (RETENTION_A/B and the time attacks, Retention.cs).
+		public string Retention = "";
 
 		public static Settings Current = new Settings();
 
@@ -36,6 +38,7 @@ namespace Servers
 			s.WssPort = int.Parse(Get(args, "wss-port", "BRATAZA_WSS_PORT", "8443"));
 			s.Mode = Get(args, "mode", "BRATAZA_SERVER_MODE", "");
 			s.Country = Get(args, "country", "BRATAZA_COUNTRY", "");
+			s.Retention = Get(args, "retention", "BRATAZA_RETENTION", "");
 			return s;
 		}
 

@@ -72,6 +72,7 @@ namespace Servers
 			int packageLeft = Remain(a.Created.AddDays(PackageOfferDays));
 			if (packageLeft > 0)
 				list.Add(new CS.PromotionInfo { key = "PACKAGE", val1 = packageLeft, val2 = 0, bonusMoney = 0, strVal = "Limited\\Package" });
+			list.AddRange(Retention.Promotions(a));
 			if (s.DailyBonusDay < DateTime.UtcNow.Date)
 			{
 				s.DailyBonusDay = DateTime.UtcNow.Date;

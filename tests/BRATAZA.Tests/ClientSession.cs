@@ -18,7 +18,7 @@ public sealed class ClientSession : IDisposable
 	readonly List<string> seen = new List<string>();
 	readonly string prefs = Path.GetTempFileName();
 
-	public ClientSession(string serverMode = "", string country = "")
+	public ClientSession(string serverMode = "", string country = "", string retention = "")
 	{
 		string bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
 		string config = new DirectoryInfo(bin).Parent.Name;
@@ -28,7 +28,7 @@ public sealed class ClientSession : IDisposable
 		int http = FreePort(), wss = FreePort();
 		var ready = new BlockingCollection<string>();
 		servers = Launch(Path.Combine(root, "stubs/Servers/bin", config, "net48/Servers.exe"),
-			"--http-port=" + http + " --wss-port=" + wss + " --mode=" + serverMode + " --country=" + country, null, ready);
+			"--http-port=" + http + " --wss-port=" + wss + " --mode=" + serverMode + " --country=" + country + " --retention=" + retention, null, ready);
 		string line;
 		while (ready.TryTake(out line, 30000) && !line.StartsWith("servers:")) { output.Add(line); }
 		client = Launch(Path.Combine(root, "start/bin", config, "net48/Start.exe"), "", "http://127.0.0.1:" + http, output);

@@ -3,14 +3,14 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 // The lobby's economy jobs run from the start against the servers' stand-in: the shop, its time bonus and the
-// collect, a store purchase answered unpaid, the daily wheel and the inventory.
+// collect, a store purchase answered unpaid, the promotion popups, the daily wheel and the inventory.
 [Collection("client")]
 public class ClientShopTests
 {
 	[Fact]
 	public void ShopTimeBonusIsCollectedAndPurchasesEndUnpaidWithASupportTicket()
 	{
-		using (var session = new ClientSession())
+		using (var session = new ClientSession(retention: "on"))
 		{
 			session.GuestLogin();
 			session.Type("click ShopManager.ShowPopup_Shop CHIPS");
@@ -25,6 +25,19 @@ public class ClientShopTests
 			// The store declines: the buy is cancelled and nothing is granted.
 			session.Type("click ShopManager.BuyProduct p_money_lv10_299 chip");
 			session.Expect(@"\[Store\] purchase of p_money_lv10_299 not paid");
+
+			// The promotion package popup: its titles split as the language source holds them, then its two packages.
+			session.Type("click UIManager.ShowNotification PopPromotionPackage");
+			session.Expect(@"\[Text _packageTitleRight_1\] 775_1");
+			session.Expect(@"\[Text Text \(2\)\] \$14\.99");
+
+			// The retention offers, on by the servers' setting: the five daily steps, and the time attack's first slot paid at once.
+			session.Type("click UIManager.ShowNotification PopPromotionRetentionA");
+			session.Expect(@"\[Text Text_Prize\] 1M");
+			session.Type("click UIManager.ShowNotification PopPromotionRetentionC");
+			session.Expect(@"\[Text Time\] 00:10:00");
+			session.Type("click PopPromotionRetentionCPrefab.OnCollectClicked");
+			session.Expect(@"\[Text _money\] 10,000");
 		}
 	}
 
