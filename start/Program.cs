@@ -310,6 +310,8 @@ namespace Start
                 }
             }
             FillAll(go);
+            // The ad reward's clams are its buttons.
+            if (typeof(PopAdRewardPrefab) == type) foreach (Animator clam in go.GetComponentsInChildren<Animator>(true)) clam.gameObject.AddComponent<Button>();
             roots.Add(go);
             return go;
         }

@@ -7,7 +7,7 @@ namespace BRATAZA
 {
 	/// <summary>
 	/// Facebook sign-in and sign-out. The callback gets whether the player is signed in, and the
-	/// access token when so.
+	/// access token when so; a sign-in also fills the friends list.
 	/// </summary>
 	public class BRATAZAAuth : Singleton<BRATAZAAuth>
 	{
@@ -17,6 +17,7 @@ namespace BRATAZA
 		{
 			if (FB.IsLoggedIn && null != AccessToken.CurrentAccessToken)
 			{
+				LoadFriends();
 				callback(true, AccessToken.CurrentAccessToken.TokenString);
 				return;
 			}
@@ -24,7 +25,31 @@ namespace BRATAZA
 			FB.LogInWithReadPermissions(READ_PERMISSIONS, result =>
 			{
 				bool signedIn = null != result && string.IsNullOrEmpty(result.Error) && false == result.Cancelled && FB.IsLoggedIn && null != AccessToken.CurrentAccessToken;
+				if (signedIn)
+				{
+					LoadFriends();
+				}
 				callback(signedIn, signedIn ? AccessToken.CurrentAccessToken.TokenString : (null != result ? result.Error : string.Empty));
+			});
+		}
+
+		/// <summary>
+		/// The signed-in player's friends (the Graph API's me/friends: {"data": [{"id": ...}]}).
+		/// </summary>
+		private void LoadFriends()
+		{
+			FB.API("/me/friends", HttpMethod.GET, result =>
+			{
+				FriendManager.Instance.facebookFriendList.Clear();
+				object data;
+				if (null == result || false == string.IsNullOrEmpty(result.Error) || false == result.ResultDictionary.TryGetValue("data", out data))
+				{
+					return;
+				}
+				foreach (object friend in (List<object>)data)
+				{
+					FriendManager.Instance.facebookFriendList.Add((string)((Dictionary<string, object>)friend)["id"]);
+				}
 			});
 		}
 

@@ -37,6 +37,10 @@ namespace BRATAZA
             GameManager.Instance.LoadSceneController();
             // The lobby's ad panel reads the ad info when it starts.
             NetworkManager.Instance.GetAdInfo();
+            if (ELoginCode.Facebook == SocialManager.Instance.loginCode)
+            {
+                NetworkManager.Instance.GetFanPageLikeInfo();
+            }
         }
 
         /// <summary>

@@ -428,9 +428,36 @@ namespace BRATAZA
 			AdsManager.Instance.UpdateAdInfo(msg.adInfo);
 		}
 
+		/// <summary>
+		/// The fan page's like bonus: a Facebook player asks on entering the lobby, and an answer that
+		/// pays it opens the like bonus popup.
+		/// </summary>
+		public void GetFanPageLikeInfo()
+		{
+			CS.GetFanPageLikeInfo_Req req = new CS.GetFanPageLikeInfo_Req();
+			req.seqKey = DefineSeqKey.SEQKEY_GET_FANPAGE_LIKE_INFO_FOR_ENTER_CASINOSTAR;
+			req.userKey = MyUserKey();
+			ESSClient.Send(req);
+		}
+
+		public void OnPacket(IDar2Client session, CS.GetFanPageLikeInfo_Res msg)
+		{
+			if (0 == msg.errorCode && false == msg.isAlreadyFanPageLikeUser && 0 < msg.bonusMoney)
+			{
+				UIManager.ShowNotification("PopFBLikeBonus");
+			}
+		}
+
 		public void OnPacket(IDar2Client session, CS.AchieveAdVideo_Res msg)
 		{
+			if (msg.errorCode != 0)
+			{
+				UIManager.ShowNotification("PopError_OneBtn", -1f, false, string.Empty, I2.Loc.LocalizationManager.GetTranslation("158"), (UnityEngine.Events.UnityAction)null);
+				return;
+			}
 			AdsManager.Instance.UpdateAdInfo(msg.adInfo);
+			// The reward is paid into the balance, which the lobby reads again.
+			GameManager.Instance.GetGameUserAssetInfo(0);
 		}
 
 		public void OnPacket(IDar2Client session, CS.TodayMission.GetMission_Res msg)

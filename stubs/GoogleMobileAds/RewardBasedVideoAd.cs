@@ -1,5 +1,7 @@
-// Stand-in for the Google Mobile Ads SDK (GoogleMobileAds.Api): no ad ever loads; a load request fails on the next frame.
+// Stand-in for the Google Mobile Ads SDK (GoogleMobileAds.Api): a load request loads a rewarded video on the next frame; Show
+// plays it as watched to its end: the application pauses, then on the next frame the reward, the close and the resume.
 using System;
+using UnityEngine;
 using UnityEngine.StandIn;
 
 namespace GoogleMobileAds.Api
@@ -28,24 +30,37 @@ namespace GoogleMobileAds.Api
 	{
 		public static RewardBasedVideoAd Instance { get; } = new RewardBasedVideoAd();
 
-		// No ad is ever shown, so none is watched or closed.
-		public event EventHandler<Reward> OnAdRewarded { add { } remove { } }
-		public event EventHandler<EventArgs> OnAdClosed { add { } remove { } }
-		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+		public event EventHandler<Reward> OnAdRewarded;
+		public event EventHandler<EventArgs> OnAdClosed;
+		// Every load fills, so none fails.
+		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad { add { } remove { } }
+
+		bool loaded;
 
 		public bool IsLoaded()
 		{
-			return false;
+			return loaded;
 		}
 
 		public void LoadAd(AdRequest request, string adUnitId)
 		{
-			Engine.NextFrame(() => OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = "No fill" }));
+			Engine.NextFrame(() => loaded = true);
 		}
 
-		// Nothing is loaded, so nothing is shown.
+		// A loaded video is used up by showing it.
 		public void Show()
 		{
+			if (!loaded)
+				return;
+			loaded = false;
+			Debug.Log("RewardBasedVideoAd.Show: the video plays to its end");
+			EngineLoop.BroadcastApplicationPause(true);
+			Engine.NextFrame(() =>
+			{
+				OnAdRewarded?.Invoke(this, new Reward());
+				OnAdClosed?.Invoke(this, EventArgs.Empty);
+				EngineLoop.BroadcastApplicationPause(false);
+			});
 		}
 	}
 }

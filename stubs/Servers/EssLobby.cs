@@ -20,9 +20,12 @@ namespace Servers
 		public int TodayMission;
 		public int AttendedDay;
 		public bool SpecialRewarded;
-		public int AdViews;
-		public bool AdReward;
+		// The day's ad rewards, one per index (the reward popup's clams), and the indexes paid today.
+		public long[] AdRewards;
+		public List<int> AdPaid = new List<int>();
 		public List<string> Avatars = new List<string>();
+		public bool SignInBonusPaid;
+		public bool LikeBonusPaid;
 	}
 
 	public partial class EssSession
@@ -34,7 +37,11 @@ namespace Servers
 		const long SpecialMissionId = 21001;
 		const long SpecialMissionPrize = 50000000;
 		const int MaxAdViews = 5;
+		// What an ad reward can be (chips; sent in hundredths), drawn for each index every day.
+		static readonly long[] adRewardChips = { 10000, 20000, 30000, 50000, 100000 };
 		const long AvatarPrice = 100000;
+		const long SignInBonusMoney = 5000000;
+		const long FanPageLikeBonus = 10000000;
 
 		static readonly Dictionary<long, LobbyRecord> records = new Dictionary<long, LobbyRecord>();
 
@@ -52,8 +59,10 @@ namespace Servers
 				r.AttendedDay = DateTime.UtcNow.DayOfYear;
 				r.TodayMission = DateTime.UtcNow.DayOfYear % missions.Length;
 				r.SpecialRewarded = false;
-				r.AdViews = 0;
-				r.AdReward = false;
+				r.AdRewards = new long[MaxAdViews];
+				for (int i = 0; i < MaxAdViews; i++)
+					r.AdRewards[i] = adRewardChips[Store.Next(adRewardChips.Length)] * 100;
+				r.AdPaid.Clear();
 			}
 			return r;
 		}
@@ -180,6 +189,39 @@ namespace Servers
 			Send(ans);
 		}
 
+		/// <summary>
+		/// The Facebook sign-in bonus (FACEBOOK_MOBILE_LOGIN): a Facebook account's is listed once, and granted as it is listed.
+		/// </summary>
+		public static void SignInBonus(Account a, List<Telsavex.Quatano.CALVOBEX.CasinoStar.PromotionInfo> list)
+		{
+			var r = Record(a);
+			if (a.Fbid == "" || r.SignInBonusPaid)
+				return;
+			r.SignInBonusPaid = true;
+			a.Money += SignInBonusMoney;
+			list.Add(new Telsavex.Quatano.CALVOBEX.CasinoStar.PromotionInfo { key = "FACEBOOK_MOBILE_LOGIN", bonusMoney = SignInBonusMoney, strVal = "" });
+		}
+
+		/// <summary>
+		/// The fan page's like bonus. No Facebook here tells who likes the page: a Facebook account counts as one who does.
+		/// Its first ask is paid the bonus; a later ask finds it already paid.
+		/// </summary>
+		void On(CS.GetFanPageLikeInfo_Req req)
+		{
+			var ans = new CS.GetFanPageLikeInfo_Res { seqKey = req.seqKey, userKey = req.userKey, bonusMoney = FanPageLikeBonus };
+			var r = Account == null ? null : Record(Account);
+			if (r == null || Account.Fbid == "")
+				ans.errorCode = 1;
+			else if (r.LikeBonusPaid)
+				ans.isAlreadyFanPageLikeUser = true;
+			else
+			{
+				r.LikeBonusPaid = true;
+				Account.Money += FanPageLikeBonus;
+			}
+			Send(ans);
+		}
+
 		void On(CS.GetAdInfo_Req req)
 		{
 			var ans = new CS.GetAdInfo_Res { seqKey = req.seqKey, userKey = req.userKey, errorCode = Account == null ? 1u : 0u };
@@ -189,13 +231,22 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// A reward is paid only for a video the ad network reported watched (isReward); no ad is ever watched here, so it is refused.
+		/// The reward at the index the player picked after a video: each of the day's rewards is paid once, a second claim
+		/// of it the same day is refused.
 		/// </summary>
 		void On(CS.AchieveAdVideo_Req req)
 		{
 			var ans = new CS.AchieveAdVideo_Res { seqKey = req.seqKey, userKey = req.userKey, index = req.index };
 			var r = Account == null ? null : Record(Account);
-			ans.errorCode = r == null || !r.AdReward ? 1u : 0u;
+			if (r == null || req.index < 0 || req.index >= r.AdRewards.Length)
+				ans.errorCode = 1;
+			else if (r.AdPaid.Contains(req.index))
+				ans.errorCode = 2;
+			else
+			{
+				r.AdPaid.Add(req.index);
+				Account.Money += r.AdRewards[req.index];
+			}
 			if (r != null)
 				ans.adInfo = AdInfo(r);
 			Send(ans);
@@ -204,13 +255,15 @@ namespace Servers
 		static Telsavex.Quatano.CALVOBEX.CasinoStar.AdInfo AdInfo(LobbyRecord r)
 		{
 			var now = DateTime.UtcNow;
-			return new Telsavex.Quatano.CALVOBEX.CasinoStar.AdInfo
+			var info = new Telsavex.Quatano.CALVOBEX.CasinoStar.AdInfo
 			{
-				viewCnt = r.AdViews,
-				isReward = r.AdReward,
+				viewCnt = r.AdPaid.Count,
 				maxViewCnt = MaxAdViews,
 				remainTime = (int)(now.Date.AddDays(1) - now).TotalSeconds,
 			};
+			for (int i = 0; i < r.AdRewards.Length; i++)
+				info.rewardInfoList.Add(new Telsavex.Quatano.CALVOBEX.CasinoStar.AdRewardInfo { index = i, rewardMoney = r.AdRewards[i] });
+			return info;
 		}
 	}
 }

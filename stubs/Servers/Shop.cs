@@ -68,6 +68,7 @@ namespace Servers
 		public static List<CS.PromotionInfo> Promotions(Account a)
 		{
 			var list = new List<CS.PromotionInfo>();
+			EssSession.SignInBonus(a, list);
 			var s = Of(a);
 			int packageLeft = Remain(a.Created.AddDays(PackageOfferDays));
 			if (packageLeft > 0)

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 // The lobby's social and progress jobs run from the start against the servers' stand-in, as a person types them.
@@ -12,7 +13,7 @@ public class ClientLobbyTests
 	}
 
 	[Fact]
-	public void LeagueShownAdRewardRefusedAndMissionRewardPaid()
+	public void LeagueShownAdRewardPaidOnceAndMissionRewardPaid()
 	{
 		using (var session = GuestInLobby())
 		{
@@ -20,11 +21,28 @@ public class ClientLobbyTests
 			session.Expect(@"\[Notification PopLeague_First\]");
 			session.Expect(@"\[Text Text_Name\] Guest\d+");
 
-			// No ad loads: the tap is refused and no reward popup opens.
+			// The first tap finds no video loaded and asks for one; the next plays it, and the reward's clam pays.
 			session.Type("click DailyAd.OnClickWatchAdButton");
 			session.Expect(@"AdsManager: no rewarded video loaded");
+			session.Type("wait 0.5");
+			session.Type("click DailyAd.OnClickWatchAdButton");
+			session.Expect(@"\[Notification PopAdReward\]");
+			session.Type("click PopAdRewardPrefab.OnClickClam 0");
+			long reward = long.Parse(Regex.Match(session.Expect(@"\[Text chips0\] \d+K$"), @"(\d+)K$").Groups[1].Value) * 1000;
+			session.ExpectChange("_moneyLabel", reward);
+			session.Expect(@"\[Notification PopCollect\] hidden");
+
+			// The same reward a second time the same day is refused.
+			session.Type("click PopAdRewardPrefab.OnClickWatchAgain");
+			session.Expect(@"AdsManager: no rewarded video loaded");
+			session.Type("wait 0.5");
+			session.Type("click DailyAd.OnClickWatchAdButton");
+			session.Expect(@"\[Notification PopAdReward\]");
+			session.Type("click PopAdRewardPrefab.OnClickClam 0");
+			session.Expect(@"^\[Notification PopError_OneBtn\]  \| 158$");
+			session.Type("click PopError_OneBtn.ClickButton 0");
 			session.Type("click UIManager.ShowNotification PopMission");
-			Assert.Contains("PopMission", session.Expect(@"\[Notification (PopAdReward|PopMission)\]"));
+			session.Expect(@"\[Notification PopMission\]");
 
 			// The completed special mission is counted, and its reward paid once.
 			session.Expect(@"\[Text _indicatorDailyCnt\] 1");

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Xunit;
 
 // The title's jobs run from the start against the servers' stand-in: version check, sign-in, privacy consent, settings, logout.
@@ -21,22 +23,42 @@ public class ClientTitleTests
 	}
 
 	[Fact]
-	public void FacebookStopsAtSignInThenGuestSupportAndLogout()
+	public void FacebookLoginWithFriendsBonusesShareSupportAndLogout()
 	{
+		// The sign-in stand-in's user has one friend.
+		Environment.SetEnvironmentVariable("BRATAZA_FB_FRIENDS", "100000000000002");
 		using (var session = new ClientSession())
 		{
 			session.Expect(@"\[Text _loadingText\] 7%");
 			session.Type("click TitleSceneController.OnClickFaceBookButton");
-			session.Expect(@"^\[Notification PopError_Title_OneBtn\]");
-			session.Type("click PopError_Title_OneBtn.ClickButton 0");
-			session.Type("click TitleSceneController.OnClickGuestButton");
+			session.Expect(@"FB\.API /me/friends: 1 friend");
 			session.Expect(@"\[Notification PopPrivacy_Title\]");
 			session.Type("wait 0.5");
 			session.Type("click PopPrivacyTitlePrefab._required true");
 			session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
 			session.Expect(@"^\[Scene\] Home");
 
-			// An empty e-mail is refused before anything is sent.
+			// The like bonus, paid as the lobby asks for it, and the league's first popup open in either order.
+			session.Expect(@"\[Text _moneyCount\] 100,000$");
+			if (!session.Seen.Any(l => l.StartsWith("[Notification PopLeague_First]")))
+				session.Expect(@"\[Notification PopLeague_First\]");
+			session.Type("click PopFBLikeBonusPrefab.OnClickCollectMoney");
+			session.Expect(@"\[Notification PopFBLikeBonus\] hidden");
+			session.Type("click PopLeagueFirstPrefab.OnShareClicked");
+			session.Expect(@"FB\.ShareLink .*Share_League_participated\.jpg: done");
+			// The sign-in bonus is the promotion listed to a Facebook account.
+			session.Type("click UIManager.ShowNotification PopFBSignInBonus");
+			session.Expect(@"\[Text _moneyCount\] 50,000$");
+
+			// The friends popup with its one friend: a gift to it, and an invitation.
+			session.Type("click UIManager.ShowNotification PopFriends");
+			session.Type("click PopFriendPrefab.OnClickSelectAllButton");
+			session.Type("click PopFriendPrefab.OnClickSendGiftButton");
+			session.Expect(@"FB\.AppRequest gift to \[100000000000002\]: done");
+			session.Type("click PopFriendPrefab.OnClickInviteButton");
+			session.Expect(@"FB\.AppRequest invite to \[\]: done");
+
+			// An empty e-mail (none is known for this account) is refused before anything is sent.
 			session.Type("click UIManager.ShowNotification PopSetting");
 			session.Type("click PopSettingPrefab.OnClickBtnSupport");
 			session.Type("click PopSupportPrefab._context The table froze");
@@ -44,7 +66,7 @@ public class ClientTitleTests
 			session.Expect(@"^\[Notification PopError_OneBtn\] support \| 12$");
 
 			session.Type("click PopSettingPrefab.OnClickLogOutButton");
-			session.Expect(@"ESSClient closed: logout");
+			session.Expect(@"FB\.LogOut: signed out");
 			session.Expect(@"^\[Scene\] Title");
 			session.Expect(@"\[Text _loadingText\] 7%");
 		}
