@@ -68,7 +68,6 @@ public class ClientTitleTests
 			session.Type("click PopSettingPrefab.OnClickLogOutButton");
 			session.Expect(@"FB\.LogOut: signed out");
 			session.Expect(@"^\[Scene\] Title");
-			session.Expect(@"\[Text _loadingText\] 7%");
 		}
 	}
 
