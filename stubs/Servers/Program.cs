@@ -106,11 +106,20 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// A self-signed certificate for 127.0.0.1, made at every start and kept in memory only.
+		/// A self-signed certificate for 127.0.0.1, made at every start and kept in memory only. Mono loads no private
+		/// key from some keys (a leading 00 byte in D, DP, DQ or InverseQ), and every handshake would fail: another is made.
 		/// </summary>
 		static X509Certificate2 MakeCertificate()
 		{
-			var rsa = new RSACryptoServiceProvider(2048);
+			X509Certificate2 cert;
+			do
+				cert = MakeCertificate(new RSACryptoServiceProvider(2048));
+			while (cert.PrivateKey == null);
+			return cert;
+		}
+
+		static X509Certificate2 MakeCertificate(RSACryptoServiceProvider rsa)
+		{
 			var builder = new Mono.Security.X509.X509CertificateBuilder(3);
 			var serial = new byte[16];
 			new Random().NextBytes(serial);
