@@ -6,6 +6,7 @@ using Telsavex.Quatano.Odin.UserManager;
 using CS = Telsavex.Quatano.ESS.CALVOBEX.CasinoStar;
 using Mission = Telsavex.Quatano.CALVOBEX.CasinoStar.BRATAZAMission;
 using Today = Telsavex.Quatano.CALVOBEX.CasinoStar.TodayMission;
+using EssToday = Telsavex.Quatano.ESS.CALVOBEX.CasinoStar.TodayMission;
 using Selbelor = Telsavex.Quatano.CALVOBEX.Selbelor;
 
 namespace Servers
@@ -18,6 +19,9 @@ namespace Servers
 		// Tens digit the league grade (1 = rookie), ones digit the division: every player starts in the rookie league's first division.
 		public int CoinRank = 11;
 		public int TodayMission;
+		// Progress of today's and this week's mission, and whether their rewards are collected.
+		public int TodayCount, WeeklyCount, Week;
+		public bool TodayRewarded, WeeklyRewarded;
 		public int AttendedDay;
 		public bool SpecialRewarded;
 		public int AdViews;
@@ -51,9 +55,19 @@ namespace Servers
 			{
 				r.AttendedDay = DateTime.UtcNow.DayOfYear;
 				r.TodayMission = DateTime.UtcNow.DayOfYear % missions.Length;
+				r.TodayCount = 0;
+				r.TodayRewarded = false;
 				r.SpecialRewarded = false;
 				r.AdViews = 0;
 				r.AdReward = false;
+			}
+			// A new week (from Monday): the weekly mission again.
+			int week = (int)(DateTime.UtcNow - DateTime.MinValue).TotalDays / 7;
+			if (r.Week != week)
+			{
+				r.Week = week;
+				r.WeeklyCount = 0;
+				r.WeeklyRewarded = false;
 			}
 			return r;
 		}
@@ -122,21 +136,69 @@ namespace Servers
 			if (Account != null)
 			{
 				var r = Record(Account);
-				ans.todayMissionInfo = TodayInfo(missions[r.TodayMission], 1, true);
-				ans.weeklyMissionInfo = TodayInfo(weeklyMission, 1, false);
+				ans.todayMissionInfo = TodayInfo(missions[r.TodayMission], 1, true, r.TodayCount);
+				ans.weeklyMissionInfo = TodayInfo(weeklyMission, 1, false, r.WeeklyCount);
 			}
 			Send(ans);
 		}
 
-		static Today.MissionInfo TodayInfo(int[] mission, int order, bool canSkip)
+		static Today.MissionInfo TodayInfo(int[] mission, int order, bool canSkip, int count)
 		{
 			var info = new Today.MissionInfo();
+			info.missionUserInfo.roundCount = count;
 			info.missionUserInfo.missionKey = mission[0];
 			info.missionUserInfo.missionCount = mission[1];
 			info.missionUserInfo.rewardMoney = mission[2];
 			info.missionUserInfo.order = order;
 			info.missionUserInfo.canSkip = canSkip;
 			return info;
+		}
+
+		/// <summary>
+		/// A round played at a free-bet table counts toward today's and the weekly mission whose key (the client's
+		/// EMissionKey) it meets: a win (winCnt3, winCnt5), a dealer bust (dBust2), double downs (dDown1), splits
+		/// (split1). Each mission counted is told to the player's ESS connection.
+		/// </summary>
+		public static void Played(Account a, bool won, bool dealerBust, int doubles, int splits)
+		{
+			var r = Record(a);
+			foreach (var m in new[] { missions[r.TodayMission], weeklyMission })
+			{
+				int add = m[0] == 1 || m[0] == 2 ? (won ? 1 : 0) : m[0] == 64 ? (dealerBust ? 1 : 0) : m[0] == 256 ? doubles : m[0] == 1024 ? splits : 0;
+				bool weekly = m == weeklyMission;
+				int before = weekly ? r.WeeklyCount : r.TodayCount;
+				int count = Math.Min(m[1], before + add);
+				if (count == before)
+					continue;
+				if (weekly)
+					r.WeeklyCount = count;
+				else
+					r.TodayCount = count;
+				EssSession s;
+				if (live.TryGetValue(a.Uid, out s))
+					s.Send(new EssToday.MissionInfo_noti { TodayMissionInfo = TodayInfo(m, 1, !weekly, count) });
+			}
+		}
+
+		/// <summary>
+		/// The Collect of a completed daily or weekly mission (missionId: its key) pays its reward, once.
+		/// </summary>
+		void On(EssToday.SetUserMissionInfo_dlv dlv)
+		{
+			if (Account == null)
+				return;
+			var r = Record(Account);
+			var today = missions[r.TodayMission];
+			if (dlv.missionId == today[0].ToString() && r.TodayCount >= today[1] && !r.TodayRewarded)
+			{
+				r.TodayRewarded = true;
+				Account.Money += today[2];
+			}
+			else if (dlv.missionId == weeklyMission[0].ToString() && r.WeeklyCount >= weeklyMission[1] && !r.WeeklyRewarded)
+			{
+				r.WeeklyRewarded = true;
+				Account.Money += weeklyMission[2];
+			}
 		}
 
 		void On(Mission.GetMission_Req req)

@@ -1,6 +1,7 @@
 // Stand-in for the game's servers: the ESS (session, auth, user data, time, channels, promotions, missions, items ...).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
 using Telsavex.Quatano;
 using Telsavex.Quatano.ESS.Common;
@@ -16,6 +17,16 @@ namespace Servers
 		static readonly int[] blackjackChannels = { 100, 200, 300, 400, 500, 600 };
 		static readonly int[] roundChannels = { 1000, 1002, 2000, 2002, 3000, 3002, 4000, 4002, 5000, 5002 };
 
+		// The authorized ESS connection of each account, for what the game server tells it (mission progress).
+		static readonly Dictionary<long, EssSession> live = new Dictionary<long, EssSession>();
+
+		protected override void Closed()
+		{
+			EssSession s;
+			if (Account != null && live.TryGetValue(Account.Uid, out s) && s == this)
+				live.Remove(Account.Uid);
+		}
+
 		void On(InitSession_Req req)
 		{
 			Account = Store.Find(req.uid);
@@ -27,7 +38,10 @@ namespace Servers
 			var a = Store.Find(req.uid);
 			bool ok = a != null && !string.IsNullOrEmpty(req.accessToken) && (req.accessToken == a.OdinToken || req.accessToken == a.POdinToken);
 			if (ok)
+			{
 				Account = a;
+				live[a.Uid] = this;
+			}
 			Send(new Auth_Res { seqKey = req.seqKey, errorCode = ok ? 0u : 2u, uid = req.uid, accessToken = ok ? a.OdinToken : "", marketType = req.marketType });
 		}
 
@@ -46,7 +60,7 @@ namespace Servers
 			var now = DateTime.UtcNow;
 			var ans = new GetUTCTime_Res { seqKey = req.seqKey, errorCode = 0 };
 			ans.currentUTCTime = new Time { year = (short)now.Year, month = (short)now.Month, day = (short)now.Day, hour = (short)now.Hour, mininute = (short)now.Minute, second = (short)now.Second };
-			ans.currentUTCTimeTick = now.Millisecond;
+			ans.currentUTCTimeTick = (int)new DateTimeOffset(now).ToUnixTimeSeconds();
 			Send(ans);
 		}
 

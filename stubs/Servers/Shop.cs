@@ -20,6 +20,9 @@ namespace Servers
 		public const long SpecialBonusMoney = 4000000;
 		// The daily wheel: a unit (chips, from the wheel's own amounts; sent in hundredths) times a multiple 2..7, once a UTC day.
 		static readonly int[] dailyUnits = { 1000, 3000, 5000, 8000, 10000, 15000, 20000, 30000 };
+		// The mega wheel: a unit (chips, from its inner ring; sent in hundredths) times a multiple from its outer ring.
+		static readonly int[] megaUnits = { 1000, 3000, 5000, 8000, 10000, 15000, 20000, 30000, 50000, 100000, 200000, 500000 };
+		static readonly int[] megaMultiples = { 20, 30, 40, 50, 60, 70 };
 		// The secret case: the keys each box takes (as the popup labels them), the gauge points and the money it
 		// gives, and the gauge (50 cells, as the popup draws it) whose prize is paid each time it fills.
 		static readonly int[] boxKeys = { 3, 15, 85 };
@@ -37,6 +40,8 @@ namespace Servers
 			public DateTime DailyBonusDay = DateTime.MinValue;
 			public int PaymentRequests;
 			public int GaugePoint;
+			// A new account's free mega wheel spin; further spins are purchases.
+			public int MegaWheelSpins = 1;
 			public List<ItemInfo> Items = new List<ItemInfo>();
 			public List<CS.SendCoinInfo> Gifts = new List<CS.SendCoinInfo>();
 		}
@@ -63,7 +68,8 @@ namespace Servers
 
 		/// <summary>
 		/// The promotions listed to an account: the package offer while it runs (val1: its seconds left, strVal: its
-		/// title, lines split on '\'), and the daily wheel's bonus, granted as it is listed, once a UTC day.
+		/// title, lines split on '\'), the mega wheel while a free spin is left (val1: the spins), and the daily wheel's
+		/// bonus, granted as it is listed, once a UTC day.
 		/// </summary>
 		public static List<CS.PromotionInfo> Promotions(Account a)
 		{
@@ -72,6 +78,8 @@ namespace Servers
 			int packageLeft = Remain(a.Created.AddDays(PackageOfferDays));
 			if (packageLeft > 0)
 				list.Add(new CS.PromotionInfo { key = "PACKAGE", val1 = packageLeft, val2 = 0, bonusMoney = 0, strVal = "Limited\\Package" });
+			if (s.MegaWheelSpins > 0)
+				list.Add(new CS.PromotionInfo { key = "MEGA_WHEEL", val1 = s.MegaWheelSpins, val2 = 0, bonusMoney = 0, strVal = "" });
 			if (s.DailyBonusDay < DateTime.UtcNow.Date)
 			{
 				s.DailyBonusDay = DateTime.UtcNow.Date;
@@ -81,6 +89,21 @@ namespace Servers
 				list.Add(new CS.PromotionInfo { key = "DAILY_BONUS", val1 = unit, val2 = multiple, bonusMoney = (long)unit * multiple, strVal = "" });
 			}
 			return list;
+		}
+
+		/// <summary>
+		/// A free mega wheel spin, paid at once; null when none is left.
+		/// </summary>
+		public static CS.PromotionInfo SpinMegaWheel(Account a)
+		{
+			var s = Of(a);
+			if (s.MegaWheelSpins <= 0)
+				return null;
+			s.MegaWheelSpins--;
+			int unit = megaUnits[Store.Next(megaUnits.Length)] * 100;
+			int multiple = megaMultiples[Store.Next(megaMultiples.Length)];
+			a.Money += (long)unit * multiple;
+			return new CS.PromotionInfo { key = "MEGA_WHEEL", val1 = unit, val2 = multiple, bonusMoney = (long)unit * multiple, strVal = "" };
 		}
 
 		/// <summary>
@@ -240,12 +263,19 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// No promotion listed here holds a prize to accept: the daily wheel's is paid as it is listed, and a mega wheel
-		/// spin is only had by a purchase, which stays unpaid.
+		/// The mega wheel's free spin is the one prize to accept here: the daily wheel's is paid as it is listed, and a
+		/// further mega wheel spin is only had by a purchase, which stays unpaid.
 		/// </summary>
 		void On(ECS.AcceptPromotionPrizeInfo_Req req)
 		{
-			Answer(req, ans => Set(ans, "errorCode", Shop.NotAvailable));
+			Answer(req, ans =>
+			{
+				var prize = Account != null && req.promotionKey == "MEGA_WHEEL" ? Shop.SpinMegaWheel(Account) : null;
+				if (prize == null)
+					Set(ans, "errorCode", Shop.NotAvailable);
+				else
+					((ECS.AcceptPromotionPrizeInfo_Res)ans).promotionInfo = prize;
+			});
 		}
 
 		void On(Telsavex.Quatano.ESS.UserManager.GetItemInfoList_Req req)

@@ -331,16 +331,18 @@ namespace Servers
 
 		public BJ.InitBetting_Ans InitBetting(Player p, BJ.InitBetting_Req req)
 		{
-			var ans = new BJ.InitBetting_Ans { strPlayerId = p.Id, nBettingSeatId = req.nBettingSeatId, nBettingButton = req.nBettingButton, llBetMoney = req.llBetMoney, llPairBetMoney = req.llPairBetMoney };
 			uint seat = req.nBettingSeatId;
 			var hand = hands.FirstOrDefault(h => h.Seat == seat);
+			// A negative amount (the bet buttons' clear) takes the bet back, down to 0.
+			long bet = Math.Max(req.llBetMoney, hand != null ? -hand.Bet : 0), pair = Math.Max(req.llPairBetMoney, hand != null ? -hand.Pair : 0);
+			var ans = new BJ.InitBetting_Ans { strPlayerId = p.Id, nBettingSeatId = req.nBettingSeatId, nBettingButton = req.nBettingButton, llBetMoney = bet, llPairBetMoney = pair };
 			if (phase != Phase.Betting || p.Seat == 0 || p.BetComplete)
 				ans.eResult = 1;
 			else if (seat < 1 || seat > Seats || (seats[seat] != null && seats[seat] != p) || (hand != null && hand.Owner != p))
 				ans.eResult = 2;
-			else if (req.llBetMoney < 0 || req.llPairBetMoney < 0 || Committed(p) + req.llBetMoney + req.llPairBetMoney > p.Account.Money)
+			else if (Committed(p) + bet + pair > p.Account.Money)
 				ans.eResult = 3;
-			else if ((hand != null ? hand.Bet : 0) + req.llBetMoney > MaxBet || (hand != null ? hand.Pair : 0) + req.llPairBetMoney > MaxPair)
+			else if ((hand != null ? hand.Bet : 0) + bet > MaxBet || (hand != null ? hand.Pair : 0) + pair > MaxPair)
 				ans.eResult = 4;
 			if (ans.eResult != 0)
 				return ans;
@@ -349,8 +351,8 @@ namespace Servers
 				hand = new Hand { Seat = seat, Id = 1, Owner = p };
 				hands.Add(hand);
 			}
-			hand.Bet += req.llBetMoney;
-			hand.Pair += req.llPairBetMoney;
+			hand.Bet += bet;
+			hand.Pair += pair;
 			ans.llTotalBetMoney = hand.Bet;
 			ans.llTotalPairBetMoney = hand.Pair;
 			return ans;
@@ -479,7 +481,11 @@ namespace Servers
 			foreach (var p in players.Values)
 				p.Ready = 0;
 			Broadcast(pairs);
-			After(WaitSeconds, AfterPairResult);
+			// When every seat holds a blackjack the client sends no ready for the pair result (CPairResultAni.SendIamReady).
+			if (pairs.lstBlackjackResult.Count >= Seated.Count())
+				AfterPairResult();
+			else
+				After(WaitSeconds, AfterPairResult);
 		}
 
 		void AfterPairResult()
@@ -731,10 +737,11 @@ namespace Servers
 				long total;
 				net.TryGetValue(h.Owner, out total);
 				net[h.Owner] = total + change;
+				// The client's result pays a blackjack ranking 3:2 (CEndGameAni): even money goes as the 21 it is paid as.
 				end.lstEndGameInfo.Add(new BJ._EndGamePlayerInfo
 				{
 					strPlayerId = h.Owner.Id, nSeatId = h.Seat, nHandsId = h.Id, lstCardId = h.Cards.Select(c => (uint)c).ToList(),
-					cGameResult = result, nRanking = bj ? Cards.RankBlackjack : v, llInitBetMoney = h.Bet, llPairBetMoney = h.Pair,
+					cGameResult = result, nRanking = bj && !h.EvenMoney ? Cards.RankBlackjack : v, llInitBetMoney = h.Bet, llPairBetMoney = h.Pair,
 					llInsuranceBetMoney = h.Insurance, llMoreBetMoney = h.More, llChangedMoney = change, llPairBetResultMoney = h.PairWin,
 				});
 			}
@@ -767,11 +774,14 @@ namespace Servers
 				a.Money += bonus;
 				result2.lstFBGameResult.Add(new FR._GameResult
 				{
-					strPlayerId = p.Id, llTotalMoney = a.Money, llBuyinMoney = a.Money, llTotalMoneyInRoom = a.Money, llNetProfitInRoom = p.NetProfit,
+					// The seat shows buy-in + total; a free-bet table holds no buy-in apart from the balance.
+					strPlayerId = p.Id, llTotalMoney = a.Money, llBuyinMoney = IsTourney ? a.Money : 0, llTotalMoneyInRoom = a.Money, llNetProfitInRoom = p.NetProfit,
 					nGameCountInRoom = p.Games, nWinCountInRoom = p.Wins, llLevelExp = a.Exp, llMinLevelExp = 0, llMaxLevelExp = a.Level * 1000L,
 					nLevelId = (uint)a.Level, llLevelUpBonusMoney = bonus, nStarLevel = 0,
 				});
 				result2.llCurTableDeposit = a.Money;
+				if (!IsTourney)
+					EssSession.Played(a, kv.Value > 0, d > 21, hands.Count(h => h.Owner == p && h.More > 0), hands.Count(h => h.Owner == p && h.Id > 1));
 			}
 			Broadcast(result2);
 			Jackpot.Feed(Channel, hands.Sum(h => h.Bet));

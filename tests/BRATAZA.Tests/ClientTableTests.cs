@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 // The table's jobs from the start against the servers' stand-in, as a person types them: join a free-bet
@@ -46,10 +49,14 @@ public class ClientTableTests
 			session.Expect(@"\[Text m_oText\] WIN$");
 			session.Expect(@"CEndGameAni::OnALLStateEnd");
 
-			// Back home, the lobby shows the money the table left: the 1,000,000 bet won (10,000 shown).
+			// Back home, the lobby shows the money the table left: the 1,000,000 bet won (10,000 shown); the seat
+			// showed the same after the round (buy-in + total), not twice it.
+			session.Type("wait 2");
 			session.Type("click InGameSceneController.OnClickBack");
 			session.Expect(@"^\[Scene\] Home");
-			session.ExpectChange("_moneyLabel", 10000);
+			long home = session.ExpectChange("_moneyLabel", 10000);
+			var seat = session.Seen.TakeWhile(l => !l.Contains("> click InGameSceneController.OnClickBack")).Last(l => Regex.IsMatch(l, @"^\[Text _lblMoney\] [\d,]+$"));
+			Assert.Equal(home, ClientSession.Number(seat));
 		}
 	}
 
@@ -108,6 +115,12 @@ public class ClientTableTests
 			session.Type("click InGameSceneController.OnClickBack");
 			session.Expect(@"^\[Scene\] Home");
 			session.ExpectChange("_moneyLabel", 35000);
+
+			// Today's mission (the stand-in's, by the day of the year) counted from the two rounds: two wins, a double
+			// down, a split, a dealer bust.
+			string[] progress = { @"winCnt3 \(2 / 3\)", @"dDown1 \(1 / 1\)", @"split1 \(1 / 1\)", @"dBust2 \(1 / 2\)" };
+			session.Type("click UIManager.ShowNotification PopBottom");
+			session.Expect(@"\[Text _notificationMesssage\] MISSION_" + progress[DateTime.UtcNow.DayOfYear % 4]);
 		}
 	}
 }
