@@ -61,18 +61,16 @@ namespace Start
             while (!EngineLoop.QuitRequested)
             {
                 DateTime frameStart = DateTime.Now;
-                if (null != pendingScene)
-                {
-                    string scene = pendingScene;
-                    pendingScene = null;
-                    CreateScene(scene);
-                }
+                MakePendingScene();
 
                 string line;
                 if (DateTime.Now >= waitUntil && commands.TryDequeue(out line) && !Run(line, ref waitUntil))
                 {
                     break;
                 }
+                // A scene that the command loaded is made before the next frame: no frame runs between
+                // two scenes (a coroutine's answer, as the logout's version check, would find neither).
+                MakePendingScene();
 
                 try { EngineLoop.Step(); }
                 catch (Exception e) { Console.WriteLine("[Exception] " + e); }
@@ -119,6 +117,16 @@ namespace Start
         }
 
         #region Scenes
+
+        static void MakePendingScene()
+        {
+            if (null != pendingScene)
+            {
+                string scene = pendingScene;
+                pendingScene = null;
+                CreateScene(scene);
+            }
+        }
 
         /// <summary>
         /// The objects each scene held: its controller and the widgets the code finds by name.

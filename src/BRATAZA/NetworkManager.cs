@@ -323,7 +323,8 @@ namespace BRATAZA
 
 		public void OnPacket(IDar2Client session, CS.GetGameUserInfoEx_Res msg)
 		{
-			bool bInLogin = (GameManager._getGameUserInfoEx_Res == null);
+			// A login from the title goes on to the channels, also after a logout (which leaves the last answer set).
+			bool bInLogin = (GameManager._getGameUserInfoEx_Res == null || GameManager.Instance._titleSceneController != null);
 			GameManager.Instance.GetGameUserInfoEx_Res = msg;
 			GameManager.SendNetworkEvent("GetGameUserInfoEx_Res");
 

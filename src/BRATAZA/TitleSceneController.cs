@@ -48,13 +48,13 @@ namespace BRATAZA
 
         /// <summary>
         /// Back to the first frame of the title: an empty bar, and the buttons locked until a
-        /// version check enables them.
+        /// version check enables them; a passed version check keeps its step on the bar.
         /// </summary>
         private void SetTitle(bool loginEnabled)
         {
-            _loadingStep = 0;
-            _loadingBar.value = 0f;
-            _loadingText.text = "0%";
+            _loadingStep = loginEnabled ? 1 : 0;
+            _loadingBar.value = (float)_loadingStep / LOADING_STEP_COUNT;
+            _loadingText.text = (_loadingStep * 100 / LOADING_STEP_COUNT) + "%";
 
             _guestButton.interactable = loginEnabled;
             _faceBookButton.interactable = loginEnabled;

@@ -21,7 +21,7 @@ public class ClientTitleTests
 	}
 
 	[Fact]
-	public void FacebookStopsAtSignInThenGuestSupportAndLogout()
+	public void FacebookStopsAtSignInThenGuestSupportLogoutAndLoginAgain()
 	{
 		using (var session = new ClientSession())
 		{
@@ -29,11 +29,14 @@ public class ClientTitleTests
 			session.Type("click TitleSceneController.OnClickFaceBookButton");
 			session.Expect(@"^\[Notification PopError_Title_OneBtn\]");
 			session.Type("click PopError_Title_OneBtn.ClickButton 0");
+			// The popup's close keeps the passed version check's step: the login fills the bar.
+			session.Type("wait 1");
 			session.Type("click TitleSceneController.OnClickGuestButton");
 			session.Expect(@"\[Notification PopPrivacy_Title\]");
 			session.Type("wait 0.5");
 			session.Type("click PopPrivacyTitlePrefab._required true");
 			session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
+			session.Expect(@"\[Text _loadingText\] 100%");
 			session.Expect(@"^\[Scene\] Home");
 
 			// An empty e-mail is refused before anything is sent.
@@ -44,9 +47,14 @@ public class ClientTitleTests
 			session.Expect(@"^\[Notification PopError_OneBtn\] support \| 12$");
 
 			session.Type("click PopSettingPrefab.OnClickLogOutButton");
-			session.Expect(@"ESSClient closed: logout");
 			session.Expect(@"^\[Scene\] Title");
+			session.Expect(@"ESSClient closed: logout");
 			session.Expect(@"\[Text _loadingText\] 7%");
+
+			// The same run logs in again.
+			session.Type("click TitleSceneController.OnClickGuestButton");
+			session.Expect(@"\[Text _loadingText\] 100%");
+			session.Expect(@"^\[Scene\] Home");
 		}
 	}
 
