@@ -167,8 +167,8 @@ namespace BRATAZA
 
 		/// <summary>
 		/// Buys the avatar with game money. The answer (InsertAvatarInfo_Res) is awaited for
-		/// BUY_AVATAR_TIMEOUT seconds; then the balance is refreshed and, once it arrives, the new
-		/// avatar shown.
+		/// BUY_AVATAR_TIMEOUT seconds; then it is the player's, the balance is refreshed and, once it
+		/// arrives, the new avatar shown.
 		/// </summary>
 		public IEnumerator BuyAvatar(string avatarId)
 		{
@@ -188,6 +188,8 @@ namespace BRATAZA
 				UIManager.ShowNotification("PopError_OneBtn", -1f, false, string.Empty, LocalizationManager.GetTranslation("158"), (UnityAction)null);
 				yield break;
 			}
+			// The bought avatar is the player's from now on: the next SitDown_Req sends it.
+			GlobalInfo.GetInstance().gs_oMyInfo.CurrentAvatarID = Convert.ToInt32(avatarId);
 
 			// The profile shows the balance from the asset answer, so the events wait for it.
 			var before = GameManager.Instance.GetGameUserAssetInfo_Res;

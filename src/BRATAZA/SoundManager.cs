@@ -12,10 +12,17 @@ namespace BRATAZA
 		private bool musicOn = true;
 		private AudioSource bgm = null;
 
+		/// <summary>
+		/// Every sound plays through DoozyUI, so the switch turns DoozyUI's sound on and off.
+		/// </summary>
 		public bool SoundOn
 		{
 			get { return soundOn; }
-			set { soundOn = value; }
+			set
+			{
+				soundOn = value;
+				DoozyUI.UIManager.isSoundOn = soundOn;
+			}
 		}
 
 		/// <summary>

@@ -1,4 +1,4 @@
-// Stand-in for DoozyUI's UIManager: notifications made as objects holding their data, UI elements and sounds logged, the scene-load game event passed to the frame loop.
+// Stand-in for DoozyUI's UIManager: notifications made as objects holding their data, UI elements and sounds logged (none plays while the sound switch is off), the scene-load game event passed to the frame loop.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -98,14 +98,19 @@ namespace DoozyUI
 			}
 		}
 
+		// The sound switch (SoundManager sets it): while it is off no sound plays.
+		public static bool isSoundOn = true;
+
 		public static void PlaySound(string soundName)
 		{
-			Debug.WriteScreen("[Sound] " + soundName);
+			if (isSoundOn)
+				Debug.WriteScreen("[Sound] " + soundName);
 		}
 
 		public static void PlaySoundLoop(string soundName)
 		{
-			Debug.WriteScreen("[Sound loop] " + soundName);
+			if (isSoundOn)
+				Debug.WriteScreen("[Sound loop] " + soundName);
 		}
 
 		public static void StopSound(string soundName)

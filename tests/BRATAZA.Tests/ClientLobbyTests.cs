@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 // The lobby's social and progress jobs run from the start against the servers' stand-in, as a person types them.
@@ -34,7 +35,7 @@ public class ClientLobbyTests
 	}
 
 	[Fact]
-	public void ProfileAvatarPurchaseAndFriendsSignIn()
+	public void ProfileAvatarPurchaseSoundSwitchAndFriendsSignIn()
 	{
 		using (var session = GuestInLobby())
 		{
@@ -47,6 +48,25 @@ public class ClientLobbyTests
 			session.Expect(@"\[UIElement PopProfile/BuyAvatarPopup\] shown");
 			session.Type("click PopProfilePrefab.OnClickBuyButton");
 			session.ExpectChange("_moneyLabel", -1000);
+
+			// Sound off: sitting down is silent, and the seat shows the bought avatar (the sit-down sends it).
+			session.Type("click UIManager.ShowNotification PopSetting");
+			session.Type("click PopSettingPrefab._soundOn false");
+			session.Type("click PopSettingPrefab.OnSoundValueChanged");
+			int silentFrom = session.Seen.Count;
+			session.Type("click HomeSceneController.OnClickJoinRoundTourney 100");
+			session.Expect(@"^\[Scene\] InGame");
+			session.Type("click InGameSceneController.OnClickSitDown 1");
+			session.Expect(@"\[RawImage avatar\] Avatar_3");
+			session.Expect(@"\[Notification Pop_In_PlaceYourBet\]");
+			Assert.DoesNotContain(session.Seen.Skip(silentFrom), l => l.StartsWith("[Sound] "));
+			// Sound on again: standing up is heard.
+			session.Type("click UIManager.ShowNotification PopSetting");
+			session.Type("click PopSettingPrefab._soundOn true");
+			session.Type("click PopSettingPrefab.OnSoundValueChanged");
+			session.Type("click InGameSceneController.OnClickBack");
+			session.Expect(@"^\[Sound\] In_Free_SitDown");
+			session.Expect(@"^\[Scene\] Home");
 
 			// A guest has no friends list: connecting goes back to the title to sign in.
 			session.Type("click UIManager.ShowNotification PopFriends");

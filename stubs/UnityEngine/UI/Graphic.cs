@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.UI's drawn parts: Graphic, Text (a changed text is printed), Image and RawImage keep what is set on them.
+// Stand-in for UnityEngine.UI's drawn parts: Graphic, Text (a changed text is printed), Image keeps what is set on it, RawImage too and prints a changed picture.
 namespace UnityEngine.UI
 {
 	public class Graphic : MonoBehaviour
@@ -40,6 +40,19 @@ namespace UnityEngine.UI
 
 	public class RawImage : Graphic
 	{
-		public Texture texture { get; set; }
+		Texture textureValue;
+
+		// A changed picture is printed by its name.
+		public Texture texture
+		{
+			get { return textureValue; }
+			set
+			{
+				if (value == textureValue)
+					return;
+				textureValue = value;
+				Debug.WriteScreen("[RawImage " + name + "] " + (value ? value.name : string.Empty));
+			}
+		}
 	}
 }
