@@ -23,7 +23,7 @@ public class ClientTitleTests
 	}
 
 	[Fact]
-	public void FacebookLoginWithFriendsBonusesShareSupportAndLogout()
+	public void FacebookLoginWithFriendsBonusesShareSupportLogoutAndLoginAgain()
 	{
 		// The sign-in stand-in's user has one friend.
 		Environment.SetEnvironmentVariable("BRATAZA_FB_FRIENDS", "100000000000002");
@@ -36,6 +36,7 @@ public class ClientTitleTests
 			session.Type("wait 0.5");
 			session.Type("click PopPrivacyTitlePrefab._required true");
 			session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
+			session.Expect(@"\[Text _loadingText\] 100%");
 			session.Expect(@"^\[Scene\] Home");
 
 			// The like bonus, paid as the lobby asks for it, and the league's first popup open in either order.
@@ -68,6 +69,13 @@ public class ClientTitleTests
 			session.Type("click PopSettingPrefab.OnClickLogOutButton");
 			session.Expect(@"FB\.LogOut: signed out");
 			session.Expect(@"^\[Scene\] Title");
+			session.Expect(@"ESSClient closed: logout");
+			session.Expect(@"\[Text _loadingText\] 7%");
+
+			// The same run logs in again.
+			session.Type("click TitleSceneController.OnClickGuestButton");
+			session.Expect(@"\[Text _loadingText\] 100%");
+			session.Expect(@"^\[Scene\] Home");
 		}
 	}
 
