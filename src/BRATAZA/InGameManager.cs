@@ -202,7 +202,7 @@ namespace BRATAZA
 			else if (strName == NetworkEvent.BLACKJACK_DEALCARDTODEALERNOTI) view.DealCardToDealerNoti(oBody);
 			else if (strName == NetworkEvent.BLACKJACK_OPENDEALERCARD) view.OpenDealerCard(oBody as Data.SCardsInfo);
 			else if (strName == NetworkEvent.BLACKJACK_GAMERESULTNOTI) view.GameResultNoti(oBody as ArrayList);
-			else if (strName == NetworkEvent.BLACKJACK_ENDGAMENOTI) view.GameEnd();
+			else if (strName == NetworkEvent.BLACKJACK_ENDGAMENOTI) { view.MissionProcess(); view.GameEnd(); }
 			else if (strName == NetworkEvent.BLACKJACK_NOTENOUGHDEPOSIT_NOTI) view.NotEnoughDeposit_Noti((long)oBody);
 			else if (strName == NetworkEvent.BLACKJACK_ELIMINATION_NOTI) view.SetEliminationInfo(oBody as Data.SEliminationInfo);
 			else if (strName == NetworkEvent.BLACKJACK_ROUNDTOURNAMENT_SITDECISION) view.OnRoundTournamentSitDownDecision();

@@ -151,7 +151,7 @@ namespace BRATAZA
 
 		/// <summary>
 		/// Progress of the daily or weekly mission reported after a game: kept, and queued for the
-		/// table to show (InGameSceneController.MissionProcess).
+		/// table to show at the round's end (InGameSceneController.MissionProcess).
 		/// </summary>
 		public void OnMissionInfo_noti(TodayMission.MissionInfo info)
 		{

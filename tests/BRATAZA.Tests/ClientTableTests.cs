@@ -112,17 +112,16 @@ public class ClientTableTests
 			session.Expect(@"\[Card\] 10♣ \(49\) m_oGameDealer/");
 			session.Expect(@"CEndGameAni::OnALLStateEnd");
 
+			// Today's mission (the stand-in's, by the day of the year) counted from the two rounds: two wins, a double
+			// down, a split, a dealer bust; the table's strip shows the progress at each round's end.
+			string[] progress = { @"winCnt3 \(2 / 3\)", @"dDown1 \(1 / 1\)", @"split1 \(1 / 1\)", @"dBust2 \(1 / 2\)" };
+			Assert.Contains(session.Seen, l => Regex.IsMatch(l, @"^\[Notification PopBottom\] .*MISSION_" + progress[DateTime.UtcNow.DayOfYear % 4]));
+
 			// +2,000,000 for the doubled win, -500,000 for the lost insurance, +2,000,000 for the split hands:
 			// 35,000 more shown in the lobby.
 			session.Type("click InGameSceneController.OnClickBack");
 			session.Expect(@"^\[Scene\] Home");
 			session.ExpectChange("_moneyLabel", 35000);
-
-			// Today's mission (the stand-in's, by the day of the year) counted from the two rounds: two wins, a double
-			// down, a split, a dealer bust.
-			string[] progress = { @"winCnt3 \(2 / 3\)", @"dDown1 \(1 / 1\)", @"split1 \(1 / 1\)", @"dBust2 \(1 / 2\)" };
-			session.Type("click UIManager.ShowNotification PopBottom");
-			session.Expect(@"\[Text _notificationMesssage\] MISSION_" + progress[DateTime.UtcNow.DayOfYear % 4]);
 		}
 	}
 }
