@@ -72,8 +72,12 @@ public class ClientTitleTests
 			session.Expect(@"ESSClient closed: logout");
 			session.Expect(@"\[Text _loadingText\] 7%");
 
-			// The same run logs in again.
+			// The same run logs in again, as a guest: a new account, asked for consent.
 			session.Type("click TitleSceneController.OnClickGuestButton");
+			session.Expect(@"\[Notification PopPrivacy_Title\]");
+			session.Type("wait 0.5");
+			session.Type("click PopPrivacyTitlePrefab._required true");
+			session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
 			session.Expect(@"\[Text _loadingText\] 100%");
 			session.Expect(@"^\[Scene\] Home");
 		}
