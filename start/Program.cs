@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using BRATAZA;
+using DG.Tweening;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -34,6 +35,14 @@ namespace Start
             { "PopFriends", "PopFriendPrefab" },
             { "PopLeague_Promoted", "PopLeagueChangedPrefab" },
             { "PopLeague_Demoted", "PopLeagueChangedPrefab" },
+        };
+
+        // Lists indexed by an enum's values: an entry for each value (the seat's effects to GAUGE_FLY, the round
+        // effects to TABLE_LIGHT_FINAL_RE).
+        static readonly Dictionary<string, string> enumSized = new Dictionary<string, string>
+        {
+            { "CRoundEffectManager.m_oRoundEffects", "ERoundEffect" },
+            { "UIE_Player._aniEffects", "EPlayerAnimations" },
         };
 
         // The children of the notifications' prefabs that their code finds by path ("path" or "path:Component").
@@ -165,6 +174,9 @@ namespace Start
                         ui._btnSit.AddComponent<Image>();
                         ui._btnSit.AddComponent<Button>();
                         ui._btnAvatar.AddComponent<Image>();
+                        // The gauge's fly state ends in the scene controller's UpdateDoublePayGauge.
+                        FillArrays(ui);
+                        ui._aniEffects[(int)Enum.Parse(BratazaType("EPlayerAnimations"), "GAUGE_FLY")].GetBehaviour<AnimationEnd>().receiverMethod = "UpdateDoublePayGauge";
                     }
                     // The prefabs that the table's object pools and dialogs copy.
                     Prefab(controller.m_oGameUIPos, "cardPrefab", typeof(CCardGroup));
@@ -193,6 +205,11 @@ namespace Start
                     break;
             }
             foreach (GameObject go in made) FillAll(go);
+            // The tournament waiting screen's player entries hold their name and seat texts.
+            foreach (PopLoading_TounamentPrefab waiting in made.SelectMany(go => go.GetComponentsInChildren<PopLoading_TounamentPrefab>(true)))
+            {
+                foreach (GameObject player in waiting._players) EngineLoop.MarkBlank(player);
+            }
             // The chip buttons' prefab also holds their Image and Button.
             foreach (BettingChipButton chip in made.SelectMany(go => go.GetComponentsInChildren<BettingChipButton>(true)))
             {
@@ -264,8 +281,10 @@ namespace Start
                     ICollection current = f.GetValue(component) as ICollection;
                     if (null != current && 0 < current.Count) continue;
 
-                    Array items = Array.CreateInstance(et, ARRAY_SIZE);
-                    for (int i = 0; i < ARRAY_SIZE; ++i)
+                    string indexEnum;
+                    int size = enumSized.TryGetValue(t.Name + "." + f.Name, out indexEnum) ? Enum.GetValues(BratazaType(indexEnum)).Cast<int>().Max() + 1 : ARRAY_SIZE;
+                    Array items = Array.CreateInstance(et, size);
+                    for (int i = 0; i < size; ++i)
                     {
                         GameObject go = new GameObject(f.Name + i);
                         go.transform.SetParent(component.transform);
@@ -310,6 +329,17 @@ namespace Start
                 }
             }
             FillAll(go);
+            // The Spin & Go slot's reel: its scroll out and back.
+            foreach (SpinAndGo reel in go.GetComponentsInChildren<SpinAndGo>(true))
+            {
+                typeof(SpinAndGo).GetField("duration", ALL).SetValue(reel, new[] { 3f, 0.5f });
+                typeof(SpinAndGo).GetField("ease", ALL).SetValue(reel, new[] { Ease.InOutExpo, Ease.OutBack });
+            }
+            // The tie-break's title animation calls OnCompleteTitleEffect at its end.
+            foreach (PopTiePrefab tie in go.GetComponentsInChildren<PopTiePrefab>(true))
+            {
+                tie.m_oTitleEffect.AddComponent<ClipEvent>().Set(tie.gameObject, "OnCompleteTitleEffect");
+            }
             roots.Add(go);
             return go;
         }

@@ -495,14 +495,12 @@ namespace UnityEngine.StandIn
 
 		// ---- scenes ----
 
-		// Inside a frame the load happens at the frame's end, as in Unity; outside one it happens at once.
+		// The load happens at the end of the frame (the next one when asked between frames, as by a host's click), as in Unity.
 		internal static AsyncOperation RequestScene(string sceneName)
 		{
 			AsyncOperation op = new AsyncOperation();
 			pendingScene = sceneName;
 			pendingSceneOperation = op;
-			if (!inStep)
-				LoadPendingScene();
 			return op;
 		}
 
