@@ -84,6 +84,9 @@ namespace Servers
 		/// </summary>
 		void TourneySatDown(Player p)
 		{
+			// A round tournament's buy-in: the channel's deposit (the client's GetChannelBuyInMoney), as the seat is taken.
+			if (!IsSpinAndGo)
+				p.Account.Money -= MinBet;
 			if (HasFreeSeat)
 			{
 				if (!robotsCalled && !robots.Contains(p))
@@ -290,22 +293,25 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// The winner's prize: a first round's winner goes on to the final (channel + 2), a final's winner takes the
-		/// players' buy-ins, a Spin & Go winner the drawn prize.
+		/// The winner's prize: a first round's winner goes on to the final (channel + 2), the winner of a final or of
+		/// Rio's single round (1000) takes the prize, a Spin & Go winner the drawn prize (nPrizeValue, as the client reads it).
 		/// </summary>
 		void Award(Player x, BJ._TournamentResult r)
 		{
 			if (IsSpinAndGo)
 			{
 				if (prize != null && prize.strPayCode == MoneyPayCode)
-					r.llPrizeMoney = prize.nPrizeValue / 100;
+					r.llPrizeMoney = prize.nPrizeValue;
 				else
 					x.Account.Tickets++;
 			}
-			else if (Channel % 1000 == 0)
+			else if (Channel % 1000 == 0 && Channel != 1000)
 				r.llTournamentChannelCode = Channel + 2;
 			else
+			{
+				r.llTournamentChannelCode = Channel;
 				r.llPrizeMoney = MinBet * 10 * Seats;
+			}
 			x.Account.Money += r.llPrizeMoney;
 		}
 
