@@ -188,7 +188,7 @@ namespace Servers
 			return new SR._GamePlayerInfo
 			{
 				nSeatId = p.Seat, nGameCount = p.Games, strPlayerId = p.Id, strNickname = p.Account.Name,
-				bIsAlive = p.Seat != 0, bIsPlayer = p.Seat != 0, llTotalMoney = p.Account.Money, llPlayingMoney = p.Account.Money, nBettingGauge = 0,
+				bIsAlive = p.Seat != 0, bIsPlayer = p.Seat != 0, llTotalMoney = p.Account.Money, llPlayingMoney = p.Account.Money, nBettingGauge = (uint)Gauge(p),
 			};
 		}
 
@@ -642,6 +642,7 @@ namespace Servers
 					// llBetMoney is the stake added (CDoubleDownAni piles it and takes it from the player).
 					h.More += h.Bet;
 					res.llChangedMoney = -h.Bet;
+					ans.nBettingGauge = DoublePay(h.Owner);
 					h.Cards.Add(Draw());
 					dealt.Add(h);
 					h.Done = true;
@@ -723,6 +724,7 @@ namespace Servers
 				else if (d > 21 || v > d) { change = bet; result = 1; }
 				else if (v < d) { change = -bet; result = 2; }
 				else { change = 0; result = 3; }
+				change = Bonus(h, change, bj && !h.EvenMoney);
 				// Insurance pays 2:1 when the dealer has blackjack, else it is lost.
 				if (h.Insurance > 0)
 					change += dealerBj ? h.Insurance * 2 : -h.Insurance;
@@ -775,6 +777,7 @@ namespace Servers
 			}
 			Broadcast(result2);
 			Jackpot.Feed(Channel, hands.Sum(h => h.Bet));
+			DoublePayRoundOver();
 			if (IsTourney)
 				TourneySettled(end);
 			Broadcast(end);
