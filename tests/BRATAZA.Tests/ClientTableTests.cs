@@ -5,7 +5,7 @@ using Xunit;
 [Collection("client")]
 public class ClientTableTests
 {
-	static ClientSession WithShoe(string cards)
+	internal static ClientSession WithShoe(string cards)
 	{
 		// The stand-in's shoe starts with these card ids (inherited by the servers' process).
 		System.Environment.SetEnvironmentVariable("BRATAZA_SHOE", cards);

@@ -5,9 +5,11 @@ using Xunit;
 public class ClientTourneyTests
 {
 	[Fact]
-	public void RoundTournamentSeatsItsPlayersAndPlaysRounds()
+	public void RoundTournamentPlayedToItsWinThenHomeShowsThePrize()
 	{
-		using (var session = new ClientSession())
+		// Round 1: the player 10+K, the robots 10+9 and 10+7, the dealer 10+8 (the 17 is out); round 2: the player
+		// K+J, the robot K+7, the dealer K+8 (the robot is out).
+		using (var session = ClientTableTests.WithShoe("10,23,36,49,13,9,7,8,26,39,52,11,20,21"))
 		{
 			session.GuestLogin();
 			session.Type("click HomeSceneController.OnClickJoinRoundTourney 1000");
@@ -16,10 +18,19 @@ public class ClientTourneyTests
 			session.Expect(@"\[Text _lblID\] Robot");
 			session.Type("click PopLoading_TounamentPrefab.OnSeatBLABLABLA");
 			session.Expect(@"\[Sound\] In_Round_TournamentBegin");
-			// The player's bet goes in when the betting time is up; they stand on their turn; the round ends.
-			session.Expect(@"\[Sound\] In_Free_MyTurn", 60);
-			session.Type("click UIE_BetButton.OnClickStand");
-			session.Expect(@"\[Queue\] CEndGameAni::OnALLStateEnd", 90);
+			// The player's bet goes in when the betting time is up; they stand on their turn, in each round.
+			for (int round = 0; round < 2; round++)
+			{
+				session.Expect(@"\[Sound\] In_Free_MyTurn", 60);
+				session.Type("click UIE_BetButton.OnClickStand");
+			}
+			// The winner's result: the prize of channel 1000 (3 seats x 10 x the 1K minimum).
+			session.Expect(@"\[Notification Pop_In_TounaResult\]", 90);
+			session.Expect(@"\[Text _lbl1Round_Prize\] 30,000");
+			session.Type("click PopTounaResultPrefab.OnClickOK");
+			session.Expect(@"^\[Scene\] Home");
+			// The prize and two won bets, less the 1,000 buy-in.
+			session.ExpectChange("_moneyLabel", 31000);
 		}
 	}
 
@@ -34,18 +45,30 @@ public class ClientTourneyTests
 			// The seats fill and the slot with the prize row of the tier opens.
 			session.Expect(@"\[Notification Pop_In_SpinGo_Slot\]");
 			session.Expect(@"\[Text firstPrize\] \S+ 10M");
+			// The reel spins and the slot closes; the first round begins.
+			session.Type("click PopLoading_TounamentPrefab.OnSeatBLABLABLA");
+			session.Expect(@"\[Notification Pop_In_SpinGo_Slot\] hidden");
+			session.Expect(@"\[Sound\] In_Round_TournamentBegin");
 		}
 	}
 
 	[Fact]
-	public void FreeBetTableJoinsWithItsBonusGauge()
+	public void FreeBetTableGaugeFillsAFifthADoubleDown()
 	{
-		using (var session = new ClientSession())
+		// The seat 6+5, the dealer 10+8; the double's card 10.
+		using (var session = ClientTableTests.WithShoe("6,10,5,8,23"))
 		{
 			session.GuestLogin();
 			session.Type("click HomeSceneController.OnClickJoinRoundTourney 100");
 			session.Expect(@"^\[Scene\] InGame");
 			session.Expect(@"\[Text m_lblGauge\] 0%");
+			session.Type("click InGameSceneController.OnClickSitDown 1");
+			session.Expect(@"\[Notification Pop_In_PlaceYourBet\]");
+			session.Type("click UIE_BetButton.OnClickChipBtn 5");
+			session.Type("click UIE_BetButton.OnClickDeal");
+			session.Expect(@"In_Free_MyTurn");
+			session.Type("click UIE_BetButton.OnClickDoubleDown");
+			session.Expect(@"\[Text m_lblGauge\] 20%");
 		}
 	}
 }
