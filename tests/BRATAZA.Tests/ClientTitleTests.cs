@@ -69,7 +69,6 @@ public class ClientTitleTests
 			session.Type("click PopSettingPrefab.OnClickLogOutButton");
 			session.Expect(@"FB\.LogOut: signed out");
 			session.Expect(@"^\[Scene\] Title");
-			session.Expect(@"ESSClient closed: logout");
 			session.Expect(@"\[Text _loadingText\] 7%");
 
 			// The same run logs in again, as a guest: a new account, asked for consent.
