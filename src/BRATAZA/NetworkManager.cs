@@ -630,6 +630,9 @@ namespace BRATAZA
 		public void OnPacket(IDar2Client session, CS.GetTimeAttackBonusPrizeInfo_Res msg)
 		{
 			GameManager.Instance.GetTimeAttackBonusPrizeInfo_Res = msg;
+			// A collected slot is paid into the balance, which the lobby reads again.
+			if (msg.errorCode == 0)
+				GameManager.Instance.GetGameUserAssetInfo(0);
 		}
 
 		#endregion
