@@ -230,7 +230,8 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// The Collect of a completed daily or weekly mission (missionId: its key) pays its reward, once.
+		/// The Collect of a completed daily or weekly mission (missionId: its key) pays its reward, once
+		/// (twice while RETENTION_B runs, the mission popup's daily x2 mark).
 		/// </summary>
 		void On(EssToday.SetUserMissionInfo_dlv dlv)
 		{
@@ -241,12 +242,12 @@ namespace Servers
 			if (dlv.missionId == today[0].ToString() && r.TodayCount >= today[1] && !r.TodayRewarded)
 			{
 				r.TodayRewarded = true;
-				Account.Money += today[2];
+				Account.Money += today[2] * Retention.MissionRewardRate(Account);
 			}
 			else if (dlv.missionId == weeklyMission[0].ToString() && r.WeeklyCount >= weeklyMission[1] && !r.WeeklyRewarded)
 			{
 				r.WeeklyRewarded = true;
-				Account.Money += weeklyMission[2];
+				Account.Money += weeklyMission[2] * Retention.MissionRewardRate(Account);
 			}
 		}
 
