@@ -70,7 +70,12 @@ namespace Start
             while (!EngineLoop.QuitRequested)
             {
                 DateTime frameStart = DateTime.Now;
-                MakePendingScene();
+                if (null != pendingScene)
+                {
+                    string scene = pendingScene;
+                    pendingScene = null;
+                    CreateScene(scene);
+                }
 
                 string line;
                 if (DateTime.Now >= waitUntil && commands.TryDequeue(out line) && !Run(line, ref waitUntil))
@@ -131,16 +136,6 @@ namespace Start
         };
 
         #region Scenes
-
-        static void MakePendingScene()
-        {
-            if (null != pendingScene)
-            {
-                string scene = pendingScene;
-                pendingScene = null;
-                CreateScene(scene);
-            }
-        }
 
         /// <summary>
         /// The objects each scene held: its controller and the widgets the code finds by name.
