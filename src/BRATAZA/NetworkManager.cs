@@ -874,6 +874,10 @@ namespace BRATAZA
 			InGameManager.Instance.gs_nFirstTurnSeatId = msg.nFirstTurnSeatId;
 			InGameManager.Instance.gs_bPairResultNotiReceived = false;
 			InGameManager.Instance.gs_nCurRoundNumber++;
+			// The round starts with the own seat's double-pay gauge (emptied after its bonus round).
+			foreach (var oPlayer in msg.lstGamePlayerInfo)
+				if (oPlayer.strPlayerId == m_strMyPlayerID)
+					InGameManager.Instance.gs_nBettingGauge = (int)oPlayer.nBettingGauge;
 			OnPacketStartGameNoti(msg);
 		}
 

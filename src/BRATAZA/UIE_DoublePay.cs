@@ -37,12 +37,14 @@ namespace BRATAZA
 		}
 
 		/// <summary>
-		/// Shows the bonus stage when the gauge is full and tells whether it did, so the caller
-		/// can wait for its pop-up.
+		/// At a round's start: shows the round's gauge, and the bonus stage when it is full, and tells
+		/// whether it did, so the caller can wait for its pop-up.
 		/// </summary>
 		public bool OnCheckBonusStage(int _iGauge)
 		{
 			bool bBonus = _iGauge >= MAX_GAUGE;
+
+			OnMoveGauge((uint)_iGauge);
 
 			if (null != m_oBonusStage)
 			{

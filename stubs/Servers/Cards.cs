@@ -76,14 +76,15 @@ namespace Servers
 
 		/// <summary>
 		/// [hard] or [hard, soft] while an ace may count 11; [200] for a blackjack. Over 21 is a bust.
+		/// The dealer stands on a soft 17 or more: that hand has the soft total alone.
 		/// </summary>
-		public static List<int> Ranking(List<int> cards, bool fromSplit)
+		public static List<int> Ranking(List<int> cards, bool fromSplit, bool dealer = false)
 		{
 			if (Blackjack(cards, fromSplit))
 				return new List<int> { RankBlackjack };
 			int hard = Hard(cards);
 			if (HasAce(cards) && hard + 10 <= 21)
-				return new List<int> { hard, hard + 10 };
+				return dealer && hard + 10 >= 17 ? new List<int> { hard + 10 } : new List<int> { hard, hard + 10 };
 			return new List<int> { hard };
 		}
 	}

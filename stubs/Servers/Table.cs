@@ -179,7 +179,7 @@ namespace Servers
 			// The hole card stays hidden until the dealer's turn.
 			var shown = phase == Phase.Result ? dealer : dealer.Take(1).ToList();
 			r.lstDealerCards = new List<int>(shown);
-			r.lstDealerHandRanking = shown.Count > 0 ? Cards.Ranking(shown, false) : new List<int>();
+			r.lstDealerHandRanking = shown.Count > 0 ? Cards.Ranking(shown, false, true) : new List<int>();
 			return r;
 		}
 
@@ -697,13 +697,13 @@ namespace Servers
 		{
 			phase = Phase.Result;
 			turn = -1;
-			Broadcast(new BJ.OpenDealerCard_Noti { nCardId = (uint)dealer[1], lstHandRanking = Cards.Ranking(dealer, false) });
+			Broadcast(new BJ.OpenDealerCard_Noti { nCardId = (uint)dealer[1], lstHandRanking = Cards.Ranking(dealer, false, true) });
 			// The dealer draws only while some hand still waits for the comparison; stands on every 17.
 			bool live = hands.Any(h => !h.Surrendered && !h.EvenMoney && Cards.Best(h.Cards) <= 21 && !Cards.Blackjack(h.Cards, h.Split));
 			while (live && Cards.Best(dealer) < 17)
 			{
 				dealer.Add(Draw());
-				Broadcast(new BJ.DealCardToDealer_Noti { nCardId = (uint)dealer[dealer.Count - 1], lstHandRanking = Cards.Ranking(dealer, false) });
+				Broadcast(new BJ.DealCardToDealer_Noti { nCardId = (uint)dealer[dealer.Count - 1], lstHandRanking = Cards.Ranking(dealer, false, true) });
 			}
 			Settle();
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -19,8 +20,8 @@ public class ClientTableTests
 	[Fact]
 	public void HandFromBetToResultThenHomeShowsTheNewMoney()
 	{
-		// 10♠ (seat), 9♠ (dealer), 2♠ (seat), 8♠ (dealer's hole card), 7♠ (the hit).
-		using (var session = WithShoe("10,9,2,8,7"))
+		// 10♠ (seat), 6♠ (dealer), 2♠ (seat), A♠ (dealer's hole card), 7♠ (the hit).
+		using (var session = WithShoe("10,6,2,1,7"))
 		{
 			session.GuestLogin();
 			session.Type("click HomeSceneController.OnClickJoinRoundTourney 100");
@@ -35,18 +36,19 @@ public class ClientTableTests
 
 			// Two cards each to the seat, the dealer's up card (the hole card stays down).
 			session.Expect(@"\[Card\] 10♠ \(10\) Player1/");
-			session.Expect(@"\[Card\] 9♠ \(9\) m_oGameDealer/");
+			session.Expect(@"\[Card\] 6♠ \(6\) m_oGameDealer/");
 			session.Expect(@"\[Card\] 2♠ \(2\) Player1/");
 			session.Expect(@"\[Text m_oText\] 12$");
 
-			// Hit to 19, stand; the dealer turns 8♠ and stands on 17.
+			// Hit to 19, stand; the dealer turns A♠ and stands on a soft 17, whose total the result shows (not 0).
 			session.Expect(@"In_Free_MyTurn");
 			session.Type("click UIE_BetButton.OnClickHit");
 			session.Expect(@"\[Card\] 7♠ \(7\) Player1/");
 			session.Expect(@"In_Free_MyTurn");
 			session.Type("click UIE_BetButton.OnClickStand");
-			session.Expect(@"\[Card\] 8♠ \(8\) m_oGameDealer/");
-			session.Expect(@"\[Text m_oText\] WIN$");
+			session.Expect(@"\[Card\] A♠ \(1\) m_oGameDealer/");
+			session.Expect(@"\[Text m_oText\] 17$");
+			Assert.Equal("[Text m_oText] WIN", session.Expect(@"^\[Text m_oText\] "));
 			session.Expect(@"CEndGameAni::OnALLStateEnd");
 
 			// Back home, the lobby shows the money the table left: the 1,000,000 bet won (10,000 shown); the seat
@@ -112,10 +114,11 @@ public class ClientTableTests
 			session.Expect(@"\[Card\] 10♣ \(49\) m_oGameDealer/");
 			session.Expect(@"CEndGameAni::OnALLStateEnd");
 
-			// Today's mission (the stand-in's, by the day of the year) counted from the two rounds: two wins, a double
-			// down, a split, a dealer bust; the table's strip shows the progress at each round's end.
-			string[] progress = { @"winCnt3 \(2 / 3\)", @"dDown1 \(1 / 1\)", @"split1 \(1 / 1\)", @"dBust2 \(1 / 2\)" };
-			Assert.Contains(session.Seen, l => Regex.IsMatch(l, @"^\[Notification PopBottom\] .*MISSION_" + progress[DateTime.UtcNow.DayOfYear % 4]));
+			// Today's mission (as the table's strip names it) counted from the two rounds: two wins, a double down, a
+			// split, a dealer bust; the strip shows the progress at each round's end.
+			var progress = new Dictionary<string, string> { { "winCnt3", "(2 / 3)" }, { "dDown1", "(1 / 1)" }, { "split1", "(1 / 1)" }, { "dBust2", "(1 / 2)" } };
+			string today = Regex.Match(session.Seen.Last(l => l.StartsWith("[Text _notificationMesssage] MISSION_")), @"MISSION_(\w+)").Groups[1].Value;
+			Assert.Contains(session.Seen, l => l.StartsWith("[Notification PopBottom] ") && l.EndsWith("MISSION_" + today + " " + progress[today]));
 
 			// +2,000,000 for the doubled win, -500,000 for the lost insurance, +2,000,000 for the split hands:
 			// 35,000 more shown in the lobby.

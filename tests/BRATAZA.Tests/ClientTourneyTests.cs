@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 // The table's special modes from the start: a round tournament's rounds, Spin & Go's prize, the free-bet table.
@@ -55,20 +56,32 @@ public class ClientTourneyTests
 	[Fact]
 	public void FreeBetTableGaugeFillsAFifthADoubleDown()
 	{
-		// The seat 6+5, the dealer 10+8; the double's card 10.
-		using (var session = ClientTableTests.WithShoe("6,10,5,8,23"))
+		// Each round the seat 6+5, the dealer 10+8; the double's card 10 (a deck further each round).
+		string shoe = string.Join(",", Enumerable.Range(0, 6).Select(d => string.Join(",", new[] { 6, 10, 5, 8, 23 }.Select(c => c + 52 * d))));
+		using (var session = ClientTableTests.WithShoe(shoe))
 		{
 			session.GuestLogin();
 			session.Type("click HomeSceneController.OnClickJoinRoundTourney 100");
 			session.Expect(@"^\[Scene\] InGame");
 			session.Expect(@"\[Text m_lblGauge\] 0%");
 			session.Type("click InGameSceneController.OnClickSitDown 1");
-			session.Expect(@"\[Notification Pop_In_PlaceYourBet\]");
-			session.Type("click UIE_BetButton.OnClickChipBtn 5");
-			session.Type("click UIE_BetButton.OnClickDeal");
-			session.Expect(@"In_Free_MyTurn");
-			session.Type("click UIE_BetButton.OnClickDoubleDown");
-			session.Expect(@"\[Text m_lblGauge\] 20%");
+			// Five doubles fill the gauge; the sixth round is the bonus round (a double in it keeps the gauge full).
+			for (int round = 1; round <= 6; round++)
+			{
+				session.Expect(@"\[Notification Pop_In_PlaceYourBet\]  \| ");
+				session.Type("click UIE_BetButton.OnClickChipBtn 5");
+				session.Type("click UIE_BetButton.OnClickDeal");
+				session.Expect(@"In_Free_MyTurn");
+				session.Type("click UIE_BetButton.OnClickDoubleDown");
+				if (round <= 5)
+					session.Expect(@"\[Text m_lblGauge\] " + round * 20 + "%");
+				session.Expect(@"CEndGameAni::OnALLStateEnd");
+			}
+			// After the bonus round the gauge is empty: the next round starts at 0%, without the bonus stage.
+			int end = session.Seen.Count;
+			session.Expect(@"\[Text m_lblGauge\] 0%");
+			session.Expect(@"\[Notification Pop_In_PlaceYourBet\]  \| ");
+			Assert.DoesNotContain(session.Seen.Skip(end), l => l.Contains("Lobby_Gage"));
 		}
 	}
 }
