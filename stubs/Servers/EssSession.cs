@@ -110,7 +110,8 @@ namespace Servers
 				Set(c, "channelName", "Channel " + code);
 				Stakes(Get(c, "Bet"), t.MinBet, t.MaxBet);
 				Stakes(Get(c, "PairBet"), t.MinPair, t.MaxPair);
-				Stakes(Get(c, "Deposit"), t.MinBet, t.MaxBet * 10);
+				// A round tournament's deposit is its buy-in.
+				Stakes(Get(c, "Deposit"), code >= 1000 ? Table.TourneyBuyIn((uint)code) : t.MinBet, t.MaxBet * 10);
 				Stakes(Get(c, "RecommendDeposit"), t.MinBet * 20, t.MaxBet * 10);
 				Set(c, "minBankroll", t.MinBet);
 				list.Add(c);

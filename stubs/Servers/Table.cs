@@ -203,6 +203,8 @@ namespace Servers
 				return 3;
 			seats[seat] = p;
 			p.Seat = seat;
+			// A round tournament's buy-in is taken as the seat is, so that the seat shows the balance after it.
+			p.Account.Money -= TourneyBuyIn(Channel);
 			Broadcast(new SR.SitDown_Ans
 			{
 				eResult = 0, strPlayerId = p.Id, nRoomId = Room, nSeatId = seat, llBuyinMoney = p.Account.Money,
@@ -410,7 +412,7 @@ namespace Servers
 						NextTurn();
 					break;
 				case Phase.Result:
-					if (AllReady(READY_ENDGAME))
+					if (AllReady(READY_ENDGAME) && Watching.All(x => x.Ready == READY_ENDGAME))
 						StartRound();
 					break;
 			}

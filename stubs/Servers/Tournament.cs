@@ -51,11 +51,27 @@ namespace Servers
 		}
 		bool IsSpinAndGo { get { return Channel >= 100000; } }
 
+		// A round tournament's buy-in by city (Rio .. Tokyo, both rounds), as the lobby shows it (100K .. 100M; in
+		// hundredths, as the client's money), and its prize: Rio's single round's, else the final's (1.2M .. 400M).
+		static readonly long[] TourneyBuyIns = { 10000000L, 30000000L, 100000000L, 1000000000L, 10000000000L };
+		static readonly long[] TourneyPrizes = { 22000000L, 120000000L, 400000000L, 4000000000L, 40000000000L };
+		static int City(uint channel) { return Math.Max(0, Math.Min(4, (int)(channel / 1000) - 1)); }
+
+		/// <summary>
+		/// A round tournament channel's buy-in, listed as its deposit (the client's GetChannelBuyInMoney); Spin & Go takes none.
+		/// </summary>
+		public static long TourneyBuyIn(uint channel)
+		{
+			return channel >= 1000 && channel < 100000 ? TourneyBuyIns[City(channel)] : 0;
+		}
+
 		bool tourneyStarted, tourneyOver, robotsCalled;
 		readonly HashSet<Player> robots = new HashSet<Player>();
 		readonly HashSet<Player> aniOk = new HashSet<Player>();
 		// The players out of the tournament, the last one out first.
 		readonly List<Player> eliminated = new List<Player>();
+		// The players out who still watch from the room (robots answer nothing); a round's end waits for their ready.
+		IEnumerable<Player> Watching { get { return eliminated.Where(x => players.ContainsValue(x) && !x.Paused); } }
 		BJ.PrizeInfo_Noti prize;
 		static long nextRobot = 900000001;
 
@@ -84,9 +100,6 @@ namespace Servers
 		/// </summary>
 		void TourneySatDown(Player p)
 		{
-			// A round tournament's buy-in: the channel's deposit (the client's GetChannelBuyInMoney), as the seat is taken.
-			if (!IsSpinAndGo)
-				p.Account.Money -= MinBet;
 			if (HasFreeSeat)
 			{
 				if (!robotsCalled && !robots.Contains(p))
@@ -117,7 +130,7 @@ namespace Servers
 			while (HasFreeSeat)
 			{
 				long uid = Interlocked.Increment(ref nextRobot);
-				var s = new RobotSession { Account = new Account { Uid = uid, Name = "Robot" + uid % 1000, Money = Store.StartMoney } };
+				var s = new RobotSession { Account = new Account { Uid = uid, Name = "Robot" + uid % 1000, Money = Store.StartMoney + TourneyBuyIn(Channel) } };
 				Join(s);
 				robots.Add(s.Player);
 				// A robot answers every step at once, so the table never waits for it.
@@ -146,7 +159,9 @@ namespace Servers
 		{
 			if (!tourneyStarted || tourneyOver)
 				return false;
-			Later(1, TourneyNextBettor);
+			// A robot's first bet waits while the client takes the last round's cards back (StartGameNoti), else robots
+			// alone deal before the new round is set up and a watching player misses the cards.
+			Later(RobotWaitSeconds, TourneyNextBettor);
 			return true;
 		}
 
@@ -259,8 +274,9 @@ namespace Servers
 			rest = Seated.ToList();
 			if (rest.Count > 1 && round < TourneyRounds)
 			{
-				// Robots alone are ready at once.
-				if (rest.All(robots.Contains))
+				// Robots alone are ready at once; a player out and still watching is waited for as a seated one (its ready at the
+				// end of the round's show, else the round's WaitSeconds).
+				if (rest.All(robots.Contains) && !Watching.Any())
 					Later(3, Advance);
 				return;
 			}
@@ -293,8 +309,8 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// The winner's prize: a first round's winner goes on to the final (channel + 2), the winner of a final or of
-		/// Rio's single round (1000) takes the prize, a Spin & Go winner the drawn prize (nPrizeValue, as the client reads it).
+		/// The winner's prize: a first round's winner goes on to the final (channel + 2) and takes the lobby's first-round
+		/// prize (the buy-in), the winner of a final or of Rio's single round (1000) takes the prize, a Spin & Go winner the drawn prize (nPrizeValue, as the client reads it).
 		/// </summary>
 		void Award(Player x, BJ._TournamentResult r)
 		{
@@ -306,11 +322,14 @@ namespace Servers
 					x.Account.Tickets++;
 			}
 			else if (Channel % 1000 == 0 && Channel != 1000)
+			{
 				r.llTournamentChannelCode = Channel + 2;
+				r.llPrizeMoney = TourneyBuyIn(Channel);
+			}
 			else
 			{
 				r.llTournamentChannelCode = Channel;
-				r.llPrizeMoney = MinBet * 10 * Seats;
+				r.llPrizeMoney = TourneyPrizes[City(Channel)];
 			}
 			x.Account.Money += r.llPrizeMoney;
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 // The table's special modes from the start: a round tournament's rounds, Spin & Go's prize, the free-bet table.
@@ -12,10 +13,16 @@ public class ClientTourneyTests
 		using (var session = ClientTableTests.WithShoe("10,23,36,49,13,9,7,8,26,39,52,11,20,21"))
 		{
 			session.GuestLogin();
-			session.Type("click HomeSceneController.OnClickJoinRoundTourney 1000");
+			long home = ClientSession.Number(session.Seen.Last(l => l.StartsWith("[Text _moneyLabel] ")));
+			// Rio in the lobby: the 100K buy-in, the 220K prize.
+			session.Type("click LobbyManager.ChangeLobby RIO");
+			session.Expect(@"\[Text _round1ButtonLabel\] 100K");
+			session.Expect(@"\[Text _round1PrizeLabel\] 220K");
+			session.Type("click LobbyRound.OnClickRound1JoinButton");
 			session.Expect(@"^\[Scene\] InGame");
-			// The seats fill (robots), and the waiting screen's animation ends.
+			// The seats fill (robots), and the waiting screen's animation ends; the seat shows the balance less the buy-in.
 			session.Expect(@"\[Text _lblID\] Robot");
+			Assert.Equal(home - 100000, ClientSession.Number(session.Seen.Last(l => l.StartsWith("[Text _lblMoney] "))));
 			session.Type("click PopLoading_TounamentPrefab.OnSeatBLABLABLA");
 			session.Expect(@"\[Sound\] In_Round_TournamentBegin");
 			// The player's bet goes in when the betting time is up; they stand on their turn, in each round.
@@ -24,13 +31,14 @@ public class ClientTourneyTests
 				session.Expect(@"\[Sound\] In_Free_MyTurn", 60);
 				session.Type("click UIE_BetButton.OnClickStand");
 			}
-			// The winner's result: the prize of channel 1000 (3 seats x 10 x the 1K minimum).
+			// The winner's result: the lobby's prize, and the lobby's buy-in for a new tournament.
 			session.Expect(@"\[Notification Pop_In_TounaResult\]", 90);
-			session.Expect(@"\[Text _lbl1Round_Prize\] 30,000");
+			session.Expect(@"\[Text _lbl1Round_Prize\] 220,000");
+			session.Expect(@"\[Text _lblRetry1Round_BuyIn\] 100,000");
 			session.Type("click PopTounaResultPrefab.OnClickOK");
 			session.Expect(@"^\[Scene\] Home");
-			// The prize and two won bets, less the 1,000 buy-in.
-			session.ExpectChange("_moneyLabel", 31000);
+			// The prize and two won bets, less the buy-in.
+			session.ExpectChange("_moneyLabel", 220000 + 2000 - 100000);
 		}
 	}
 
