@@ -183,11 +183,13 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// The display strings are split on '\' by the client: chips "amount\bonus", tickets "count\city\label",
-		/// keys "count\label", "0" when the product holds none.
+		/// The display strings are split on '\' by the client's bonus layout: chips "amount\bonus", tickets
+		/// "count\city\label", keys "count\label", "0" when the product holds none. A product on sale goes to the
+		/// sale layout, which shows each string whole: "amount", "count Round Ticket", "count Keys".
 		/// </summary>
 		static Dictionary<string, object> Item(string id, string type, long money, long baseMoney, long chips, int tickets, int keys, int saleRate, int bonusRate)
 		{
+			string sep = saleRate > 0 ? " " : "\\";
 			return new Dictionary<string, object>
 			{
 				{ "id", id },
@@ -198,9 +200,9 @@ namespace Servers
 				{ "chip", chips },
 				{ "ticket", tickets },
 				{ "key", keys },
-				{ "fbDisplayChip", chips == 0 ? "0" : chips.ToString("N0") + "\\+" + bonusRate + "%" },
-				{ "fbDisplayTicket", tickets == 0 ? "0" : tickets + "\\Round\\Ticket" },
-				{ "fbDisplayKey", keys == 0 ? "0" : keys + "\\Keys" },
+				{ "fbDisplayChip", chips == 0 ? "0" : chips.ToString("N0") + (saleRate > 0 ? "" : "\\+" + bonusRate + "%") },
+				{ "fbDisplayTicket", tickets == 0 ? "0" : tickets + sep + "Round" + sep + "Ticket" },
+				{ "fbDisplayKey", keys == 0 ? "0" : keys + sep + "Keys" },
 				{ "fbDisplaySaleRate", saleRate },
 				{ "fbDisplayBonusRate", bonusRate },
 			};

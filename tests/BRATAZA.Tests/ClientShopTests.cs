@@ -30,6 +30,8 @@ public class ClientShopTests
 			session.Type("click UIManager.ShowNotification PopPromotionPackage");
 			session.Expect(@"\[Text _packageTitleRight_1\] 775_1");
 			session.Expect(@"\[Text Text \(2\)\] \$14\.99");
+			// The left package is on sale: its layout shows the texts whole, with no '\' separators.
+			Assert.DoesNotContain(session.Seen, l => l.StartsWith("[Text Text] ") && l.Contains("\\"));
 
 			// The retention offers, on by the servers' setting: the five daily steps, and the time attack's first slot paid at once.
 			session.Type("click UIManager.ShowNotification PopPromotionRetentionA");
