@@ -185,19 +185,19 @@ namespace Servers
 			if (Account != null)
 			{
 				var r = Record(Account);
-				ans.todayMissionInfo = TodayInfo(missions[r.TodayMission], 1, true, r.TodayCount);
-				ans.weeklyMissionInfo = TodayInfo(weeklyMission, 1, false, r.WeeklyCount);
+				ans.todayMissionInfo = TodayInfo(Account, missions[r.TodayMission], 1, true, r.TodayCount);
+				ans.weeklyMissionInfo = TodayInfo(Account, weeklyMission, 1, false, r.WeeklyCount);
 			}
 			Send(ans);
 		}
 
-		static Today.MissionInfo TodayInfo(int[] mission, int order, bool canSkip, int count)
+		static Today.MissionInfo TodayInfo(Account a, int[] mission, int order, bool canSkip, int count)
 		{
 			var info = new Today.MissionInfo();
 			info.missionUserInfo.roundCount = count;
 			info.missionUserInfo.missionKey = mission[0];
 			info.missionUserInfo.missionCount = mission[1];
-			info.missionUserInfo.rewardMoney = mission[2];
+			info.missionUserInfo.rewardMoney = mission[2] * Retention.MissionRewardRate(a);
 			info.missionUserInfo.order = order;
 			info.missionUserInfo.canSkip = canSkip;
 			return info;
@@ -225,7 +225,7 @@ namespace Servers
 					r.TodayCount = count;
 				EssSession s;
 				if (live.TryGetValue(a.Uid, out s))
-					s.Send(new EssToday.MissionInfo_noti { TodayMissionInfo = TodayInfo(m, 1, !weekly, count) });
+					s.Send(new EssToday.MissionInfo_noti { TodayMissionInfo = TodayInfo(a, m, 1, !weekly, count) });
 			}
 		}
 
