@@ -451,12 +451,13 @@ namespace BRATAZA
 
 		public void OnPacket(IDar2Client session, CS.AchieveAdVideo_Res msg)
 		{
+			// A refused answer reaches the popup that asked too: its handler is the one that unsubscribes.
+			AdsManager.Instance.UpdateAdInfo(msg.adInfo);
 			if (msg.errorCode != 0)
 			{
 				UIManager.ShowNotification("PopError_OneBtn", -1f, false, string.Empty, I2.Loc.LocalizationManager.GetTranslation("158"), (UnityEngine.Events.UnityAction)null);
 				return;
 			}
-			AdsManager.Instance.UpdateAdInfo(msg.adInfo);
 			// The reward is paid into the balance, which the lobby reads again.
 			GameManager.Instance.GetGameUserAssetInfo(0);
 		}

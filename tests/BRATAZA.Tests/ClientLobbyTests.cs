@@ -43,6 +43,15 @@ public class ClientLobbyTests
 			session.Type("click PopAdRewardPrefab.OnClickClam 0");
 			session.Expect(@"^\[Notification PopError_OneBtn\]  \| 158$");
 			session.Type("click PopError_OneBtn.ClickButton 0");
+			// Another clam after the refusal pays; the refused popup, closed, no longer hears the answer.
+			session.Type("click PopAdRewardPrefab.OnClickWatchAgain");
+			session.Expect(@"AdsManager: no rewarded video loaded");
+			session.Type("wait 0.5");
+			session.Type("click DailyAd.OnClickWatchAdButton");
+			session.Expect(@"\[Notification PopAdReward\]");
+			session.Type("click PopAdRewardPrefab.OnClickClam 1");
+			session.Expect(@"^\[Text _moneyLabel\] ");
+			Assert.DoesNotContain(session.Seen, l => l.StartsWith("[Error] Coroutine couldn't be started"));
 			session.Type("click UIManager.ShowNotification PopMission");
 			session.Expect(@"\[Notification PopMission\]");
 
