@@ -15,7 +15,8 @@ namespace BRATAZA
 	/// </summary>
 	public class LeagueManager : Singleton<LeagueManager>
 	{
-		private const string LAST_RANK_KEY = "LEAGUE_LAST_COIN_RANK";
+		// One per account: a device's other account keeps its own league seen last.
+		private string LAST_RANK_KEY { get { return "LEAGUE_LAST_COIN_RANK_" + GameManager.Instance.Auth_Res.uid; } }
 		private const string STARTED_TIME_KEY = "LEAGUE_STARTED_TIME";
 
 		public LeagueInfo LeagueInfo = new LeagueInfo();

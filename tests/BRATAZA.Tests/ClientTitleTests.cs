@@ -71,7 +71,8 @@ public class ClientTitleTests
 			session.Expect(@"^\[Scene\] Title");
 			session.Expect(@"\[Text _loadingText\] 7%");
 
-			// The same run logs in again, as a guest: a new account, asked for consent.
+			// The same run logs in again, as a guest: a new account, asked for consent, and welcomed
+			// to its first league (not to the Facebook account's).
 			session.Type("click TitleSceneController.OnClickGuestButton");
 			session.Expect(@"\[Notification PopPrivacy_Title\]");
 			session.Type("wait 0.5");
@@ -79,6 +80,7 @@ public class ClientTitleTests
 			session.Type("click PopPrivacyTitlePrefab.OnClickOkButton");
 			session.Expect(@"\[Text _loadingText\] 100%");
 			session.Expect(@"^\[Scene\] Home");
+			Assert.StartsWith("[Notification PopLeague_First]", session.Expect(@"^\[Notification PopLeague_\w+\]  \|"));
 		}
 	}
 
