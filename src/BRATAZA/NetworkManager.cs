@@ -753,9 +753,16 @@ namespace BRATAZA
 			Clear();
 			InGameManager.Instance.Clear();
 			GlobalInfo.GetInstance().gs_oMyInfo.gs_uiChannelCodeOfEnterTables = 0;
-			// The lobby shows the money and level that the table left (the refresh key of Define).
+			// The lobby shows the money and level that the table left (the refresh key of Define), and its items (a
+			// won final's ticket).
 			GameManager.Instance.GetGameUserAssetInfo(Define.SEQKEY_GET_MY_ASSET_INFO_FOR_REFRESH_MYINFO);
-			UIManager.SendGameEvent("LoadSceneAsync_Name_Home");
+			InventoryManager.Instance.GetItemInfoList();
+			// The result popup's final round or new tournament goes on into that channel's table, in this scene.
+			long llContinueChannel = GlobalInfo.GetInstance().gs_llRoundTournamentContinueChannel;
+			if (0 < llContinueChannel && InGameManager.Instance._inGameSceneCtrl != null)
+				InGameManager.Instance._inGameSceneCtrl.OnReJoinRoundTourney(llContinueChannel.ToString());
+			else
+				UIManager.SendGameEvent("LoadSceneAsync_Name_Home");
 		}
 
 		#endregion

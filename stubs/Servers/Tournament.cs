@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using Telsavex.Quatano.Odin.UserManager;
 using BJ = Telsavex.Quatano.Blackjack.Room;
 using SR = Telsavex.Quatano.Service.Room;
 
@@ -84,8 +85,12 @@ namespace Servers
 		/// </summary>
 		void TourneySatDown(Player p)
 		{
-			// A round tournament's buy-in: the channel's deposit (the client's GetChannelBuyInMoney), as the seat is taken.
-			if (!IsSpinAndGo)
+			// A round tournament's buy-in: the channel's deposit (the client's GetChannelBuyInMoney), as the seat is taken;
+			// a final's seat takes a held ticket of its city instead.
+			var ticket = Channel % 1000 == 2 ? FinalTicket(p.Account, Channel - 2, false) : null;
+			if (ticket != null && ticket.curCnt > 0)
+				ticket.curCnt--;
+			else if (!IsSpinAndGo)
 				p.Account.Money -= MinBet;
 			if (HasFreeSeat)
 			{
@@ -293,7 +298,7 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// The winner's prize: a first round's winner goes on to the final (channel + 2), the winner of a final or of
+		/// The winner's prize: a first round's winner a ticket to the final (channel + 2), the winner of a final or of
 		/// Rio's single round (1000) takes the prize, a Spin & Go winner the drawn prize (nPrizeValue, as the client reads it).
 		/// </summary>
 		void Award(Player x, BJ._TournamentResult r)
@@ -306,13 +311,33 @@ namespace Servers
 					x.Account.Tickets++;
 			}
 			else if (Channel % 1000 == 0 && Channel != 1000)
+			{
 				r.llTournamentChannelCode = Channel + 2;
+				FinalTicket(x.Account, Channel, true).curCnt++;
+			}
 			else
 			{
 				r.llTournamentChannelCode = Channel;
 				r.llPrizeMoney = MinBet * 10 * Seats;
 			}
 			x.Account.Money += r.llPrizeMoney;
+		}
+
+		/// <summary>
+		/// A two-round city's final ticket (first rounds 2000 .. 5000), an item of the inventory answer named like the
+		/// city's round ticket (the lobby counts it by the city in its id); null for other channels, or when not held
+		/// and not to be made.
+		/// </summary>
+		static ItemInfo FinalTicket(Account a, uint round1, bool make)
+		{
+			if (round1 < 2000 || round1 > 5000)
+				return null;
+			string id = TicketPayCodes[round1 / 1000 - 2];
+			var items = Shop.Of(a).Items;
+			var ticket = items.Find(i => i.itemId == id);
+			if (ticket == null && make)
+				items.Add(ticket = new ItemInfo { itemUniqueNo = round1, itemId = id, type = "ticket", payCode = id });
+			return ticket;
 		}
 
 		// ---------------------------------------------------------------- rules

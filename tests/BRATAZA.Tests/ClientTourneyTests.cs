@@ -7,30 +7,41 @@ public class ClientTourneyTests
 	[Fact]
 	public void RoundTournamentPlayedToItsWinThenHomeShowsThePrize()
 	{
-		// Round 1: the player 10+K, the robots 10+9 and 10+7, the dealer 10+8 (the 17 is out); round 2: the player
-		// K+J, the robot K+7, the dealer K+8 (the robot is out).
+		// Each table's deal, at Las Vegas' first round and at its final: round 1, the player 10+K, the robots 10+9 and
+		// 10+7, the dealer 10+8 (the 17 is out); round 2, the player K+J, the robot K+7, the dealer K+8 (the robot is out).
 		using (var session = ClientTableTests.WithShoe("10,23,36,49,13,9,7,8,26,39,52,11,20,21"))
 		{
 			session.GuestLogin();
-			session.Type("click HomeSceneController.OnClickJoinRoundTourney 1000");
+			session.Type("click HomeSceneController.OnClickJoinRoundTourney 2000");
 			session.Expect(@"^\[Scene\] InGame");
-			// The seats fill (robots), and the waiting screen's animation ends.
-			session.Expect(@"\[Text _lblID\] Robot");
-			session.Type("click PopLoading_TounamentPrefab.OnSeatBLABLABLA");
-			session.Expect(@"\[Sound\] In_Round_TournamentBegin");
-			// The player's bet goes in when the betting time is up; they stand on their turn, in each round.
-			for (int round = 0; round < 2; round++)
+			for (int final = 0; final < 2; final++)
 			{
-				session.Expect(@"\[Sound\] In_Free_MyTurn", 60);
-				session.Type("click UIE_BetButton.OnClickStand");
+				// The seats fill (robots), and the waiting screen's animation ends.
+				session.Expect(@"\[Text _lblID\] Robot");
+				session.Type("click PopLoading_TounamentPrefab.OnSeatBLABLABLA");
+				session.Expect(@"\[Sound\] In_Round_TournamentBegin");
+				// The player's bet goes in when the betting time is up; they stand on their turn, in each round.
+				for (int round = 0; round < 2; round++)
+				{
+					session.Expect(@"\[Sound\] In_Free_MyTurn", 60);
+					session.Type("click UIE_BetButton.OnClickStand");
+				}
+				session.Expect(@"\[Notification Pop_In_TounaResult\]", 90);
+				if (final == 0)
+				{
+					// Round 1 won: on to the final's table, in the same scene (the popup closes as it is reset), with the
+					// ticket the win gave.
+					session.Expect(@"\[Text _lbl1Round_Prize\]");
+					session.Type("click PopTounaResultPrefab.OnClickNew2Round");
+					session.Expect(@"\[Notification Pop_In_TounaResult\] hidden");
+				}
 			}
-			// The winner's result: the prize of channel 1000 (3 seats x 10 x the 1K minimum).
-			session.Expect(@"\[Notification Pop_In_TounaResult\]", 90);
-			session.Expect(@"\[Text _lbl1Round_Prize\] 30,000");
+			long prize = ClientSession.Number(session.Expect(@"\[Text _lbl2Round_Prize\] [\d,]+$"));
+			long buyIn = ClientSession.Number(session.Expect(@"\[Text _lblRetry1Round_BuyIn\] [\d,]+$"));
 			session.Type("click PopTounaResultPrefab.OnClickOK");
 			session.Expect(@"^\[Scene\] Home");
-			// The prize and two won bets, less the 1,000 buy-in.
-			session.ExpectChange("_moneyLabel", 31000);
+			// The final's prize and four won bets of the 5,000 minimum, less one buy-in (the final took the ticket).
+			session.ExpectChange("_moneyLabel", prize + 4 * 5000 - buyIn);
 		}
 	}
 
