@@ -204,7 +204,7 @@ namespace Servers
 			seats[seat] = p;
 			p.Seat = seat;
 			// A round tournament's buy-in is taken as the seat is, so that the seat shows the balance after it.
-			p.Account.Money -= TourneyBuyIn(Channel);
+			p.Account.Money -= SeatBuyIn(p);
 			Broadcast(new SR.SitDown_Ans
 			{
 				eResult = 0, strPlayerId = p.Id, nRoomId = Room, nSeatId = seat, llBuyinMoney = p.Account.Money,

@@ -8,37 +8,49 @@ public class ClientTourneyTests
 	[Fact]
 	public void RoundTournamentPlayedToItsWinThenHomeShowsThePrize()
 	{
-		// Round 1: the player 10+K, the robots 10+9 and 10+7, the dealer 10+8 (the 17 is out); round 2: the player
-		// K+J, the robot K+7, the dealer K+8 (the robot is out).
+		// Each table's deal, at Las Vegas' first round and at its final: round 1, the player 10+K, the robots 10+9 and
+		// 10+7, the dealer 10+8 (the 17 is out); round 2, the player K+J, the robot K+7, the dealer K+8 (the robot is out).
 		using (var session = ClientTableTests.WithShoe("10,23,36,49,13,9,7,8,26,39,52,11,20,21"))
 		{
 			session.GuestLogin();
 			long home = ClientSession.Number(session.Seen.Last(l => l.StartsWith("[Text _moneyLabel] ")));
-			// Rio in the lobby: the 100K buy-in, the 220K prize.
-			session.Type("click LobbyManager.ChangeLobby RIO");
-			session.Expect(@"\[Text _round1ButtonLabel\] 100K");
-			session.Expect(@"\[Text _round1PrizeLabel\] 220K");
+			// Las Vegas in the lobby: the 300K buy-in, and the final's 1.2M prize.
+			session.Type("click LobbyManager.ChangeLobby LASVEGAS");
+			session.Expect(@"\[Text _round2ForRound2PrizeLabel\] 1.2M");
+			session.Expect(@"\[Text _round1ForRound2ButtonPriceLabel\] 300K");
 			session.Type("click LobbyRound.OnClickRound1JoinButton");
 			session.Expect(@"^\[Scene\] InGame");
-			// The seats fill (robots), and the waiting screen's animation ends; the seat shows the balance less the buy-in.
-			session.Expect(@"\[Text _lblID\] Robot");
-			Assert.Equal(home - 100000, ClientSession.Number(session.Seen.Last(l => l.StartsWith("[Text _lblMoney] "))));
-			session.Type("click PopLoading_TounamentPrefab.OnSeatBLABLABLA");
-			session.Expect(@"\[Sound\] In_Round_TournamentBegin");
-			// The player's bet goes in when the betting time is up; they stand on their turn, in each round.
-			for (int round = 0; round < 2; round++)
+			for (int final = 0; final < 2; final++)
 			{
-				session.Expect(@"\[Sound\] In_Free_MyTurn", 60);
-				session.Type("click UIE_BetButton.OnClickStand");
+				// The seats fill (robots), and the waiting screen's animation ends; the seat shows the balance less the buy-in.
+				session.Expect(@"\[Text _lblID\] Robot");
+				if (final == 0)
+					Assert.Equal(home - 300000, ClientSession.Number(session.Seen.Last(l => l.StartsWith("[Text _lblMoney] "))));
+				session.Type("click PopLoading_TounamentPrefab.OnSeatBLABLABLA");
+				session.Expect(@"\[Sound\] In_Round_TournamentBegin");
+				// The player's bet goes in when the betting time is up; they stand on their turn, in each round.
+				for (int round = 0; round < 2; round++)
+				{
+					session.Expect(@"\[Sound\] In_Free_MyTurn", 60);
+					session.Type("click UIE_BetButton.OnClickStand");
+				}
+				session.Expect(@"\[Notification Pop_In_TounaResult\]", 90);
+				if (final == 0)
+				{
+					// Round 1 won: its prize, then on to the final's table, in the same scene (the popup closes as it is
+					// reset), with the ticket the win gave.
+					session.Expect(@"\[Text _lbl1Round_Prize\] 300,000");
+					session.Type("click PopTounaResultPrefab.OnClickNew2Round");
+					session.Expect(@"\[Notification Pop_In_TounaResult\] hidden");
+				}
 			}
-			// The winner's result: the lobby's prize, and the lobby's buy-in for a new tournament.
-			session.Expect(@"\[Notification Pop_In_TounaResult\]", 90);
-			session.Expect(@"\[Text _lbl1Round_Prize\] 220,000");
-			session.Expect(@"\[Text _lblRetry1Round_BuyIn\] 100,000");
+			// The final's result: the lobby's prize, and the lobby's buy-in for a new tournament.
+			session.Expect(@"\[Text _lbl2Round_Prize\] 1,200,000");
+			session.Expect(@"\[Text _lblRetry1Round_BuyIn\] 300,000");
 			session.Type("click PopTounaResultPrefab.OnClickOK");
 			session.Expect(@"^\[Scene\] Home");
-			// The prize and two won bets, less the buy-in.
-			session.ExpectChange("_moneyLabel", 220000 + 2000 - 100000);
+			// Both prizes and four won bets of the 5,000 minimum, less one buy-in (the final took the ticket).
+			session.ExpectChange("_moneyLabel", 1200000 + 300000 + 4 * 5000 - 300000);
 		}
 	}
 
