@@ -24,7 +24,6 @@ namespace Start
         static readonly ConcurrentQueue<string> commands = new ConcurrentQueue<string>();
         // Scene roots and popups, searched when a click names a component type.
         static readonly List<GameObject> roots = new List<GameObject>();
-        static string pendingScene;
         static bool playerObjectsMade;
 
         // Notifications whose component is not named after them.
@@ -62,7 +61,7 @@ namespace Start
         {
             Console.WriteLine("[Start] server " + BRATAZAEnvironment.Instance.TargetServer);
             DoozyUI.UIManager.NotificationFactory = CreateNotification;
-            EngineLoop.SceneLoadRequested += name => pendingScene = name;
+            EngineLoop.SceneLoadRequested += CreateScene;
             SceneManager.LoadScene("Title");
             new Thread(ReadInput) { IsBackground = true }.Start();
 
@@ -70,13 +69,6 @@ namespace Start
             while (!EngineLoop.QuitRequested)
             {
                 DateTime frameStart = DateTime.Now;
-                if (null != pendingScene)
-                {
-                    string scene = pendingScene;
-                    pendingScene = null;
-                    CreateScene(scene);
-                }
-
                 string line;
                 if (DateTime.Now >= waitUntil && commands.TryDequeue(out line) && !Run(line, ref waitUntil))
                 {

@@ -45,6 +45,10 @@ namespace UnityEngine.StandIn
 			try
 			{
 				Time.BeginFrame();
+				// A scene asked for between frames (a typed click) loads as the last frame's end, before a coroutine of
+				// the old scene's time (a web request) can run ahead of it.
+				if (pendingScene != null)
+					LoadPendingScene();
 				foreach (MonoBehaviour mb in behaviours.ToArray())
 				{
 					if (mb.destroyed || mb.started || !mb.isActiveAndEnabled)
@@ -495,7 +499,7 @@ namespace UnityEngine.StandIn
 
 		// ---- scenes ----
 
-		// The load happens at the end of the frame (the next one when asked between frames, as by a host's click), as in Unity.
+		// The load happens at the end of the frame, as in Unity (at the next one's start when asked between frames, as by a host's click).
 		internal static AsyncOperation RequestScene(string sceneName)
 		{
 			AsyncOperation op = new AsyncOperation();
