@@ -119,12 +119,14 @@ namespace Start
             return true;
         }
 
-        // Lists that their prefab holds with another count, of parts whose children the code finds (blank, as a
-        // prefab's root): the retention popups' five daily steps and the time attack's five slots.
+        // Lists of parts whose children the code finds (blank, as a prefab's root), with the count their prefab holds:
+        // the retention popups' five daily steps, the time attack's five slots, and the tournament waiting screen's
+        // player entries (their name and seat texts).
         static readonly Dictionary<string, int> listParts = new Dictionary<string, int>
         {
             { "PopPromotionRetentionAPrefab._listItem", 5 },
             { "PopPromotionRetentionCPrefab._listItem", 5 },
+            { "PopLoading_TounamentPrefab._players", ARRAY_SIZE },
         };
 
         #region Scenes
@@ -205,11 +207,6 @@ namespace Start
                     break;
             }
             foreach (GameObject go in made) FillAll(go);
-            // The tournament waiting screen's player entries hold their name and seat texts.
-            foreach (PopLoading_TounamentPrefab waiting in made.SelectMany(go => go.GetComponentsInChildren<PopLoading_TounamentPrefab>(true)))
-            {
-                foreach (GameObject player in waiting._players) EngineLoop.MarkBlank(player);
-            }
             // The chip buttons' prefab also holds their Image and Button.
             foreach (BettingChipButton chip in made.SelectMany(go => go.GetComponentsInChildren<BettingChipButton>(true)))
             {

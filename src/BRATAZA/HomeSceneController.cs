@@ -67,10 +67,7 @@ namespace BRATAZA
 
         private IEnumerator GameResultAfterAssetInfo()
         {
-            var before = GameManager.Instance.GetGameUserAssetInfo_Res;
-            GameManager.Instance.GetGameUserAssetInfo(0);
-            float start = Time.realtimeSinceStartup;
-            yield return new WaitUntil(() => before != GameManager.Instance.GetGameUserAssetInfo_Res || Time.realtimeSinceStartup - start > 10f);
+            yield return AskAndWait(() => GameManager.Instance.GetGameUserAssetInfo(0), () => GameManager.Instance.GetGameUserAssetInfo_Res);
             yield return AfterLeaderBoard(GameManager.Instance.GameResultProcess);
         }
 
@@ -80,11 +77,19 @@ namespace BRATAZA
         /// </summary>
         private IEnumerator AfterLeaderBoard(Action showLeague)
         {
-            var before = Top100Manager.Instance.GetLeaderBoardRankingInfo_Res;
-            Top100Manager.Instance.GetLeaderBoardRankingInfo();
-            float start = Time.realtimeSinceStartup;
-            yield return new WaitUntil(() => before != Top100Manager.Instance.GetLeaderBoardRankingInfo_Res || Time.realtimeSinceStartup - start > 10f);
+            yield return AskAndWait(Top100Manager.Instance.GetLeaderBoardRankingInfo, () => Top100Manager.Instance.GetLeaderBoardRankingInfo_Res);
             showLeague();
+        }
+
+        /// <summary>
+        /// Asks, and waits until the kept answer is a new one, or 10 seconds.
+        /// </summary>
+        private IEnumerator AskAndWait(Action ask, Func<object> answer)
+        {
+            var before = answer();
+            ask();
+            float start = Time.realtimeSinceStartup;
+            yield return new WaitUntil(() => before != answer() || Time.realtimeSinceStartup - start > 10f);
         }
 
         void OnDestroy()

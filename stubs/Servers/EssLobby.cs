@@ -191,13 +191,19 @@ namespace Servers
 			Send(ans);
 		}
 
+		// What a daily or weekly mission pays, as it is sent and as it is paid.
+		static int Reward(Account a, int[] mission)
+		{
+			return mission[2] * Retention.MissionRewardRate(a);
+		}
+
 		static Today.MissionInfo TodayInfo(Account a, int[] mission, int order, bool canSkip, int count)
 		{
 			var info = new Today.MissionInfo();
 			info.missionUserInfo.roundCount = count;
 			info.missionUserInfo.missionKey = mission[0];
 			info.missionUserInfo.missionCount = mission[1];
-			info.missionUserInfo.rewardMoney = mission[2] * Retention.MissionRewardRate(a);
+			info.missionUserInfo.rewardMoney = Reward(a, mission);
 			info.missionUserInfo.order = order;
 			info.missionUserInfo.canSkip = canSkip;
 			return info;
@@ -242,12 +248,12 @@ namespace Servers
 			if (dlv.missionId == today[0].ToString() && r.TodayCount >= today[1] && !r.TodayRewarded)
 			{
 				r.TodayRewarded = true;
-				Account.Money += today[2] * Retention.MissionRewardRate(Account);
+				Account.Money += Reward(Account, today);
 			}
 			else if (dlv.missionId == weeklyMission[0].ToString() && r.WeeklyCount >= weeklyMission[1] && !r.WeeklyRewarded)
 			{
 				r.WeeklyRewarded = true;
-				Account.Money += weeklyMission[2] * Retention.MissionRewardRate(Account);
+				Account.Money += Reward(Account, weeklyMission);
 			}
 		}
 

@@ -48,7 +48,7 @@ namespace Servers
 			if (channel >= 100000)
 				return 1000000L * (long)Math.Pow(10, Math.Min(3, channel / 100000 - 1));
 			long[] keys = { 1000, 5000, 10000, 50000, 500000 };
-			return keys[Math.Max(0, Math.Min(4, (int)(channel / 1000) - 1))] * 100;
+			return keys[City(channel)] * 100;
 		}
 		bool IsSpinAndGo { get { return Channel >= 100000; } }
 

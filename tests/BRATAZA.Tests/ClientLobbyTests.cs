@@ -23,33 +23,29 @@ public class ClientLobbyTests
 			session.Expect(@"\[Text Text_Name\] Guest\d+");
 			session.Expect(@"\[Text Text_Prize\] 5,000,000");
 
-			// The first tap finds no video loaded and asks for one; the next plays it, and the reward's clam pays.
-			session.Type("click DailyAd.OnClickWatchAdButton");
-			session.Expect(@"AdsManager: no rewarded video loaded");
-			session.Type("wait 0.5");
-			session.Type("click DailyAd.OnClickWatchAdButton");
-			session.Expect(@"\[Notification PopAdReward\]");
-			session.Type("click PopAdRewardPrefab.OnClickClam 0");
+			// A first tap (the lobby's ad button, or the popup's watch again) finds no video loaded and asks for one; the
+			// next plays it, and a clam of the reward popup is picked.
+			void WatchAndPick(string tap, int clam)
+			{
+				session.Type("click " + tap);
+				session.Expect(@"AdsManager: no rewarded video loaded");
+				session.Type("wait 0.5");
+				session.Type("click DailyAd.OnClickWatchAdButton");
+				session.Expect(@"\[Notification PopAdReward\]");
+				session.Type("click PopAdRewardPrefab.OnClickClam " + clam);
+			}
+			// The reward's clam pays.
+			WatchAndPick("DailyAd.OnClickWatchAdButton", 0);
 			long reward = long.Parse(Regex.Match(session.Expect(@"\[Text chips0\] \d+K$"), @"(\d+)K$").Groups[1].Value) * 1000;
 			session.ExpectChange("_moneyLabel", reward);
 			session.Expect(@"\[Notification PopCollect\] hidden");
 
 			// The same reward a second time the same day is refused.
-			session.Type("click PopAdRewardPrefab.OnClickWatchAgain");
-			session.Expect(@"AdsManager: no rewarded video loaded");
-			session.Type("wait 0.5");
-			session.Type("click DailyAd.OnClickWatchAdButton");
-			session.Expect(@"\[Notification PopAdReward\]");
-			session.Type("click PopAdRewardPrefab.OnClickClam 0");
+			WatchAndPick("PopAdRewardPrefab.OnClickWatchAgain", 0);
 			session.Expect(@"^\[Notification PopError_OneBtn\]  \| 158$");
 			session.Type("click PopError_OneBtn.ClickButton 0");
 			// Another clam after the refusal pays; the refused popup, closed, no longer hears the answer.
-			session.Type("click PopAdRewardPrefab.OnClickWatchAgain");
-			session.Expect(@"AdsManager: no rewarded video loaded");
-			session.Type("wait 0.5");
-			session.Type("click DailyAd.OnClickWatchAdButton");
-			session.Expect(@"\[Notification PopAdReward\]");
-			session.Type("click PopAdRewardPrefab.OnClickClam 1");
+			WatchAndPick("PopAdRewardPrefab.OnClickWatchAgain", 1);
 			session.Expect(@"^\[Text _moneyLabel\] ");
 			Assert.DoesNotContain(session.Seen, l => l.StartsWith("[Error] Coroutine couldn't be started"));
 			session.Type("click UIManager.ShowNotification PopMission");
