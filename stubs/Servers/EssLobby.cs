@@ -92,8 +92,9 @@ namespace Servers
 			if (exs != null)
 			{
 				exs.coinRank = Record(a).CoinRank;
+				a.GameRecord.uid = a.Uid;
 				if (exs.gameUserInfoExList.Count == 0)
-					exs.gameUserInfoExList.Add(new GameUserInfoEx { uid = a.Uid, gameId = "blackjack" });
+					exs.gameUserInfoExList.Add(a.GameRecord);
 				return;
 			}
 			foreach (var f in msg.GetType().GetFields())

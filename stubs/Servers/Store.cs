@@ -1,6 +1,7 @@
 // Stand-in for the game's servers: the small in-memory store of accounts (a uid per udid or fbid, tokens, money, GDPR consent).
 using System;
 using System.Collections.Generic;
+using Telsavex.Quatano.Odin.UserManager;
 
 namespace Servers
 {
@@ -17,7 +18,6 @@ namespace Servers
 		public long Money = Store.StartMoney;
 		public int Level = 1;
 		public long Exp;
-		public int Tickets;
 		public int Keys;
 		// "" until asked, then "1" or "0" as updateGDPR sent them.
 		public string EssentialGDPR = "";
@@ -26,6 +26,8 @@ namespace Servers
 		public DateTime Created = DateTime.UtcNow;
 		public Dictionary<string, string> Config = new Dictionary<string, string>();
 		public List<long> Items = new List<long>();
+		// The player's blackjack record, as the lobby and the profile read it.
+		public GameUserInfoEx GameRecord = new GameUserInfoEx { gameId = "blackjack" };
 	}
 
 	public static class Store

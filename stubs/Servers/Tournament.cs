@@ -312,7 +312,7 @@ namespace Servers
 		/// <summary>
 		/// The winner's prize: a first round's winner goes on to the final (channel + 2) with a ticket to it and takes the
 		/// lobby's first-round prize (the buy-in), the winner of a final or of Rio's single round (1000) takes the prize, a
-		/// Spin & Go winner the drawn prize (nPrizeValue, as the client reads it).
+		/// Spin & Go winner the drawn prize (nPrizeValue, as the client reads it), or for a ticket the tier's city's ticket item.
 		/// </summary>
 		void Award(Player x, BJ._TournamentResult r)
 		{
@@ -321,7 +321,7 @@ namespace Servers
 				if (prize != null && prize.strPayCode == MoneyPayCode)
 					r.llPrizeMoney = prize.nPrizeValue;
 				else
-					x.Account.Tickets++;
+					FinalTicket(x.Account, (Channel / 100000 + 1) * 1000, true).curCnt++;
 			}
 			else if (Channel % 1000 == 0 && Channel != 1000)
 			{
