@@ -174,6 +174,7 @@ namespace Servers
 						if (f.FieldType != typeof(string))
 							Set(msg, f.Name, a.Money);
 						break;
+					case "maxtotalmoney": Set(msg, f.Name, a.MaxMoney); break;
 					case "level":
 					case "levelid":
 						Set(msg, f.Name, a.Level);

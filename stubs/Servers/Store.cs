@@ -15,7 +15,10 @@ namespace Servers
 		public string OdinToken = "";
 		public int WebAccessKey;
 		public string Name = "";
-		public long Money = Store.StartMoney;
+		long money = Store.StartMoney;
+		// The most money held so far (the profile's max chips).
+		public long MaxMoney = Store.StartMoney;
+		public long Money { get { return money; } set { money = value; MaxMoney = Math.Max(MaxMoney, value); } }
 		public int Level = 1;
 		public long Exp;
 		public int Keys;
@@ -28,6 +31,28 @@ namespace Servers
 		public List<long> Items = new List<long>();
 		// The player's blackjack record, as the lobby and the profile read it.
 		public GameUserInfoEx GameRecord = new GameUserInfoEx { gameId = "blackjack" };
+		// Hands won in a row so far (the record keeps the longest run).
+		public int WinStreak;
+
+		/// <summary>
+		/// A settled hand into the record (result 1 won, 2 lost, 3 pushed, as EndGame_Noti gives it): a loss ends
+		/// the winning run, a push leaves it.
+		/// </summary>
+		public void CountHand(byte result, bool blackjack, bool doubled, bool split)
+		{
+			if (blackjack)
+				GameRecord.numberOfMade++;
+			if (result == 2)
+				WinStreak = 0;
+			if (result != 1)
+				return;
+			GameRecord.winCount++;
+			GameRecord.maxWinStreak = Math.Max(GameRecord.maxWinStreak, ++WinStreak);
+			if (doubled)
+				GameRecord.doubleDownWinCount++;
+			if (split)
+				GameRecord.splitWinCount++;
+		}
 	}
 
 	public static class Store

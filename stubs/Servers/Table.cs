@@ -733,6 +733,7 @@ namespace Servers
 				else if (v < d) { change = -bet; result = 2; }
 				else { change = 0; result = 3; }
 				change = Bonus(h, change, bj && !h.EvenMoney);
+				h.Owner.Account.CountHand(result, bj, h.More > 0, h.Split);
 				// Insurance pays 2:1 when the dealer has blackjack, else it is lost.
 				if (h.Insurance > 0)
 					change += dealerBj ? h.Insurance * 2 : -h.Insurance;
@@ -760,6 +761,8 @@ namespace Servers
 				a.Money = Math.Max(0, a.Money + kv.Value);
 				p.Games++;
 				p.NetProfit += kv.Value;
+				if (dealerBj)
+					a.GameRecord.DealerBlackjack++;
 				if (kv.Value > 0)
 				{
 					p.Wins++;

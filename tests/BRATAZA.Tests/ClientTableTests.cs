@@ -5,7 +5,8 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 // The table's jobs from the start against the servers' stand-in, as a person types them: join a free-bet
-// table, sit, bet, deal, play the hand to its result, leave, and the lobby shows the money the table left.
+// table, sit, bet, deal, play the hand to its result, leave, and the lobby shows the money the table left
+// (the profile, the hands counted).
 [Collection("client")]
 public class ClientTableTests
 {
@@ -125,6 +126,14 @@ public class ClientTableTests
 			session.Type("click InGameSceneController.OnClickBack");
 			session.Expect(@"^\[Scene\] Home");
 			session.ExpectChange("_moneyLabel", 35000);
+
+			// The profile counts the three hands won in a row, the doubled one and the two split ones, and the most money held.
+			session.Type("click AvatarManager.ShowPopup_Profile 10000001 0 true");
+			session.Expect(@"\[Text _lblTotalHandsWon\] 3$");
+			session.Expect(@"\[Text _lblLongestWinningStreak\] 3$");
+			session.Expect(@"\[Text _lblDoubleDownWon\] 1$");
+			session.Expect(@"\[Text _lblSplitWon\] 2$");
+			session.Expect(@"\[Text _lblMaxChips\] 1\.\d+M$");
 		}
 	}
 }
