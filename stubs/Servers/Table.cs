@@ -499,14 +499,23 @@ namespace Servers
 				// Dealer shows an ace: insurance, or even money for a blackjack.
 				phase = Phase.Insurance;
 				key++;
-				var noti = new BJ.SelectInsurance_Noti();
-				foreach (var h in hands)
+				// A robot declines at once; each player is offered its own hands only (an offer names no owner), a player with none gets nothing.
+				foreach (var h in hands.Where(x => robots.Contains(x.Owner)))
+					h.InsuranceAnswered = true;
+				foreach (var p in players.Values.ToList())
 				{
-					var buttons = new List<int> { Cards.Blackjack(h.Cards, false) ? EVENMONEY : INSURANCE, NOBET };
-					noti.lstInsuranceInfo.Add(new BJ._InsuranceInfo { nKey = key, nBettingSeatId = h.Seat, lstEnableButtons = buttons });
+					var noti = new BJ.SelectInsurance_Noti();
+					foreach (var h in hands.Where(x => x.Owner == p && !x.InsuranceAnswered))
+					{
+						var buttons = new List<int> { Cards.Blackjack(h.Cards, false) ? EVENMONEY : INSURANCE, NOBET };
+						noti.lstInsuranceInfo.Add(new BJ._InsuranceInfo { nKey = key, nBettingSeatId = h.Seat, lstEnableButtons = buttons });
+					}
+					if (noti.lstInsuranceInfo.Count > 0)
+						p.Session.Send(noti);
 				}
-				Broadcast(noti);
 				After(WaitSeconds, AfterInsurance);
+				// With no offer left to answer (robots alone), the round goes on at once.
+				Advance();
 				return;
 			}
 			AfterInsurance();

@@ -9,8 +9,8 @@ public class ClientTourneyTests
 	public void RoundTournamentPlayedToItsWinThenHomeShowsThePrize()
 	{
 		// Each table's deal, at Las Vegas' first round and at its final: round 1, the player 10+K, the robots 10+9 and
-		// 10+7, the dealer 10+8 (the 17 is out); round 2, the player K+J, the robot K+7, the dealer K+8 (the robot is out).
-		using (var session = ClientTableTests.WithShoe("10,23,36,49,13,9,7,8,26,39,52,11,20,21"))
+		// 10+7, the dealer A+8 (the 17 is out); round 2, the player K+J, the robot K+7, the dealer K+8 (the robot is out).
+		using (var session = ClientTableTests.WithShoe("10,23,36,40,13,9,7,8,26,39,52,11,20,21"))
 		{
 			session.GuestLogin();
 			long home = ClientSession.Number(session.Seen.Last(l => l.StartsWith("[Text _moneyLabel] ")));
@@ -31,6 +31,13 @@ public class ClientTourneyTests
 				// The player's bet goes in when the betting time is up; they stand on their turn, in each round.
 				for (int round = 0; round < 2; round++)
 				{
+					if (round == 0)
+					{
+						// The dealer's ace: insurance is offered for the player's own hand alone (one hand, not the robots'); it declines.
+						Assert.StartsWith("[Notification Pop_In_Insuarance] ", session.Expect(@"\[Notification Pop_In_\w*Insuarance", 60));
+						session.Type("wait 1");
+						session.Type("click PopInsuarancePrefab.OnClickCancel");
+					}
 					session.Expect(@"\[Sound\] In_Free_MyTurn", 60);
 					session.Type("click UIE_BetButton.OnClickStand");
 				}
