@@ -237,6 +237,19 @@ namespace Servers
 		}
 
 		/// <summary>
+		/// The account's blackjack record sent unasked to its ESS connection, filled as the answer to GetGameUserInfoEx_Req.
+		/// </summary>
+		public static void SendRecord(Account a)
+		{
+			EssSession s;
+			if (!live.TryGetValue(a.Uid, out s))
+				return;
+			var ans = new CS.GetGameUserInfoEx_Res();
+			s.Fill(ans);
+			s.Send(ans);
+		}
+
+		/// <summary>
 		/// The Collect of a completed daily or weekly mission (missionId: its key) pays its reward, once
 		/// (twice while RETENTION_B runs, the mission popup's daily x2 mark).
 		/// </summary>

@@ -313,9 +313,14 @@ namespace Servers
 		/// The winner's prize: a first round's winner goes on to the final (channel + 2) with a ticket to it and takes the
 		/// lobby's first-round prize (the buy-in), the winner of a final or of Rio's single round (1000) takes the prize, a
 		/// Spin & Go winner the drawn prize (nPrizeValue, as the client reads it), or for a ticket the tier's city's ticket item.
+		/// The win is counted into the winner's record (RTMWinCnt of the channel; a round tournament won is Rio's or a
+		/// final's), which goes to its ESS connection before the result, as the result popup reads it.
 		/// </summary>
 		void Award(Player x, BJ._TournamentResult r)
 		{
+			var won = typeof(GameUserInfoEx).GetField("RTMWinCnt" + Channel);
+			if (won != null)
+				won.SetValue(x.Account.GameRecord, (int)won.GetValue(x.Account.GameRecord) + 1);
 			if (IsSpinAndGo)
 			{
 				if (prize != null && prize.strPayCode == MoneyPayCode)
@@ -333,8 +338,10 @@ namespace Servers
 			{
 				r.llTournamentChannelCode = Channel;
 				r.llPrizeMoney = TourneyPrizes[City(Channel)];
+				x.Account.GameRecord.roundTMWinCount++;
 			}
 			x.Account.Money += r.llPrizeMoney;
+			EssSession.SendRecord(x.Account);
 		}
 
 		/// <summary>

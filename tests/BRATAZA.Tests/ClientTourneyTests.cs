@@ -55,6 +55,35 @@ public class ClientTourneyTests
 	}
 
 	[Fact]
+	public void RioWonTwiceFillsItsPendant()
+	{
+		// The deal above at each table: the player wins both of Rio's rounds, in two tournaments.
+		using (var session = ClientTableTests.WithShoe("10,23,36,49,13,9,7,8,26,39,52,11,20,21"))
+		{
+			session.GuestLogin();
+			session.Type("click HomeSceneController.OnClickJoinRoundTourney 1000");
+			for (int won = 1; won <= 2; won++)
+			{
+				session.Expect(@"\[Text _lblID\] Robot");
+				session.Type("click PopLoading_TounamentPrefab.OnSeatBLABLABLA");
+				for (int round = 0; round < 2; round++)
+				{
+					session.Expect(@"\[Sound\] In_Free_MyTurn", 60);
+					session.Type("click UIE_BetButton.OnClickStand");
+				}
+				// Each win counts toward Rio's first pendant (5 wins), none acquired yet.
+				session.Expect(@"\[Text _pendantGaugeFillCount\] " + won + " / 5$", 90);
+				Assert.DoesNotContain(session.Seen, l => l.StartsWith("[Text _acruireDesc]"));
+				if (won == 1)
+				{
+					session.Type("click PopTounaResultPrefab.OnClickNewRound");
+					session.Expect(@"\[Notification Pop_In_TounaResult\] hidden");
+				}
+			}
+		}
+	}
+
+	[Fact]
 	public void SpinAndGoShowsItsDrawnPrize()
 	{
 		using (var session = new ClientSession())
