@@ -114,7 +114,9 @@ namespace Servers
 			Broadcast(new BJ.SitDownAll_Noti { nRoomId = Room });
 			if (IsSpinAndGo)
 			{
-				prize = DrawSpinPrize(Channel, random.Next(1000));
+				// BRATAZA_SPIN_ROLL (0..999) fixes the draw, for a prize one can replay (below 300: the ticket).
+				string roll = Environment.GetEnvironmentVariable("BRATAZA_SPIN_ROLL");
+				prize = DrawSpinPrize(Channel, string.IsNullOrEmpty(roll) ? random.Next(1000) : int.Parse(roll));
 				prize.nRoomId = Room;
 				Broadcast(prize);
 			}

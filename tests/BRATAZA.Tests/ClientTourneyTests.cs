@@ -55,9 +55,15 @@ public class ClientTourneyTests
 	}
 
 	[Fact]
-	public void SpinAndGoShowsItsDrawnPrize()
+	public void SpinAndGoWonWithItsDrawnTicketThenTheFinalTakesIt()
 	{
-		using (var session = new ClientSession())
+		// The draw's roll 0 is the tier's ticket (BRATAZA_SPIN_ROLL, inherited by the servers as the shoe is), and the
+		// deal of the round tournament above makes the player win both rounds.
+		ClientSession started;
+		System.Environment.SetEnvironmentVariable("BRATAZA_SPIN_ROLL", "0");
+		try { started = ClientTableTests.WithShoe("10,23,36,49,13,9,7,8,26,39,52,11,20,21"); }
+		finally { System.Environment.SetEnvironmentVariable("BRATAZA_SPIN_ROLL", null); }
+		using (var session = started)
 		{
 			session.GuestLogin();
 			session.Type("click HomeSceneController.OnClickJoinRoundTourney 100000");
@@ -65,10 +71,29 @@ public class ClientTourneyTests
 			// The seats fill and the slot with the prize row of the tier opens.
 			session.Expect(@"\[Notification Pop_In_SpinGo_Slot\]");
 			session.Expect(@"\[Text firstPrize\] \S+ 10M");
-			// The reel spins and the slot closes; the first round begins.
+			// The reel spins and the slot closes; the player stands in each round.
 			session.Type("click PopLoading_TounamentPrefab.OnSeatBLABLABLA");
 			session.Expect(@"\[Notification Pop_In_SpinGo_Slot\] hidden");
 			session.Expect(@"\[Sound\] In_Round_TournamentBegin");
+			for (int round = 0; round < 2; round++)
+			{
+				session.Expect(@"\[Sound\] In_Free_MyTurn", 60);
+				session.Type("click UIE_BetButton.OnClickStand");
+			}
+			// Won with the drawn prize, the ticket of the tier's city.
+			session.Expect(@"\[Text _lblSpinAndGo_PrizeTicket\] LASVEGAS", 90);
+			session.Type("click PopTounaResultPrefab.OnClickOK");
+			session.Expect(@"^\[Scene\] Home");
+			// Two won bets of the 10,000 minimum (the ticket pays no money), and the ticket in the inventory.
+			long home = session.ExpectChange("_moneyLabel", 2 * 10000);
+			session.Type("click UIManager.ShowNotification PopInventory");
+			session.Expect(@"\[Text _lblIndicatorItemCnt\] 1");
+			// Las Vegas' final joins without a purchase, and its seat takes the ticket instead of the buy-in.
+			session.Type("click LobbyManager.ChangeLobby LASVEGAS");
+			session.Type("click LobbyRound.OnClickRound2JoinButton");
+			session.Expect(@"^\[Scene\] InGame");
+			session.Expect(@"\[Text _lblID\] Robot");
+			Assert.Equal(home, ClientSession.Number(session.Seen.Last(l => l.StartsWith("[Text _lblMoney] "))));
 		}
 	}
 
