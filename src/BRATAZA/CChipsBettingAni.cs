@@ -257,10 +257,10 @@ namespace BRATAZA
             // this move object again.
             RemoveStorageChip(_oCallbackData);
             
-            if (null != pChipsMove)
+            if (null != pChipsMove && !IsChipsMoveInUse(pChipsMove))
             {
                 // When both main and pair are bet, both callbacks reach this point with the same
-                // move object, so it is reset and pooled after the first one ends.
+                // move object, so it is reset and pooled only after the last one ends.
                 pChipsMove.Reset();
 
                 ObjectPool.Remove(e_POOLTYPE.MOVE, pChipsMove.gameObject);
@@ -355,6 +355,22 @@ namespace BRATAZA
             }
         }
         
+        /// <summary>
+        /// Returns true while a stored bet record still uses the given move object.
+        /// </summary>
+        /// <param name="_oChipsMove"></param>
+        private bool IsChipsMoveInUse(CChipsMove _oChipsMove)
+        {
+            for (int i = 0; i < m_vMainChipObject.Count; i++)
+            {
+                if ((CChipsMove)m_vMainChipObject[i]["chips"] == _oChipsMove)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         /// <summary>
         /// 오브젝트풀에 넣은 오브젝트 삭제
         /// </summary>
