@@ -164,7 +164,7 @@ namespace BRATAZA
             m_oStateManager.Stop();
             BLACKJACK_MODEL.gs_oEndGameInfo.Clear();
 
-            for (int i = 0; i < m_vChipManager.Count; i++)
+            for (int i = m_vChipManager.Count - 1; i >= 0; i--)
             {
                 m_vChipManager[i].Destroy();
                 m_vChipManager.RemoveAt(i);
