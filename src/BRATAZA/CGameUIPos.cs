@@ -352,8 +352,8 @@ namespace BRATAZA
             // padding.
             if (_uiHandsId <= 1)
             {
-                if (m_vMainChipPos.Count >= _iBetSeatIDIndex &&
-                    m_vMainChipPos[_iBetSeatIDIndex].Count >= _iOrderIndex)
+                if (m_vMainChipPos.Count > _iBetSeatIDIndex &&
+                    m_vMainChipPos[_iBetSeatIDIndex].Count > _iOrderIndex)
                 {
                     _oChipPos = m_vMainChipPos[_iBetSeatIDIndex][_iOrderIndex];
                 }
@@ -366,7 +366,8 @@ namespace BRATAZA
                 // 유저가 고른 좌석에 Split 한 Hands이 4장이면 _uiSplitCount = 1
                 int _iSplitHandsRealIndex = (_uiSplitCount == 1) ? _iHandsIdIndex - 1 : _iHandsIdIndex - 2;
                 if (m_vSplitChipPos.Count >= _iBetSeatIDIndex &&
-                    m_vSplitChipPos[_iBetSeatIDIndex - 1].Count >= _iSplitHandsRealIndex
+                    m_vSplitChipPos[_iBetSeatIDIndex - 1].Count > _iSplitHandsRealIndex &&
+                    m_vSplitChipPos[_iBetSeatIDIndex - 1][_iSplitHandsRealIndex].Count > _iOrderIndex
                     )
                 {
                     // _iBetSeatIDIndex는 유저 seatID
