@@ -103,7 +103,7 @@ namespace BRATAZA
                 }
                 else
                 {
-                    BLACKJACK_VIEW.gs_bDoubleDownBetting = true;
+                    BLACKJACK_VIEW.gs_bDoubleDownBetting = false;
                     BLACKJACK_VIEW.gs_vGamePlayerUI[(int)m_oCardInfo.gs_uiSeatId - 1].DoubleDownCard((int)m_oCardInfo.gs_uiHandsId);
 
                     InGameManager.Instance.CallQueue("CBustAni ->  Queue IgnoreTime Called");
