@@ -153,8 +153,8 @@ namespace BRATAZA
 							if( loopCount == loopEnd )
 							{
 								// On the last winning seat the timer stops; End is then reached
-								// through the "last" flag in ChipMoveToUserEnd0, not through the
-								// else branch below.
+								// through the "last" flag in ChipMoveToUserEnd0, or just below when
+								// that seat pays nobody, not through the else branch further down.
 								SingletonTimerMan.GetInstance().StopTimer( SingletonTimerMan.PAIRBET_RESULT_ANI );
 							}
 
@@ -167,6 +167,10 @@ namespace BRATAZA
 							else
 							{
 								m_bWinLoopFlag = true;
+								if( loopCount == loopEnd )
+								{
+									End();
+								}
 							}
 
 							timeCount = 0;
@@ -345,7 +349,7 @@ namespace BRATAZA
 					}
 					BLACKJACK_VIEW.gs_vGamePlayerUI[ (int)m_vResult[i].gs_uiBetSeatId-1 ].ShowPairMark( type );
 				}
-				else
+				else if( m_vResult[i].gs_llChangedMoney < 0 )
 				{
 					++loseCount;
 				}
@@ -405,6 +409,10 @@ namespace BRATAZA
 					ChipMoveToDealerEnd, htArgs );
 
 				BLACKJACK_VIEW.ChipSoundPlay (oPlayerChips.GetChipCount(), timeInterval + time, true);
+			}
+			else if( _bFinished )
+			{
+				m_bWinLoopFlag = true;
 			}
 		}
 
