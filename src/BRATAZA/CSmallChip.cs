@@ -246,7 +246,7 @@ namespace BRATAZA
 
         public void FadeOut(float time, float delay)
         {
-            DOTweenAnimation AniMate = new DOTweenAnimation();
+            DOTweenAnimation AniMate = GetComponent<DOTweenAnimation>();
 
             AniMate.DOPlayById("MoveToDealer");
 
