@@ -273,8 +273,8 @@ namespace BRATAZA
                 case 600:
                     return Define.EGameType.FREEBET;
 
-                // 6000 and 6002 are absent here though GetGameIDByChannelCode lists them, so they
-                // reach the FREEBET fallback.
+                // 6000 and 6002 are listed here as in GetGameIDByChannelCode, so they are round
+                // tournaments.
                 case 1000:
                 case 1001:
                 case 2000:
@@ -285,6 +285,8 @@ namespace BRATAZA
                 case 4002:
                 case 5000:
                 case 5002:
+                case 6000:
+                case 6002:
                     return Define.EGameType.ROUND_TOURNAMENT;
 
                 case 100000:
