@@ -1538,7 +1538,7 @@ namespace BRATAZA
 								{
 									// 베팅상태에 들어왔지만 이미 라운드를 진행한 유저라면, 루프돌면서 정산해서 돈이 늘어난 상황이므로 제외한다.
 
-									if ((m_uiPlayingSeatId > 0 && turnDic[m_uiPlayingSeatId] > turnDic[oHandInfo.gs_uiSeatId])
+									if ((m_uiPlayingSeatId > 0 && (!turnDic.ContainsKey(m_uiPlayingSeatId) || turnDic[m_uiPlayingSeatId] > turnDic[oHandInfo.gs_uiSeatId]))
 										|| (m_uiPlayingSeatId <= 0 && gs_oGameDealer.IsFirstCardAce() == false))
 									{
 										// This hand's seat already had its turn before the seat
@@ -4143,7 +4143,7 @@ namespace BRATAZA
 				}
 
 				// The local player's buttons close as soon as their action is confirmed.
-				if (oPlayer.gs_strPlayerID.Equals(GlobalInfo.GetInstance().gs_oMyInfo.gs_strPlayerID))
+				if (null != oPlayer && oPlayer.gs_strPlayerID.Equals(GlobalInfo.GetInstance().gs_oMyInfo.gs_strPlayerID))
 				{
 					gs_oBetButtonUI.GameButtonAllDisable();
 					HideMyTurnEffect();
