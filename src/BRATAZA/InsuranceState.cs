@@ -104,7 +104,7 @@ namespace BRATAZA
                         Transform endTransform = BLACKJACK_VIEW.gs_oGameUIPos.GetInsuarChipPos(seatID, playerSeatID).transform;
 
                         SChips oPChips = null;
-                        oPChips = ObjectPool.Get(e_POOLTYPE.PILE_PLAYER, true).GetComponent<SChips>();
+                        oPChips = ObjectPool.Get(e_POOLTYPE.PILE_DEALER, true).GetComponent<SChips>();
                         oPChips.Init(Vector2.zero, BLACKJACK_VIEW, true);
                         oPChips.gs_strBetPlayerID = handsGroup[j].gs_strPlayerId;
                         oPChips.SetChipMoney(iTotalMoney);
