@@ -82,9 +82,9 @@ namespace BRATAZA
 
         private void SetText()
         {
-            _1stPrizeGetPendant.text = LocalizationManager.GetTranslation("312") + " " + LocalizationManager.GetTranslation("41") + ": <color=48FEFEFF>" + LocalizationManager.GetTranslation("621") + "</color>";
-            _1stPrizeFreeEndtryToR2.text = LocalizationManager.GetTranslation("312") + " " + LocalizationManager.GetTranslation("41") + ": <color=48FEFEFF>" + LocalizationManager.GetTranslation("76") + "</color>";
-            _1stPrizeGetPendantForRound2.text = LocalizationManager.GetTranslation("312") + " " + LocalizationManager.GetTranslation("41") + ": <color=48FEFEFF>" + LocalizationManager.GetTranslation("621") + "</color>";
+            _1stPrizeGetPendant.text = LocalizationManager.GetTranslation("312") + " " + LocalizationManager.GetTranslation("41") + ": <color=#48FEFEFF>" + LocalizationManager.GetTranslation("621") + "</color>";
+            _1stPrizeFreeEndtryToR2.text = LocalizationManager.GetTranslation("312") + " " + LocalizationManager.GetTranslation("41") + ": <color=#48FEFEFF>" + LocalizationManager.GetTranslation("76") + "</color>";
+            _1stPrizeGetPendantForRound2.text = LocalizationManager.GetTranslation("312") + " " + LocalizationManager.GetTranslation("41") + ": <color=#48FEFEFF>" + LocalizationManager.GetTranslation("621") + "</color>";
         }
 
         private void OnDestroy()
