@@ -200,6 +200,8 @@ namespace BRATAZA
                 }
             }
 
+            m_vInsuranceInfo = null;
+
             GetComponentInParent<DoozyUI.UINotification>().HideNotification(true);
         }
 
