@@ -195,8 +195,9 @@ namespace BRATAZA
                     }
                 }
             }
-            // m_vInsuranceInfo is left set here, so a countdown still running before the popup is
-            // gone could also send cancels.
+            // Clearing the list makes a countdown still running before the popup is gone return
+            // early instead of sending cancels.
+            m_vInsuranceInfo = null;
             GetComponentInParent<DoozyUI.UINotification>().HideNotification(true);
         }
 
