@@ -153,7 +153,8 @@ namespace BRATAZA
                 }
             }
 
-            // The list is not cleared here, unlike Cancel.
+            // The list is cleared here, as in Cancel.
+            m_vInsuranceInfo = null;
             GetComponentInParent<DoozyUI.UINotification>().HideNotification(true);
         }
 
