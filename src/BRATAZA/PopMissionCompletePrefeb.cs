@@ -100,8 +100,7 @@ namespace BRATAZA
 		{
             StartCoroutine(CollectAction());
 
-            // These flags are set right away, while the coroutine reads IsRewardTodayMission only
-            // after its first second of waiting.
+            // These flags are set right away, while the coroutine waits before paying out.
             if(feedType == EFeedType.FEED_WEEKLYMISSION){ 
 				MissionManager.Instance.IsRewardWeeklyMission = true;
 			}
@@ -126,9 +125,9 @@ namespace BRATAZA
 
             yield return new WaitForSeconds(1.0f);    
 
-            // The flag set in Collect picks between the two pay codes, so the daily and weekly
+            // The popup's feed type picks between the two pay codes, so the daily and weekly
             // rewards claim different codes.
-            string payCode = MissionManager.Instance.IsRewardTodayMission ? "CF1121000044" : "CF1121000045"; // MISSION_AMOUNT
+            string payCode = feedType == EFeedType.FEED_DAILYMISSION ? "CF1121000044" : "CF1121000045"; // MISSION_AMOUNT
             CoinManager.Instance.CollectCoin(payCode);
             
             yield return new WaitForSeconds(1.0f);
