@@ -172,7 +172,7 @@ namespace BRATAZA
             {
                 // An empty response leaves the packages hidden and nothing is cached, so the next
                 // opening fetches again.
-                if (!string.IsNullOrEmpty(loader.text))
+                if (string.IsNullOrEmpty(loader.error) && !string.IsNullOrEmpty(loader.text))
                 {
                     var data = JsonUtility.FromJson<ShopManager.ShopProductDataList>(loader.text);
                     // Add throws if key 6 was added meanwhile, and the loading overlay then stays
