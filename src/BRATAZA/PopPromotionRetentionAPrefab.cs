@@ -114,8 +114,7 @@ namespace BRATAZA
             long[] rewardItemCount = {50000000, 60000000, 70000000, 80000000, 100000000};
             // 현재 이벤트 진행 미션
             MissionInfo mission = MissionManager.Instance.getMission_Res.missionInfoList.infoList.Find(info => info.missionMasterInfo.order > group);
-            // With no matching mission, mission_seq stays 0, and every later use of mission_seq -
-            // 1 indexes -1.
+            // With no matching mission, mission_seq stays 0 and no step is marked as current.
             if (mission == null)
             {
                 mission_seq = 0;
@@ -145,9 +144,12 @@ namespace BRATAZA
             }
             
             // 현재 진행하는 미션의 달성수와 버튼 활성화 갱신
-            _Params.Data[mission_seq - 1].roundCount = mission.missionUserInfo.roundCount;
-            // Only the current step carries the server's live progress and reward flag.
-            _Params.Data[mission_seq - 1].isReward = mission.missionUserInfo.isReward;
+            if (mission != null)
+            {
+                _Params.Data[mission_seq - 1].roundCount = mission.missionUserInfo.roundCount;
+                // Only the current step carries the server's live progress and reward flag.
+                _Params.Data[mission_seq - 1].isReward = mission.missionUserInfo.isReward;
+            }
             
             yield return null;
             
@@ -200,6 +202,10 @@ namespace BRATAZA
         
         private void ShowStep()
         {
+            if (mission_seq <= 0)
+            {
+                return;
+            }
             ScrollViewModel_Mission data = _Params.Data[mission_seq - 1];
             
             // 현재 미션을 깬 상태인지
