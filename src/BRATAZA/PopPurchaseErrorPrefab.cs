@@ -68,6 +68,7 @@ namespace BRATAZA
 
         private void ShowError()
         {
+            LoadingManager.Instance.HideLoading();
             _main.SetActive(false);
             _error.SetActive(true);
         }
@@ -105,7 +106,7 @@ namespace BRATAZA
                 sendSupportPhp.timeout = 10;
                 yield return sendSupportPhp.SendWebRequest();
 
-                // On failure, the error panel is shown but the loading screen is not hidden here.
+                // On failure, the error panel is shown and the loading screen is hidden.
                 if (sendSupportPhp.isNetworkError || sendSupportPhp.isHttpError)
                 {
                     ShowError();
