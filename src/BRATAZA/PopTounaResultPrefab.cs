@@ -193,10 +193,11 @@ namespace BRATAZA
         private void OnShowResultPopup(int nRank, int iRound, uint uiChannelCode)
         {
             if (InGameManager.Instance._inGameSceneCtrl != null)
+            {
                 InGameManager.Instance._inGameSceneCtrl.ShowLevelUpWindow();
-            // Called even when the scene controller is null, so a null controller throws here
-            // despite the check above.
-            InGameManager.Instance._inGameSceneCtrl.ExpandLeagueBar();
+                // Called only when the scene controller is present.
+                InGameManager.Instance._inGameSceneCtrl.ExpandLeagueBar();
+            }
 
             sharePostToggle.gameObject.SetActive( false );
             if (ChannelListManager.Instance.IsSpinAndGoChannel((int)uiChannelCode))
@@ -512,7 +513,7 @@ namespace BRATAZA
                     GetChannelBuyInMoney((uint)GlobalInfo.GetInstance().gs_llRoundTournamentContinueChannel);
 
                 // 칩이 모자라면 상점으로 보낸다.
-                if (llBuyInMoney > NetworkManager.Instance.gs_myUserinfo.gs_llTotalMoney - llBuyInMoney)
+                if (llBuyInMoney > NetworkManager.Instance.gs_myUserinfo.gs_llTotalMoney)
                 {
                     GameManager.Instance._inGameSceceController.ShowPopup_Shop(EShopTabLocation.CHIPS);
                     return;
