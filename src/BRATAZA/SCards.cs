@@ -640,13 +640,16 @@ namespace BRATAZA
 			// 기존에는 모바일쪽에 처리할때 뒤에 '+카드의높이/2' 처리해줬지만 지금은 월드로 바꾸면서 ui에 딸려가기만 하면되니 뺐다.
 			float nAddPos = m_nCardHalfH + (m_nCardHalfH/2);
 
-			oCard.transform.DOMoveY(oCard.transform.position.y - nAddPos, 1.5f).SetDelay(1.0f).OnComplete(() =>
+			Tween oDownMove = oCard.transform.DOMoveY(oCard.transform.position.y - nAddPos, 1.5f).SetDelay(1.0f).OnComplete(() =>
 			                                                                                                       {
 				BackCardAniEnd(oCard, _fCallBack, _oCallBackData);
 			});
 
 			oCard.gameObject.GetComponent<Renderer>().material.DOFade(0.8f, 1.0f);
 			oCard.gameObject.GetComponent<Renderer>().material.DOFade(0.0f, 0.5f).SetDelay(1.0f);
+
+			// 페이드아웃과 같은 타이밍의 이동 하나만 남긴다.
+			oDownMove.Kill();
 
 			oCard.transform.DOMoveY(oCard.transform.position.y + nAddPos, 0.5f).SetDelay(1.0f).OnComplete(() =>
 			                                                                                                       {
