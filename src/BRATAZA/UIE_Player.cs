@@ -747,11 +747,13 @@ namespace BRATAZA
         }
 
         /// <summary>
-        /// Sets both balances and the label with no animation. A running tick is not cancelled by
-        /// this.
+        /// Sets both balances and the label with no animation. A running tick is cancelled first.
         /// </summary>
         public void SetUserMoneyDirectWrite(Int64 _llMoney)
         {
+            this.CancelInvoke("OnRaiseTime");
+            this.m_bMoneyAnimationing = false;
+            this.m_llGoalPrice = _llMoney;
             this.gs_llPlayerMoney = _llMoney;
             this.gs_llPlayerMoneyTemp = _llMoney;
 
@@ -2983,7 +2985,7 @@ namespace BRATAZA
                 bDoubleDown = this.m_vPlayerHands[uiHandsId].gs_bDoubleDown;
             }
 
-            return true;
+            return bDoubleDown;
         }
 
         /// <summary>
