@@ -310,9 +310,12 @@ namespace BRATAZA
 					//Grand Jackpot
 					UIManager.PlaySound("In_Jackpot_BGM");
 					currentHand.ShowSumMark();
-					userName.text = GameManager.Instance.GetName(playerInfo.gs_strName);
-					avatar.SetAvatar(playerInfo);
-					avatar.SetFrame(false, playerInfo.gs_uiLeagueGroup);
+					if (null != playerInfo)
+					{
+						userName.text = GameManager.Instance.GetName(playerInfo.gs_strName);
+						avatar.SetAvatar(playerInfo);
+						avatar.SetFrame(false, playerInfo.gs_uiLeagueGroup);
+					}
 					grandJackpot.SetActive(true);
 
 					foreground.transform.position = jackpotInfo.transform.position;
