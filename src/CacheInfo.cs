@@ -41,8 +41,8 @@ public class CacheInfo
 
         createObj.SetActive(activeObj);
 
-        // A new object enters the dictionary as in use only when created active, as Get does when
-        // it grows the pool.
+        // A new object enters the dictionary as in use only when created active; Get marks an
+        // object it grows the pool with as in use itself.
         dicObj.Add(createObj, activeObj);  
 
         return createObj;
@@ -66,7 +66,9 @@ public class CacheInfo
         // 무제한 타입이면 보유 갯수 이상으로도 생성한다.
         if (type == e_CACHETYPE.UNLIMIT)
         {
-            return Add(bActive);
+            GameObject newObj = Add(bActive);
+            dicObj[newObj] = true;
+            return newObj;
         }
         
         // A limited pool with every object in use gives null, and callers must handle it.
