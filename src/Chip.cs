@@ -34,7 +34,7 @@ public class Chip : MonoBehaviour
     /// </summary>
     public void FadeOut(float time, float delay)
     {
-        DOTweenAnimation AniMate = new DOTweenAnimation();
+        DOTweenAnimation AniMate = dotweenAnimation;
 
         AniMate.DOPlayById("MoveToDealer");
 
