@@ -356,7 +356,7 @@ public class FacadeMessage : object
 	
 	public const string GAMECOMMON_EXTERNCHANGEGAME= "gamecommon_externchangegame";
 	
-	public const string GAMECOMMON_EXTERNEXITGAME = "gamecommon_externchangegame";
+	public const string GAMECOMMON_EXTERNEXITGAME = "gamecommon_externexitgame";
 	
 	public const string GAMECOMMON_EXITGAMEWINOPEN = "gamecommon_exitgamewinopen";
 	
