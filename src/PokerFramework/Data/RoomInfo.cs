@@ -38,7 +38,6 @@ namespace PokerFramework.Data
 		{
 			base.Reset();
 
-			m_iBossSeatId = 0;
 			m_llTotalPotMoney = 0;
 			m_llSeedMoney = 0;
 			m_llGameTotalPotMoney = 0;
