@@ -377,9 +377,8 @@ namespace ServiceFramework.Model
         /// </summary>
         public PlayerInfo GetPlayer(int nPlayerNo)
         {
-            // nPlayerNo is not range-checked, so -1 or a value past the list end throws
-            // ArgumentOutOfRangeException, not returning null.
-            if (m_vGamePlayers == null || m_vGamePlayers[nPlayerNo] == null || String.Empty == m_vGamePlayers[nPlayerNo])
+            // An nPlayerNo of -1 or past the list end returns null.
+            if (m_vGamePlayers == null || nPlayerNo < 0 || nPlayerNo >= m_vGamePlayers.Count || m_vGamePlayers[nPlayerNo] == null || String.Empty == m_vGamePlayers[nPlayerNo])
             {
                 return null;
             }
@@ -702,9 +701,11 @@ namespace ServiceFramework.Model
                     {
                         CustomDebug.Log("Error", "SitDown_Ans Error");
                     }
+                    else
+                    {
 
-                    // If the player is unknown, only a log line is written and this dereference
-                    // then throws NullReferenceException.
+                    // If the player is unknown, only a log line is written and the seat update
+                    // below is skipped.
                     oUser.Reset();
                     oUser.gs_uiSeatID = oMsgRes.nSeatId;
                     oUser.gs_llPlayingMoney = oMsgRes.llBuyinMoney;
@@ -743,6 +744,7 @@ namespace ServiceFramework.Model
                     }
 
                     lBuyinMoney = oUser.gs_llPlayingMoney;
+                    }
                 }
                 else
                 {
