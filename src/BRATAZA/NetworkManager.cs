@@ -798,7 +798,7 @@ namespace BRATAZA
 			Hashtable param = (Hashtable)o;
 			string strPlayerID = (string)param["strPlayerID"];
 			bool bMine = (strPlayerID == m_strMyPlayerID);
-			if ((int)param["result"] == 0 && (uint)param["iSeatID"] > 0)
+			if ((int)param["result"] == 0 && (uint)param["iSeatID"] > 0 && GetPlayerInfoWithID(strPlayerID) != null)
 			{
 				if (bMine)
 					InGameManager.Instance.gs_bSeatDown = true;
