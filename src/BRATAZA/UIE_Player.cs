@@ -1639,9 +1639,10 @@ namespace BRATAZA
                             dicTurnOrder.Add(3, 3);
                         }
 
-                        // Throws KeyNotFoundException for a seat id outside 1 to 3. A playing seat
-                        // of 0 always takes the unfrozen branch.
-                        if (_uiPlayingSeatId > 0 && dicTurnOrder[(int)_uiPlayingSeatId] > dicTurnOrder[m_uiSeatId])
+                        // A playing seat outside the order (99, the dealer's turn) comes after
+                        // every seat, so the total is frozen. A playing seat of 0 always takes the
+                        // unfrozen branch.
+                        if (_uiPlayingSeatId > 0 && (!dicTurnOrder.ContainsKey((int)_uiPlayingSeatId) || dicTurnOrder[(int)_uiPlayingSeatId] > dicTurnOrder[m_uiSeatId]))
                         {
                             this.m_vPlayerHands[_uiHandsId].gs_oCards.DisplaySum(true, true);
                             this.m_vPlayerHands[_uiHandsId].SetDisPlaySumBackFixed();
