@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Reflection;
 using BRATAZA;
 using UnityEngine;
 using Xunit;
@@ -111,5 +112,30 @@ public class InGameTableTests
 		Assert.True(ObjectPool.Remove(e_POOLTYPE.MOVE, first));
 		Assert.False(first.activeSelf);
 		Assert.Same(first, ObjectPool.Get(e_POOLTYPE.MOVE));
+	}
+
+	[Fact]
+	public void EndGameExitClearsEveryDealerPile()
+	{
+		GameObject chipPrefab = new GameObject("chip");
+		chipPrefab.AddComponent<CSmallChip>();
+		ObjectPool.Register(e_POOLTYPE.POOLCHIP_SMALL, new GameObject("chips"), chipPrefab, 5, e_CACHETYPE.UNLIMIT);
+		if (InGameManager.Instance._inGameSceneCtrl == null)
+			InGameManager.Instance._inGameSceneCtrl = new GameObject("InGameSceneController").AddComponent<InGameSceneController>();
+
+		// Three winners' piles wait at the dealer when the player leaves the table.
+		CEndGameAni endGame = new CEndGameAni(InGameManager.Instance._inGameSceneCtrl);
+		List<SChips> managed = (List<SChips>)typeof(CEndGameAni).GetField("m_vChipManager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(endGame);
+		List<SChips> piles = new List<SChips>();
+		for (int i = 0; i < 3; i++)
+		{
+			SChips pile = new GameObject("pile").AddComponent<SChips>();
+			pile.SetChipMoney(100000);
+			piles.Add(pile);
+			managed.Add(pile);
+		}
+		endGame.ExitClear();
+
+		Assert.All(piles, pile => Assert.Equal(0, pile.GetChipMoney()));
 	}
 }
