@@ -91,6 +91,34 @@ public class ClientTourneyTests
 	}
 
 	[Fact]
+	public void NewTournamentFromTheResultAsksForOneBuyIn()
+	{
+		// At each Las Vegas table the player's 10+7 loses round 1 to the dealer's 10+9 (a robot's 10+9 pushes, the
+		// other's 10+K wins), so the player is out first.
+		using (var session = ClientTableTests.WithShoe("10,23,36,49,7,22,13,9"))
+		{
+			session.GuestLogin();
+			long home = ClientSession.Number(session.Seen.Last(l => l.StartsWith("[Text _moneyLabel] ")));
+			session.Type("click HomeSceneController.OnClickJoinRoundTourney 2000");
+			for (int played = 1; played <= 2; played++)
+			{
+				session.Expect(@"\[Text _lblID\] Robot");
+				session.Type("click PopLoading_TounamentPrefab.OnSeatBLABLABLA");
+				session.Expect(@"\[Sound\] In_Free_MyTurn", 60);
+				session.Type("click UIE_BetButton.OnClickStand");
+				session.Expect(@"\[Text _lblRetry1Round_BuyIn\] 300,000", 90);
+				// After the second, two buy-ins and two lost bets of the 5,000 minimum leave less than two buy-ins.
+				session.Type("click PopTounaResultPrefab.OnClickNewRound");
+				session.Expect(@"\[Notification Pop_In_TounaResult\] hidden");
+			}
+			// The third table's seat takes its buy-in; no shop is offered.
+			session.Expect(@"\[Text _lblID\] Robot");
+			Assert.Equal(home - 3 * 300000 - 2 * 5000, ClientSession.Number(session.Seen.Last(l => l.StartsWith("[Text _lblMoney] "))));
+			Assert.DoesNotContain(session.Seen, l => l.StartsWith("[Notification PopShop]"));
+		}
+	}
+
+	[Fact]
 	public void SpinAndGoWonWithItsDrawnTicketThenTheFinalTakesIt()
 	{
 		// The draw's roll 0 is the tier's ticket (BRATAZA_SPIN_ROLL, inherited by the servers as the shoe is), and the
