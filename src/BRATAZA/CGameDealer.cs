@@ -252,7 +252,7 @@ namespace BRATAZA
         {
             if (m_oHands)
             {
-                m_oHands.gs_oCards.CardAdd2(_iCardId, 90, 126, false, false);
+                m_oHands.gs_oCards.CardAdd2(_iCardId, Define.BLACKJACK_CARDSIZE_NORMALW, Define.BLACKJACK_CARDSIZE_NORMALH, false, false);
             }
         }
 
@@ -301,7 +301,7 @@ namespace BRATAZA
 
             // The first card shrinks to 90x126 over 0.19s and the rest are cleared. The back
             // rotation starts 0.1s later.
-            _oCards[0].SetSize(90, 126, 0.19f);
+            _oCards[0].SetSize(Define.BLACKJACK_CARDSIZE_NORMALW, Define.BLACKJACK_CARDSIZE_NORMALH, 0.19f);
             for (int i = 1; i < _oCards.Count; ++i)
             {
                 _oCards[i].Clear();

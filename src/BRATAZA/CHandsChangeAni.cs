@@ -194,7 +194,7 @@ namespace BRATAZA
 					oCC.gameObject.transform.DOMove (oPos, 0.4f).SetEase(Ease.OutQuad).SetDelay( m_fWaitTime );
 				}
 				// Outgoing cards shrink to the small split size.
-				oCC.SetSize (38, 50, 0.39f, m_fWaitTime);
+				oCC.SetSize (Define.BLACKJACK_CARDSIZE_SPLITW, Define.BLACKJACK_CARDSIZE_SPLITH, 0.39f, m_fWaitTime);
 
 
 				m_fWaitTime += 0.05f;
@@ -240,7 +240,7 @@ namespace BRATAZA
 			// Sets the desired size and position of the point card.
 			for (int i=0; i<vCards.Count; ++i)
 			{
-				vCards [i].SetSize (90, 126, 0.29f, m_fWaitTime);
+				vCards [i].SetSize (Define.BLACKJACK_CARDSIZE_NORMALW, Define.BLACKJACK_CARDSIZE_NORMALH, 0.29f, m_fWaitTime);
 
 				Vector3 oPos = oMainPos.TransformPoint( Vector3.right * (i * iPlus) );
 

@@ -227,7 +227,7 @@ namespace BRATAZA
                     }
                     else
                     {
-                        rcTransform.sizeDelta = new Vector2(34, 32);
+                        rcTransform.sizeDelta = new Vector2(Define.CHIPWIDTH, Define.CHIPHEIGHT);
                     }
                 }
             }

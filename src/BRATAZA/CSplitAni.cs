@@ -173,7 +173,7 @@ namespace BRATAZA
                     goCard = vecCard[0];
                     // 38 by 50 is the card size used for cards in a hand; NextSplitAni and
                     // NextSplitAniEnd use the same values.
-                    goCard.SetLocalScale(38, 50);
+                    goCard.SetLocalScale(Define.BLACKJACK_CARDSIZE_SPLITW, Define.BLACKJACK_CARDSIZE_SPLITH);
                     goCard.transform.position = vecEnd2;
                     goCard.transform.DOMove((Vector3)vecEnd, 0.4f).SetEase(Ease.OutQuad);
 
@@ -233,9 +233,6 @@ namespace BRATAZA
             CCardGroup goCard = null;
             string wrongStr = string.Empty;
 
-            int fZ = 38;
-            int fZ2 = 50;
-
             oHands = BLACKJACK_VIEW.gs_vGamePlayerUI[_uiBetSeatId - 1].gs_vPlayerHands[iIndex];
             oCards = oHands.gs_oCards;
             vecCard = oCards.gs_vCards;
@@ -271,7 +268,7 @@ namespace BRATAZA
             Transform poMainStart = BLACKJACK_VIEW.gs_oGameUIPos.GetMainCardPos(_uiBetSeatId, _uiHandsId);
             if (null != poMainStart)
             {
-                goCard.SetSize(fZ, fZ2);
+                goCard.SetSize(Define.BLACKJACK_CARDSIZE_SPLITW, Define.BLACKJACK_CARDSIZE_SPLITH);
                 goCard.transform.DOMove(poMainStart.position, 0.4f).SetEase(Ease.OutQuad).OnComplete(() =>
                 {
                     NextSplitAniEnd(_uiBetSeatId, _uiHandsId, _oValue);
@@ -300,7 +297,7 @@ namespace BRATAZA
             int iCardId = BLACKJACK_VIEW.gs_vGamePlayerUI[_uiBetSeatId - 1].gs_vPlayerHands[_uiHandsId - 1].gs_oCards.SecondCardDelete();
             CCardGroup goCard = BLACKJACK_VIEW.gs_vGamePlayerUI[_uiBetSeatId - 1].gs_vPlayerHands[_uiHandsId].gs_oCards.CardAdd((uint)iCardId, _uiHandsId);
             goCard.transform.position = BLACKJACK_VIEW.gs_oGameUIPos.GetMainCardPos(_uiBetSeatId, _uiHandsId).transform.position;
-            goCard.SetLocalScale(38, 50);
+            goCard.SetLocalScale(Define.BLACKJACK_CARDSIZE_SPLITW, Define.BLACKJACK_CARDSIZE_SPLITH);
             BLACKJACK_VIEW.gs_vGamePlayerUI[_uiBetSeatId - 1].CardMarkHideToNext((uint)(_uiHandsId - 1));
             BLACKJACK_VIEW.gs_vGamePlayerUI[_uiBetSeatId - 1].ShowSelectMark(_uiHandsId - 1, true);
             NewHandToChipBetting(_uiBetSeatId, _uiHandsId, _oValue);

@@ -462,7 +462,7 @@ namespace BRATAZA
 			SetHandsRanking(_vHandRanking);
 			
 			m_vCards[1].SetCardId(_uiCardId, BLACKJACK_VIEW);
-			m_vCards[1].SetSize(90, 126, 0, 0);
+			m_vCards[1].SetSize(Define.BLACKJACK_CARDSIZE_NORMALW, Define.BLACKJACK_CARDSIZE_NORMALH, 0, 0);
 			m_vCards[1].ShowBack();
 
 			onClipDownEnd(m_vCards[1], _fCall, true);
@@ -635,7 +635,7 @@ namespace BRATAZA
 		{
 			CCardGroup oCard = m_vCards[1];
 			
-			oCard.SetSize(90, 126, 0, 0);
+			oCard.SetSize(Define.BLACKJACK_CARDSIZE_NORMALW, Define.BLACKJACK_CARDSIZE_NORMALH, 0, 0);
 			
 			// 기존에는 모바일쪽에 처리할때 뒤에 '+카드의높이/2' 처리해줬지만 지금은 월드로 바꾸면서 ui에 딸려가기만 하면되니 뺐다.
 			float nAddPos = m_nCardHalfH + (m_nCardHalfH/2);

@@ -1459,8 +1459,8 @@ namespace BRATAZA
                     m_vPlayerHands[_uiHandsId].gs_uiCurrentPos = 1;
                     iPos = 1;
 
-                    iStartX = 90;
-                    iStartY = 126;
+                    iStartX = Define.BLACKJACK_CARDSIZE_NORMALW;
+                    iStartY = Define.BLACKJACK_CARDSIZE_NORMALH;
                 }
                 else
                 {
@@ -1494,13 +1494,13 @@ namespace BRATAZA
                     iPos = m_vPlayerHands[_uiHandsId].gs_uiCurrentPos;
                     if (iPos == 1)
                     {
-                        iStartX = 90;
-                        iStartY = 126;
+                        iStartX = Define.BLACKJACK_CARDSIZE_NORMALW;
+                        iStartY = Define.BLACKJACK_CARDSIZE_NORMALH;
                     }
                     else
                     {
-                        iStartX = 38;
-                        iStartY = 50;
+                        iStartX = Define.BLACKJACK_CARDSIZE_SPLITW;
+                        iStartY = Define.BLACKJACK_CARDSIZE_SPLITH;
                     }
                 }
 
@@ -1542,8 +1542,8 @@ namespace BRATAZA
                     {
                         m_vPlayerHands[_uiHandsId].gs_uiCurrentPos = 1;
 
-                        iStartX = 90;
-                        iStartY = 126;
+                        iStartX = Define.BLACKJACK_CARDSIZE_NORMALW;
+                        iStartY = Define.BLACKJACK_CARDSIZE_NORMALH;
                     }
                     else
                     {
@@ -1562,13 +1562,13 @@ namespace BRATAZA
                         iPos = m_vPlayerHands[_uiHandsId].gs_uiCurrentPos;
                         if (iPos == 1)
                         {
-                            iStartX = 90;
-                            iStartY = 126;
+                            iStartX = Define.BLACKJACK_CARDSIZE_NORMALW;
+                            iStartY = Define.BLACKJACK_CARDSIZE_NORMALH;
                         }
                         else
                         {
-                            iStartX = 38;
-                            iStartY = 50;
+                            iStartX = Define.BLACKJACK_CARDSIZE_SPLITW;
+                            iStartY = Define.BLACKJACK_CARDSIZE_SPLITH;
                         }
                     }
 
@@ -1782,7 +1782,7 @@ namespace BRATAZA
                     List<CCardGroup> vCards = this.m_vPlayerHands[i].gs_oCards.gs_vCards;
                     if (null == vCards || vCards.Count == 0)
                         continue;
-                    vCards[0].SetSize(90, 126, 0.19f, 0f);
+                    vCards[0].SetSize(Define.BLACKJACK_CARDSIZE_NORMALW, Define.BLACKJACK_CARDSIZE_NORMALH, 0.19f, 0f);
                     for (int k = 1; k < vCards.Count; k++)
                         vCards[k].Clear();
                     oFirstHand = this.m_vPlayerHands[i];
