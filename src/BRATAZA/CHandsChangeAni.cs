@@ -163,7 +163,7 @@ namespace BRATAZA
 			SPlayerHands oHands = null;
 			// The hand currently shown at position 1 is moved out to the slot the target hand
 			// held, so the two hands trade places.
-			oHands = BLACKJACK_VIEW.gs_vGamePlayerUI[iSeatId - 1].GetPosToHands((int)1);
+			oHands = BLACKJACK_VIEW.gs_vGamePlayerUI[iSeatId - 1].GetPosToHands(1);
 
 			SCards oCards = null;
 			oCards			= oHands.gs_oCards;

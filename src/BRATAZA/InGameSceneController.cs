@@ -267,7 +267,7 @@ namespace BRATAZA
 				{
 					if (m_oCurrentBettingInfo.gs_strPlayerID.Equals(GlobalInfo.GetInstance().gs_oMyInfo.gs_strPlayerID))
 					{
-						BLACKJACK_MODEL.SendBetting(m_oCurrentBettingInfo, 137, (int)0);
+						BLACKJACK_MODEL.SendBetting(m_oCurrentBettingInfo, 137, 0);
 					}
 
 				}

@@ -1468,7 +1468,7 @@ namespace BRATAZA
 
                     // Playing hand 1 means no hand has moved forward yet, so each hand keeps its
                     // own id as its position.
-                    if (_uiPlayingHandsId == (uint)1)
+                    if (_uiPlayingHandsId == 1)
                     {
                         m_vPlayerHands[_uiHandsId].gs_uiCurrentPos = _uiHandsId;
                     }
