@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using UJson = System.Net.Json;
-using UObj = Telsavex.Quatano.Poker.Room;
+using PR = Telsavex.Quatano.Poker.Room;
 
 
 namespace Telsavex.Quatano.FBCommon.Room
@@ -14,7 +14,7 @@ namespace Telsavex.Quatano.FBCommon.Room
         public bool bIsAbstentionWin;
         public bool bIsLastResult;
         public List<String> lstWinners = new List<String>();
-        public List<UObj._EndGamePlayerInfo> lstEndGameInfo = new List<Poker.Room._EndGamePlayerInfo>();
+        public List<PR._EndGamePlayerInfo> lstEndGameInfo = new List<Poker.Room._EndGamePlayerInfo>();
         public List<_EndGamePlayerInfo> lstEndGameFBInfo = new List<_EndGamePlayerInfo>();
 
         public EndGame_Noti()
@@ -124,7 +124,7 @@ namespace Telsavex.Quatano.FBCommon.Room
 
         for (int i = 0; i < iLstLen; ++i)
         {
-            UObj._EndGamePlayerInfo oo = lstEndGameInfo[i];
+            PR._EndGamePlayerInfo oo = lstEndGameInfo[i];
             if (oo.Save(stream) == false)
             {
                 return false;
@@ -171,7 +171,7 @@ namespace Telsavex.Quatano.FBCommon.Room
 
         for (int i = 0; i < iLstLen; ++i)
         {
-            UObj._EndGamePlayerInfo oo = lstEndGameInfo[i];
+            PR._EndGamePlayerInfo oo = lstEndGameInfo[i];
             if (oo.Save(stream) == false)
             {
                 return false;
@@ -248,7 +248,7 @@ namespace Telsavex.Quatano.FBCommon.Room
 
         for (int i = 0; i < iLstLen; ++i)
         {
-            UObj._EndGamePlayerInfo tt = new UObj._EndGamePlayerInfo();
+            PR._EndGamePlayerInfo tt = new PR._EndGamePlayerInfo();
             if (false == tt.Load(stream, bRequareByteOrder))
             {
                 return false;
@@ -385,7 +385,7 @@ namespace Telsavex.Quatano.FBCommon.Room
 
         for (int i = 0; i < iLstLen; ++i)
         {
-            UObj._EndGamePlayerInfo tt = new UObj._EndGamePlayerInfo();
+            PR._EndGamePlayerInfo tt = new PR._EndGamePlayerInfo();
             if (false == tt.Load(stream, bRequareByteOrder))
             {
                 return false;
