@@ -500,8 +500,7 @@ namespace BRATAZA
 			if( m_bChipAnimationing == true || null !=m_vAddInputBuffer && m_vAddInputBuffer.Count > 0 ) 
 			{
 				Hashtable _oInput = new Hashtable();
-				long llMoney = _llMoney;
-				_oInput[ "llmoney" ] = llMoney;
+				_oInput[ "llmoney" ] = _llMoney;
 				_oInput[ "fcallback" ] = _fnCallback;
 				_oInput[ "npiletime" ] = _nPileTime;
 				_oInput[ "npilegaptime" ] = _nPileGapTime;
@@ -1393,8 +1392,7 @@ namespace BRATAZA
 			// sin(0.03*n) is close to 0.03*n for small n. For example, n=5 adds about 0.149
 			// seconds.
 			float nValue = 0.03f * _iCount;
-			float nValue2 = (float)System.Math.Sin( nValue );
-			return nValue2;
+			return (float)System.Math.Sin( nValue );
 
 		}//end float IncressValue
 		#endregion

@@ -1468,8 +1468,7 @@ namespace BRATAZA
         }
 
         private string GetCheckGDPRUrl() {
-            var value = CheckVersionPhp.baseURL + "checkGDPR.php?uid=" + JoinMobilePhp.uid;
-            return value;
+            return CheckVersionPhp.baseURL + "checkGDPR.php?uid=" + JoinMobilePhp.uid;
         } 
 
         private string GetUpdateGDPRUrl(bool isRequired, bool isOptional) {
@@ -1519,9 +1518,7 @@ namespace BRATAZA
         {
             try
             {
-                string appVer = Application.version;
-
-                return appVer;
+                return Application.version;
             }
             catch
             {
