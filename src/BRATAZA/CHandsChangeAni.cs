@@ -103,7 +103,7 @@ namespace BRATAZA
                 }
                 else
                 {
-                    BLACKJACK_VIEW.gs_bDoubleDownBetting = true;
+                    BLACKJACK_VIEW.gs_bDoubleDownBetting = false;
                     BLACKJACK_VIEW.gs_vGamePlayerUI[(int)m_oCardInfo.gs_uiSeatId - 1].DoubleDownCard((int)m_oCardInfo.gs_uiHandsId);
 
                     InGameManager.Instance.CallQueue("CBustAni ->  Queue IgnoreTime Called");
@@ -163,7 +163,7 @@ namespace BRATAZA
 			SPlayerHands oHands = null;
 			// The hand currently shown at position 1 is moved out to the slot the target hand
 			// held, so the two hands trade places.
-			oHands = BLACKJACK_VIEW.gs_vGamePlayerUI[iSeatId - 1].GetPosToHands((int)1);
+			oHands = BLACKJACK_VIEW.gs_vGamePlayerUI[iSeatId - 1].GetPosToHands(1);
 
 			SCards oCards = null;
 			oCards			= oHands.gs_oCards;
@@ -194,7 +194,7 @@ namespace BRATAZA
 					oCC.gameObject.transform.DOMove (oPos, 0.4f).SetEase(Ease.OutQuad).SetDelay( m_fWaitTime );
 				}
 				// Outgoing cards shrink to the small split size.
-				oCC.SetSize (38, 50, 0.39f, m_fWaitTime);
+				oCC.SetSize (Define.BLACKJACK_CARDSIZE_SPLITW, Define.BLACKJACK_CARDSIZE_SPLITH, 0.39f, m_fWaitTime);
 
 
 				m_fWaitTime += 0.05f;
@@ -240,7 +240,7 @@ namespace BRATAZA
 			// Sets the desired size and position of the point card.
 			for (int i=0; i<vCards.Count; ++i)
 			{
-				vCards [i].SetSize (90, 126, 0.29f, m_fWaitTime);
+				vCards [i].SetSize (Define.BLACKJACK_CARDSIZE_NORMALW, Define.BLACKJACK_CARDSIZE_NORMALH, 0.29f, m_fWaitTime);
 
 				Vector3 oPos = oMainPos.TransformPoint( Vector3.right * (i * iPlus) );
 

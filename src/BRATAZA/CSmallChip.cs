@@ -227,7 +227,7 @@ namespace BRATAZA
                     }
                     else
                     {
-                        rcTransform.sizeDelta = new Vector2(34, 32);
+                        rcTransform.sizeDelta = new Vector2(Define.CHIPWIDTH, Define.CHIPHEIGHT);
                     }
                 }
             }
@@ -246,7 +246,7 @@ namespace BRATAZA
 
         public void FadeOut(float time, float delay)
         {
-            DOTweenAnimation AniMate = new DOTweenAnimation();
+            DOTweenAnimation AniMate = GetComponent<DOTweenAnimation>();
 
             AniMate.DOPlayById("MoveToDealer");
 

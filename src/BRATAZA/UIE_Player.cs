@@ -747,11 +747,13 @@ namespace BRATAZA
         }
 
         /// <summary>
-        /// Sets both balances and the label with no animation. A running tick is not cancelled by
-        /// this.
+        /// Sets both balances and the label with no animation. A running tick is cancelled first.
         /// </summary>
         public void SetUserMoneyDirectWrite(Int64 _llMoney)
         {
+            this.CancelInvoke("OnRaiseTime");
+            this.m_bMoneyAnimationing = false;
+            this.m_llGoalPrice = _llMoney;
             this.gs_llPlayerMoney = _llMoney;
             this.gs_llPlayerMoneyTemp = _llMoney;
 
@@ -1457,8 +1459,8 @@ namespace BRATAZA
                     m_vPlayerHands[_uiHandsId].gs_uiCurrentPos = 1;
                     iPos = 1;
 
-                    iStartX = 90;
-                    iStartY = 126;
+                    iStartX = Define.BLACKJACK_CARDSIZE_NORMALW;
+                    iStartY = Define.BLACKJACK_CARDSIZE_NORMALH;
                 }
                 else
                 {
@@ -1466,7 +1468,7 @@ namespace BRATAZA
 
                     // Playing hand 1 means no hand has moved forward yet, so each hand keeps its
                     // own id as its position.
-                    if (_uiPlayingHandsId == (uint)1)
+                    if (_uiPlayingHandsId == 1)
                     {
                         m_vPlayerHands[_uiHandsId].gs_uiCurrentPos = _uiHandsId;
                     }
@@ -1492,13 +1494,13 @@ namespace BRATAZA
                     iPos = m_vPlayerHands[_uiHandsId].gs_uiCurrentPos;
                     if (iPos == 1)
                     {
-                        iStartX = 90;
-                        iStartY = 126;
+                        iStartX = Define.BLACKJACK_CARDSIZE_NORMALW;
+                        iStartY = Define.BLACKJACK_CARDSIZE_NORMALH;
                     }
                     else
                     {
-                        iStartX = 38;
-                        iStartY = 50;
+                        iStartX = Define.BLACKJACK_CARDSIZE_SPLITW;
+                        iStartY = Define.BLACKJACK_CARDSIZE_SPLITH;
                     }
                 }
 
@@ -1540,8 +1542,8 @@ namespace BRATAZA
                     {
                         m_vPlayerHands[_uiHandsId].gs_uiCurrentPos = 1;
 
-                        iStartX = 90;
-                        iStartY = 126;
+                        iStartX = Define.BLACKJACK_CARDSIZE_NORMALW;
+                        iStartY = Define.BLACKJACK_CARDSIZE_NORMALH;
                     }
                     else
                     {
@@ -1560,13 +1562,13 @@ namespace BRATAZA
                         iPos = m_vPlayerHands[_uiHandsId].gs_uiCurrentPos;
                         if (iPos == 1)
                         {
-                            iStartX = 90;
-                            iStartY = 126;
+                            iStartX = Define.BLACKJACK_CARDSIZE_NORMALW;
+                            iStartY = Define.BLACKJACK_CARDSIZE_NORMALH;
                         }
                         else
                         {
-                            iStartX = 38;
-                            iStartY = 50;
+                            iStartX = Define.BLACKJACK_CARDSIZE_SPLITW;
+                            iStartY = Define.BLACKJACK_CARDSIZE_SPLITH;
                         }
                     }
 
@@ -1637,9 +1639,10 @@ namespace BRATAZA
                             dicTurnOrder.Add(3, 3);
                         }
 
-                        // Throws KeyNotFoundException for a seat id outside 1 to 3. A playing seat
-                        // of 0 always takes the unfrozen branch.
-                        if (_uiPlayingSeatId > 0 && dicTurnOrder[(int)_uiPlayingSeatId] > dicTurnOrder[m_uiSeatId])
+                        // A playing seat outside the order (99, the dealer's turn) comes after
+                        // every seat, so the total is frozen. A playing seat of 0 always takes the
+                        // unfrozen branch.
+                        if (_uiPlayingSeatId > 0 && (!dicTurnOrder.ContainsKey((int)_uiPlayingSeatId) || dicTurnOrder[(int)_uiPlayingSeatId] > dicTurnOrder[m_uiSeatId]))
                         {
                             this.m_vPlayerHands[_uiHandsId].gs_oCards.DisplaySum(true, true);
                             this.m_vPlayerHands[_uiHandsId].SetDisPlaySumBackFixed();
@@ -1779,7 +1782,7 @@ namespace BRATAZA
                     List<CCardGroup> vCards = this.m_vPlayerHands[i].gs_oCards.gs_vCards;
                     if (null == vCards || vCards.Count == 0)
                         continue;
-                    vCards[0].SetSize(90, 126, 0.19f, 0f);
+                    vCards[0].SetSize(Define.BLACKJACK_CARDSIZE_NORMALW, Define.BLACKJACK_CARDSIZE_NORMALH, 0.19f, 0f);
                     for (int k = 1; k < vCards.Count; k++)
                         vCards[k].Clear();
                     oFirstHand = this.m_vPlayerHands[i];
@@ -2983,7 +2986,7 @@ namespace BRATAZA
                 bDoubleDown = this.m_vPlayerHands[uiHandsId].gs_bDoubleDown;
             }
 
-            return true;
+            return bDoubleDown;
         }
 
         /// <summary>
