@@ -697,15 +697,14 @@ namespace ServiceFramework.Model
                 if (oMsgRes.nSeatId > 0)
                 {
                     PlayerInfo oUser = GetPlayerWithID(oMsgRes.strPlayerId);
+                    // If the player is unknown, only a log line is written and the seat update
+                    // below is skipped.
                     if (oUser == null)
                     {
                         CustomDebug.Log("Error", "SitDown_Ans Error");
                     }
                     else
                     {
-
-                    // If the player is unknown, only a log line is written and the seat update
-                    // below is skipped.
                     oUser.Reset();
                     oUser.gs_uiSeatID = oMsgRes.nSeatId;
                     oUser.gs_llPlayingMoney = oMsgRes.llBuyinMoney;
