@@ -476,7 +476,8 @@ namespace Telsavex.Quatano
             
             public void Dispose()
             {
-                // Holds the same lock as Update, so disposing cannot interleave with dispatch.
+                // Holds the same lock as Update, so another thread cannot dispose during dispatch. A
+                // handler that Update calls can, and the emptied packet queue then ends Update's loop.
                 lock (m_disposed)
                 {
                     Disconnect("Dispose");
@@ -542,7 +543,8 @@ namespace Telsavex.Quatano
                         
                         if (queueCount > 0)
                         {
-                            for (var i = 0; i < queueCount; ++i)
+                            // A handler that disposes this client empties the queue, which ends the loop.
+                            for (var i = 0; i < queueCount && m_queDeserializedPacket.Count > 0; ++i)
                             {
                                 var deserializedPacket = m_queDeserializedPacket.Dequeue();
 
@@ -599,7 +601,7 @@ namespace Telsavex.Quatano
                             lock (m_queDeserializedPacket)
                             {
                                 var deserializedPacketCount = m_queDeserializedPacket.Count;
-                                for (var i = 0; i < deserializedPacketCount; ++i)
+                                for (var i = 0; i < deserializedPacketCount && m_queDeserializedPacket.Count > 0; ++i)
                                 {
                                     var deserializedPacket = m_queDeserializedPacket.Dequeue();
                                     
