@@ -770,6 +770,7 @@ namespace Telsavex.Quatano
 
                 m_dispatchObj = _object;
                 m_dispatcher.Clear();
+                m_dispatcherHook = null;
                 
                 var deserializedPacketTypeList = new List<Type>();
                 var methodInfoList = _object.GetType().GetMethods(
