@@ -284,6 +284,9 @@ namespace Telsavex.Quatano
                     return (uint)fieldInfo.GetValue(null);;
                 }
                 
+                // The map is set on Update's thread and read by TryDeserialize on the receive thread, so
+                // both hold this serializer's lock.
+                [MethodImpl(MethodImplOptions.Synchronized)]
                 public void SetDeserializablePacketTypeList(List<Type> _deserializablePacketTypeList)
                 {
                     m_deserializablePacketIDTypeMapper.Clear();
@@ -324,6 +327,7 @@ namespace Telsavex.Quatano
                     return serializedStream;
                 }
 
+                [MethodImpl(MethodImplOptions.Synchronized)]
                 public bool TryDeserialize(ReceivedStream _stream, out uint _packetID, out object _deserializedPacket)
                 {
                     _packetID = 0;
