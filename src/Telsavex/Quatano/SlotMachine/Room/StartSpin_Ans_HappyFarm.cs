@@ -73,8 +73,8 @@ namespace Telsavex.Quatano.SlotMachine.Room
     }
 
     /// <summary>
-    /// Size estimate: a uint header plus every field in wire order plus the one-byte optional
-    /// terminator. With an empty player id and empty lists it is 43 bytes plus
+    /// The bytes Save writes (the frame's body length): every field in wire order plus the one-byte
+    /// optional terminator. With an empty player id and empty lists it is 43 bytes plus
     /// clSpinResult.GetLength(): 4+4+0+2+8+4+8+(4+0)+(4+0)+4+1.
     /// </summary>
     public int GetLength()
@@ -84,8 +84,9 @@ namespace Telsavex.Quatano.SlotMachine.Room
       // header
       len += sizeof(uint); // uint  EXID;
       len += sizeof(int); // int  eResult;
-      // Counts only the encoded bytes of the string under StreamHelper's default encoder, so a
-      // non-ASCII id can take more bytes than it has characters.
+      // The first uint counted (EXID) stands for this string's int32 length prefix, as Save writes
+      // no header; this adds the bytes under StreamHelper's default encoder, so a non-ASCII id can
+      // take more bytes than it has characters.
       len += StreamHelper.defaultEncoder_.GetByteCount(strPlayerId); // string  strPlayerId;
       len += sizeof(ushort); // ushort  nBetLineCount;
       len += sizeof(long); // long  llBetPerLine;
