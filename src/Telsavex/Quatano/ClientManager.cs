@@ -284,6 +284,9 @@ namespace Telsavex.Quatano
                     return (uint)fieldInfo.GetValue(null);;
                 }
                 
+                // The map is set on Update's thread and read by TryDeserialize on the receive thread, so
+                // both hold this serializer's lock.
+                [MethodImpl(MethodImplOptions.Synchronized)]
                 public void SetDeserializablePacketTypeList(List<Type> _deserializablePacketTypeList)
                 {
                     m_deserializablePacketIDTypeMapper.Clear();
@@ -324,6 +327,7 @@ namespace Telsavex.Quatano
                     return serializedStream;
                 }
 
+                [MethodImpl(MethodImplOptions.Synchronized)]
                 public bool TryDeserialize(ReceivedStream _stream, out uint _packetID, out object _deserializedPacket)
                 {
                     _packetID = 0;
@@ -476,7 +480,8 @@ namespace Telsavex.Quatano
             
             public void Dispose()
             {
-                // Holds the same lock as Update, so disposing cannot interleave with dispatch.
+                // Holds the same lock as Update, so another thread cannot dispose during dispatch. A
+                // handler that Update calls can, and the emptied packet queue then ends Update's loop.
                 lock (m_disposed)
                 {
                     Disconnect("Dispose");
@@ -542,7 +547,8 @@ namespace Telsavex.Quatano
                         
                         if (queueCount > 0)
                         {
-                            for (var i = 0; i < queueCount; ++i)
+                            // A handler that disposes this client empties the queue, which ends the loop.
+                            for (var i = 0; i < queueCount && m_queDeserializedPacket.Count > 0; ++i)
                             {
                                 var deserializedPacket = m_queDeserializedPacket.Dequeue();
 
@@ -599,7 +605,7 @@ namespace Telsavex.Quatano
                             lock (m_queDeserializedPacket)
                             {
                                 var deserializedPacketCount = m_queDeserializedPacket.Count;
-                                for (var i = 0; i < deserializedPacketCount; ++i)
+                                for (var i = 0; i < deserializedPacketCount && m_queDeserializedPacket.Count > 0; ++i)
                                 {
                                     var deserializedPacket = m_queDeserializedPacket.Dequeue();
                                     
@@ -768,6 +774,7 @@ namespace Telsavex.Quatano
 
                 m_dispatchObj = _object;
                 m_dispatcher.Clear();
+                m_dispatcherHook = null;
                 
                 var deserializedPacketTypeList = new List<Type>();
                 var methodInfoList = _object.GetType().GetMethods(
