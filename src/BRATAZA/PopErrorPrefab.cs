@@ -27,7 +27,7 @@ namespace BRATAZA
         public void OnClickTitleOneBtn()
         {
             // Support, purchase, inventory and mission errors only close the notice. Any other
-            // title quits and sends the player back to the title scene.
+            // title sends the player back to the title scene.
             switch (noti.data.title)
             {
                 case "support":
@@ -38,8 +38,6 @@ namespace BRATAZA
 
                 default:
                     {
-                        Application.Quit();
-
                         // Cleared before returning to the title scene, so stale asset info is not
                         // reused on the next entry.
                         GameManager.Instance.prevGameUserAssetInfo_Res = null;

@@ -23,6 +23,23 @@ public class ClientTitleTests
 	}
 
 	[Fact]
+	public void ATitleErrorNoticeGoesBackToTheTitle()
+	{
+		using (var session = new ClientSession())
+		{
+			session.Expect(@"\[Text _loadingText\] 7%");
+			session.Type("click UIManager.ShowNotification PopError_Title_OneBtn");
+			session.Type("wait 0.5");
+			session.Type("click PopErrorPrefab.OnClickTitleOneBtn");
+			session.Type("wait 1");
+			// The client is still there: the title's guest button logs in.
+			session.Type("click TitleSceneController.OnClickGuestButton");
+			session.Expect(@"\[Notification PopPrivacy_Title\]");
+			Assert.DoesNotContain("[Log] Application.Quit", session.Seen);
+		}
+	}
+
+	[Fact]
 	public void FacebookLoginWithFriendsBonusesShareSupportLogoutAndLoginAgain()
 	{
 		// The sign-in stand-in's user has one friend.
