@@ -1193,6 +1193,7 @@ namespace BRATAZA
             {
                 if (!isSendToken)
                     UIManager.ShowNotification("PopError_Title_OneBtn", -1f, false, "", "Auth Mobile Parse Failure", null);
+                yield break;
             }
 
             if (!isSendToken)
