@@ -1140,8 +1140,8 @@ namespace BRATAZA
             long timeOut = second * 10;
             long startTicks = DateTime.Now.Ticks;
 
-            // isDeviceToken reaches the URL builder only as a parameter. The token sent is always
-            // read from ReadyNotification.
+            // isDeviceToken is the push setting: the device token read from ReadyNotification is
+            // sent only when it is on.
             WWW authMobilePhp = new WWW(GetAuthMobileUrl(isDeviceToken));
             startTicks = DateTime.Now.Ticks;
             do
@@ -1493,14 +1493,14 @@ namespace BRATAZA
         } 
 
         /// <summary>
-        /// The device token is escaped before it is added, and the uid and access token come from
-        /// the joinMobile reply.
+        /// The device token is escaped before it is added, and only with isDeviceToken (push on);
+        /// else the field is empty. The uid and access token come from the joinMobile reply.
         /// </summary>
         private string GetAuthMobileUrl(bool isDeviceToken)
         {
             string value = CheckVersionPhp.baseURL + "authMobile.php";
 
-            string deviceToken = Uri.EscapeUriString(ReadyNotification.Instance.GetDeviceToken());
+            string deviceToken = isDeviceToken ? Uri.EscapeUriString(ReadyNotification.Instance.GetDeviceToken()) : string.Empty;
             value += string.Format("?deviceVersion={0}", Uri.EscapeUriString(SocialManager.Instance.GetDeviceVersion()));
             value += string.Format("&deviceLang={0}", Uri.EscapeUriString(LocalizationManager.CurrentLanguageCode));
             value += string.Format("&marketType={0}", SocialManager.Instance.GetMarketType(false));

@@ -7,7 +7,7 @@ using System.Threading;
 using BRATAZA;
 using Xunit;
 
-// The title's rules: where the privacy consent is asked, and authMobile's reply.
+// The title's rules: where the privacy consent is asked, and authMobile's request and reply.
 [Collection("client")]
 public class TitleRulesTests
 {
@@ -35,6 +35,17 @@ public class TitleRulesTests
 		{
 			country.SetValue(gm, string.Empty, null);
 		}
+	}
+
+	[Fact]
+	public void AuthMobileSendsTheDeviceTokenOnlyWithPushOn()
+	{
+		GameManager gm = GameManager.Instance;
+		gm.JoinMobilePhp.pOdinAccessToken = "p";
+		typeof(ReadyNotification).GetField("deviceToken", Private).SetValue(ReadyNotification.Instance, "tok");
+		MethodInfo url = typeof(GameManager).GetMethod("GetAuthMobileUrl", Private);
+		Assert.Contains("&deviceToken=tok&", (string)url.Invoke(gm, new object[] { true }));
+		Assert.Contains("&deviceToken=&", (string)url.Invoke(gm, new object[] { false }));
 	}
 
 	[Fact]
