@@ -1126,6 +1126,7 @@ namespace BRATAZA
         }
 
         public void SendToken(bool isOn) {
+            isPushOn = isOn;
             StartCoroutine(AuthMobile(isOn, true));
         }
 
