@@ -1101,8 +1101,7 @@ namespace BRATAZA
 				nTempTimeDelay += _nGapTime;
 
 
-				// The end handler is scheduled only from the last chip, so an empty pile never
-				// clears m_bChipAnimationing and never runs the callback.
+				// The end handler is scheduled from the last chip; an empty pile runs it below.
 				if( i == m_vChipsManager.Count - 1 )
 				{
 					if( _nTime == 0)
@@ -1118,6 +1117,9 @@ namespace BRATAZA
 
 				}
 			}//end for I
+
+			if( m_vChipsManager.Count == 0 )
+				AddChipsAniEnd( _bCallPass );
 
 		}//end void AddChips
 

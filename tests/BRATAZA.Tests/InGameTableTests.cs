@@ -79,6 +79,29 @@ public class InGameTableTests
 		Assert.Equal(6, bet.GetChip().GetComponentsInChildren<CSmallChip>().Length);
 	}
 
+	static CChipsPile ChipPile()
+	{
+		GameObject chipPrefab = new GameObject("chip");
+		chipPrefab.AddComponent<CSmallChip>();
+		ObjectPool.Register(e_POOLTYPE.POOLCHIP_SMALL, new GameObject("chips"), chipPrefab, 5, e_CACHETYPE.UNLIMIT);
+		if (InGameManager.Instance._inGameSceneCtrl == null)
+			InGameManager.Instance._inGameSceneCtrl = new GameObject("InGameSceneController").AddComponent<InGameSceneController>();
+		return new GameObject("bet").AddComponent<SChips>().GetChip();
+	}
+
+	[Fact]
+	public void PileEmptiedCallsBackAndTakesTheNextAmount()
+	{
+		CChipsPile pile = ChipPile();
+		int emptied = 0;
+		pile.ChipsPile(370000, null, 0f, 0f);
+		pile.ChipsPile(0, p => emptied++, 0f, 0f);
+		pile.ChipsPile(100000, null, 0f, 0f);    // one 1000 chip
+
+		Assert.Equal(1, emptied);
+		Assert.Single(pile.GetComponentsInChildren<CSmallChip>());
+	}
+
 	[Fact]
 	public void TimerRunsDelayedCallsOnceAndRepeatsUntilStopped()
 	{
