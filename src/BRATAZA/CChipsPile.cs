@@ -1460,10 +1460,9 @@ namespace BRATAZA
 				//일정시간차이로 호출
 				if(  i == 0 )
 				{
-					// The completion callback is invoked immediately and again after the move
-					// time. Callers therefore receive (seat, return money, dealer money) twice.
+					// The completion callback gets (seat, return money, dealer money) once the
+					// last chip has moved.
 					SingletonTimerMan.GetInstance().DelayedCall( ChipsMoveParadeComplete, ( _fMoveTime + nDelayTime ) );
-					ChipsMoveParadeComplete();
 				}
 			}//end for i
 

@@ -103,6 +103,19 @@ public class InGameTableTests
 	}
 
 	[Fact]
+	public void ParadeReportsThePayoutOnceTheChipsHaveMoved()
+	{
+		CChipsPile pile = ChipPile();
+		List<object[]> reports = new List<object[]>();
+		pile.ChipsMoveParade(370000, new Point { x = 300, y = 200 }, 1, 0, 0.05f, 0.01f, 0, p => reports.Add(p), 2);
+		Assert.Empty(reports);
+
+		RunUntil(() => false, 0.3);
+		object[] report = Assert.Single(reports);
+		Assert.Equal(new object[] { 2, 370000L, 0L }, report);
+	}
+
+	[Fact]
 	public void TimerRunsDelayedCallsOnceAndRepeatsUntilStopped()
 	{
 		SingletonTimerMan timer = SingletonTimerMan.GetInstance();
