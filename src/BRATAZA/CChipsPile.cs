@@ -515,13 +515,13 @@ namespace BRATAZA
 
 		void PileProcess( long _llMoney, ObjParamsDelegate _fnCallback = null, float _nPileTime = 0.4f, float _nPileGapTime = 0.01f )
 		{
-			// An unchanged amount skips animation. It still runs the stored callback from the
-			// previous request and drains the queue, so queued requests do not stall.
+			// An unchanged amount skips animation. It still runs this request's callback and
+			// drains the queue, so queued requests do not stall.
 			if( gs_llChipsMoney == _llMoney )
 			{
-				if( null != m_fnCallback )
+				if( null != _fnCallback )
 				{
-					m_fnCallback();
+					_fnCallback();
 				}
 
 				PopInput();

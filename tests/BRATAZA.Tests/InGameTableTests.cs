@@ -103,6 +103,18 @@ public class InGameTableTests
 	}
 
 	[Fact]
+	public void PileGivenTheAmountItHoldsCallsTheNewCallback()
+	{
+		CChipsPile pile = ChipPile();
+		int first = 0, second = 0;
+		pile.ChipsPile(370000, p => first++, 0f, 0f);
+		pile.ChipsPile(370000, p => second++, 0f, 0f);
+
+		Assert.Equal(1, first);
+		Assert.Equal(1, second);
+	}
+
+	[Fact]
 	public void ParadeReportsThePayoutOnceTheChipsHaveMoved()
 	{
 		CChipsPile pile = ChipPile();
