@@ -1549,10 +1549,9 @@ namespace BRATAZA
 
 			Point ptPosTarget;
 			ptPosTarget = new Point();
-			// The target is made relative to this object's world position before being passed to
-			// DOMove.
-			ptPosTarget.x = _ptTarget.x - this.transform.position.x;
-			ptPosTarget.y = _ptTarget.y - this.transform.position.y;
+			// The target is a world position, as DOMove takes it (as in ChipsMoveParade).
+			ptPosTarget.x = _ptTarget.x;
+			ptPosTarget.y = _ptTarget.y;
 
 			int i = 0;
 			int j = 0;

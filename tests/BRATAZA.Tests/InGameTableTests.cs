@@ -128,6 +128,20 @@ public class InGameTableTests
 	}
 
 	[Fact]
+	public void ScatteredChipsLandOnTheTargetAwayFromTheOrigin()
+	{
+		CChipsPile pile = ChipPile();
+		pile.transform.position = new Vector3(100, 50, 0);
+		pile.ChipsPile(370000, null, 0f, 0f);
+		bool done = false;
+		pile.ChipsMoveActiniformAni(new Point { x = 300, y = 200 }, 0.05f, 0f, 1, () => done = true);
+		RunUntil(() => done);
+		RunUntil(() => false, 0.1);
+
+		Assert.All(pile.GetComponentsInChildren<CSmallChip>(), chip => Assert.Equal(new Vector3(300, 200, 0), chip.transform.position));
+	}
+
+	[Fact]
 	public void TimerRunsDelayedCallsOnceAndRepeatsUntilStopped()
 	{
 		SingletonTimerMan timer = SingletonTimerMan.GetInstance();
