@@ -515,13 +515,13 @@ namespace BRATAZA
 
 		void PileProcess( long _llMoney, ObjParamsDelegate _fnCallback = null, float _nPileTime = 0.4f, float _nPileGapTime = 0.01f )
 		{
-			// An unchanged amount skips animation. It still runs the stored callback from the
-			// previous request and drains the queue, so queued requests do not stall.
+			// An unchanged amount skips animation. It still runs this request's callback and
+			// drains the queue, so queued requests do not stall.
 			if( gs_llChipsMoney == _llMoney )
 			{
-				if( null != m_fnCallback )
+				if( null != _fnCallback )
 				{
-					m_fnCallback();
+					_fnCallback();
 				}
 
 				PopInput();
@@ -1101,8 +1101,7 @@ namespace BRATAZA
 				nTempTimeDelay += _nGapTime;
 
 
-				// The end handler is scheduled only from the last chip, so an empty pile never
-				// clears m_bChipAnimationing and never runs the callback.
+				// The end handler is scheduled from the last chip; an empty pile runs it below.
 				if( i == m_vChipsManager.Count - 1 )
 				{
 					if( _nTime == 0)
@@ -1118,6 +1117,9 @@ namespace BRATAZA
 
 				}
 			}//end for I
+
+			if( m_vChipsManager.Count == 0 )
+				AddChipsAniEnd( _bCallPass );
 
 		}//end void AddChips
 
@@ -1458,10 +1460,9 @@ namespace BRATAZA
 				//일정시간차이로 호출
 				if(  i == 0 )
 				{
-					// The completion callback is invoked immediately and again after the move
-					// time. Callers therefore receive (seat, return money, dealer money) twice.
+					// The completion callback gets (seat, return money, dealer money) once the
+					// last chip has moved.
 					SingletonTimerMan.GetInstance().DelayedCall( ChipsMoveParadeComplete, ( _fMoveTime + nDelayTime ) );
-					ChipsMoveParadeComplete();
 				}
 			}//end for i
 
@@ -1548,10 +1549,9 @@ namespace BRATAZA
 
 			Point ptPosTarget;
 			ptPosTarget = new Point();
-			// The target is made relative to this object's world position before being passed to
-			// DOMove.
-			ptPosTarget.x = _ptTarget.x - this.transform.position.x;
-			ptPosTarget.y = _ptTarget.y - this.transform.position.y;
+			// The target is a world position, as DOMove takes it (as in ChipsMoveParade).
+			ptPosTarget.x = _ptTarget.x;
+			ptPosTarget.y = _ptTarget.y;
 
 			int i = 0;
 			int j = 0;

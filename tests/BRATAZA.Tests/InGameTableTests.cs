@@ -79,6 +79,68 @@ public class InGameTableTests
 		Assert.Equal(6, bet.GetChip().GetComponentsInChildren<CSmallChip>().Length);
 	}
 
+	static CChipsPile ChipPile()
+	{
+		GameObject chipPrefab = new GameObject("chip");
+		chipPrefab.AddComponent<CSmallChip>();
+		ObjectPool.Register(e_POOLTYPE.POOLCHIP_SMALL, new GameObject("chips"), chipPrefab, 5, e_CACHETYPE.UNLIMIT);
+		if (InGameManager.Instance._inGameSceneCtrl == null)
+			InGameManager.Instance._inGameSceneCtrl = new GameObject("InGameSceneController").AddComponent<InGameSceneController>();
+		return new GameObject("bet").AddComponent<SChips>().GetChip();
+	}
+
+	[Fact]
+	public void PileEmptiedCallsBackAndTakesTheNextAmount()
+	{
+		CChipsPile pile = ChipPile();
+		int emptied = 0;
+		pile.ChipsPile(370000, null, 0f, 0f);
+		pile.ChipsPile(0, p => emptied++, 0f, 0f);
+		pile.ChipsPile(100000, null, 0f, 0f);    // one 1000 chip
+
+		Assert.Equal(1, emptied);
+		Assert.Single(pile.GetComponentsInChildren<CSmallChip>());
+	}
+
+	[Fact]
+	public void PileGivenTheAmountItHoldsCallsTheNewCallback()
+	{
+		CChipsPile pile = ChipPile();
+		int first = 0, second = 0;
+		pile.ChipsPile(370000, p => first++, 0f, 0f);
+		pile.ChipsPile(370000, p => second++, 0f, 0f);
+
+		Assert.Equal(1, first);
+		Assert.Equal(1, second);
+	}
+
+	[Fact]
+	public void ParadeReportsThePayoutOnceTheChipsHaveMoved()
+	{
+		CChipsPile pile = ChipPile();
+		List<object[]> reports = new List<object[]>();
+		pile.ChipsMoveParade(370000, new Point { x = 300, y = 200 }, 1, 0, 0.05f, 0.01f, 0, p => reports.Add(p), 2);
+		Assert.Empty(reports);
+
+		RunUntil(() => false, 0.3);
+		object[] report = Assert.Single(reports);
+		Assert.Equal(new object[] { 2, 370000L, 0L }, report);
+	}
+
+	[Fact]
+	public void ScatteredChipsLandOnTheTargetAwayFromTheOrigin()
+	{
+		CChipsPile pile = ChipPile();
+		pile.transform.position = new Vector3(100, 50, 0);
+		pile.ChipsPile(370000, null, 0f, 0f);
+		bool done = false;
+		pile.ChipsMoveActiniformAni(new Point { x = 300, y = 200 }, 0.05f, 0f, 1, () => done = true);
+		RunUntil(() => done);
+		RunUntil(() => false, 0.1);
+
+		Assert.All(pile.GetComponentsInChildren<CSmallChip>(), chip => Assert.Equal(new Vector3(300, 200, 0), chip.transform.position));
+	}
+
 	[Fact]
 	public void TimerRunsDelayedCallsOnceAndRepeatsUntilStopped()
 	{
