@@ -49,6 +49,7 @@ namespace BRATAZA
         public void StartSpin(NoParamDelegate callback = null)
         {
             bool playSound = true;
+            bool movedAway = false;
 
             var seq = DOTween.Sequence();
             seq.Append(
@@ -59,18 +60,20 @@ namespace BRATAZA
                             // stopped by the update check or by OnDestroy.
                             Invoke("PlaySlotSound", 0.5f);
                         })
-                    .OnUpdate(() =>
+            ).OnUpdate(() =>
                         {
-                            // Fires once, when the reel comes within completeSoundPosY of zero on
-                            // either side, to swap the looping sound for the completion sound.
-                            if (Mathf.Abs(contents.localPosition.y) <= completeSoundPosY && playSound)
+                            // Fires once in the whole spin, when the reel comes within
+                            // completeSoundPosY of zero on either side after having been farther
+                            // out (a reel resting near zero at the start does not count), to swap
+                            // the looping sound for the completion sound.
+                            movedAway |= Mathf.Abs(contents.localPosition.y) > completeSoundPosY;
+                            if (Mathf.Abs(contents.localPosition.y) <= completeSoundPosY && playSound && movedAway)
                             {
                                 playSound = false;
                                 DoozyUI.UIManager.StopSound("In_Play_SlotProgress");
                                 DoozyUI.UIManager.PlaySound("In_Play_SlotComplete");
                             }
-                        })
-            );
+                        });
             seq.Append(
                 contents.DOLocalMoveY(0, duration[1]).SetEase(ease[1])
                     .OnComplete(() =>

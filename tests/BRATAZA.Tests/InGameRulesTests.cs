@@ -1,10 +1,14 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using BRATAZA;
+using DG.Tweening;
 using UnityEngine;
 using Xunit;
 
-// The rules beside the table: pendant counts, money and time texts, the maintenance notice.
+// The rules beside the table: pendant counts, money and time texts, the maintenance notice, the Spin & Go reel's sounds.
 [Collection("client")]
 public class InGameRulesTests
 {
@@ -50,5 +54,43 @@ public class InGameRulesTests
 
 		Assert.Equal(string.Empty, (string)set.Invoke(gm, new object[] { "{\"default\":\"no window\"}" }));
 		Assert.Equal(string.Empty, (string)set.Invoke(gm, new object[] { "" }));
+	}
+
+	[Fact]
+	public void SpinAndGoReelSwapsItsLoopForTheCompletionSoundOnlyWhenItComesBack()
+	{
+		// The reel rests at 0, scrolls out to -1000 and settles back.
+		GameObject slot = new GameObject("slot");
+		slot.SetActive(false);
+		SpinAndGo reel = slot.AddComponent<SpinAndGo>();
+		BindingFlags all = BindingFlags.Instance | BindingFlags.NonPublic;
+		typeof(SpinAndGo).GetField("contents", all).SetValue(reel, new GameObject("contents").transform);
+		typeof(SpinAndGo).GetField("duration", all).SetValue(reel, new[] { 1f, 0.2f });
+		typeof(SpinAndGo).GetField("ease", all).SetValue(reel, new[] { Ease.InOutExpo, Ease.OutBack });
+		typeof(SpinAndGo).GetField("targetPosY", all).SetValue(reel, -1000f);
+		slot.SetActive(true);
+
+		TextWriter console = Console.Out;
+		StringWriter screen = new StringWriter();
+		Console.SetOut(screen);
+		bool done = false;
+		try
+		{
+			reel.StartSpin(() => done = true);
+			Stopwatch watch = Stopwatch.StartNew();
+			while (!done && watch.Elapsed.TotalSeconds < 5)
+			{
+				EngineLoop.Step();
+				System.Threading.Thread.Sleep(5);
+			}
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		string[] sounds = screen.ToString().Split('\n').Where(l => l.Contains("In_Play_Slot")).Select(l => l.Trim()).ToArray();
+		Assert.True(done);
+		Assert.Equal(new[] { "[Sound loop] In_Play_SlotProgress", "[Sound stop] In_Play_SlotProgress", "[Sound] In_Play_SlotComplete" }, sounds);
+		UnityEngine.Object.Destroy(slot);
 	}
 }
