@@ -29,13 +29,14 @@ namespace BRATAZA
         #region VOID UPDATE
         private void Awake()
         {
-            // Starts hidden; each hit or stand action hides it again, so one gesture sends one
-            // request.
-            gameObject.SetActive(false);
             if (null == panel)
                 panel = GetComponent<RectTransform>();
             if (null == BLACKJACK_VIEW)
                 BLACKJACK_VIEW = GetComponentInParent<InGameSceneController>();
+            // Starts hidden, once the scene controller is found (a lookup from an inactive object
+            // finds nothing); each hit or stand action hides it again, so one gesture sends one
+            // request.
+            gameObject.SetActive(false);
         }
 
         private void OnEnable()
