@@ -233,8 +233,9 @@ namespace BRATAZA
                 case 600:
                     return GAMEID_BLACKJACK;
 
-                // The 100000-range codes map to the round tournament game ID here, while
-                // GetGameTypeByChannelCode marks them as spin-and-go.
+                // The 100000-range spin-and-go codes take the round tournament game ID too: the
+                // table plays them as round tournaments (UIE_BetButton keeps their chip sets under
+                // this ID); GetGameTypeByChannelCode tells them apart.
                 case 1000:
                 case 1001:
                 case 2000:
