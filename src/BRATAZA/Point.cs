@@ -1,7 +1,7 @@
 namespace BRATAZA
 {
 	/// <summary>
-	/// A 2D target offset for the chip parades.
+	/// A 2D world target for the chip parades and moves.
 	/// </summary>
 	public struct Point
 	{
