@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -77,12 +76,7 @@ public class InGameRulesTests
 		try
 		{
 			reel.StartSpin(() => done = true);
-			Stopwatch watch = Stopwatch.StartNew();
-			while (!done && watch.Elapsed.TotalSeconds < 5)
-			{
-				EngineLoop.Step();
-				System.Threading.Thread.Sleep(5);
-			}
+			InGameTableTests.RunUntil(() => done, 5);
 		}
 		finally
 		{

@@ -12,7 +12,7 @@ using Xunit;
 [Collection("client")]
 public class InGameTableTests
 {
-	static void RunUntil(Func<bool> done, double seconds = 3)
+	internal static void RunUntil(Func<bool> done, double seconds = 3)
 	{
 		Stopwatch watch = Stopwatch.StartNew();
 		while (!done() && watch.Elapsed.TotalSeconds < seconds)
@@ -62,8 +62,7 @@ public class InGameTableTests
 		Assert.Empty(bust.gs_oCards.gs_vCards);
 	}
 
-	[Fact]
-	public void BetPileBreaksTheAmountIntoChips()
+	static SChips Bet()
 	{
 		GameObject chipPrefab = new GameObject("chip");
 		chipPrefab.AddComponent<CSmallChip>();
@@ -72,7 +71,13 @@ public class InGameTableTests
 		// The chips take their sprites from the table scene.
 		if (InGameManager.Instance._inGameSceneCtrl == null)
 			InGameManager.Instance._inGameSceneCtrl = new GameObject("InGameSceneController").AddComponent<InGameSceneController>();
-		SChips bet = new GameObject("bet").AddComponent<SChips>();
+		return new GameObject("bet").AddComponent<SChips>();
+	}
+
+	[Fact]
+	public void BetPileBreaksTheAmountIntoChips()
+	{
+		SChips bet = Bet();
 		bet.SetChipMoney(370000);    // 3700: three 1000 chips, one 500 and two 100.
 
 		Assert.Equal(370000, bet.GetChipMoney());
@@ -81,12 +86,7 @@ public class InGameTableTests
 
 	static CChipsPile ChipPile()
 	{
-		GameObject chipPrefab = new GameObject("chip");
-		chipPrefab.AddComponent<CSmallChip>();
-		ObjectPool.Register(e_POOLTYPE.POOLCHIP_SMALL, new GameObject("chips"), chipPrefab, 5, e_CACHETYPE.UNLIMIT);
-		if (InGameManager.Instance._inGameSceneCtrl == null)
-			InGameManager.Instance._inGameSceneCtrl = new GameObject("InGameSceneController").AddComponent<InGameSceneController>();
-		return new GameObject("bet").AddComponent<SChips>().GetChip();
+		return Bet().GetChip();
 	}
 
 	[Fact]
